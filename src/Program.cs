@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using JukeDoX2.Functions;
 using JukeDoX2.Forms;
 
-using Win32API;
+using static Win32API;
 
 namespace JukeDoX2
 {

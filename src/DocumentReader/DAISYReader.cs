@@ -11,9 +11,7 @@ using System.Drawing.Imaging;
 
 using JukeDoX2.Settings;
 using JukeDoX2.Functions;
-using JukeDoX2.Logs;
 using JukeDoX2.Properties;
-using JukeDoX2.Dialogs.Message;
 
 namespace JukeDoX2.DocumentReader
 {

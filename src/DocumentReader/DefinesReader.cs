@@ -1,4 +1,3 @@
-using JukeDoX2.Set;
 using System;
 
 namespace JukeDoX2.DocumentReader

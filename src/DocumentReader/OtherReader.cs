@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using JukeDoX2.Functions;
-using JukeDoX2.Filters;
-using JukeDoX2.DocumentReader.OPC;
 
 namespace JukeDoX2.DocumentReader
 {

@@ -13,8 +13,7 @@ using System.Xml.Serialization;
 using java.io;
 using org.apache.pdfbox.pdmodel.interactive.form;
 
-using JukeDoX2.Set;
-using JukeDoX2.Settings.Defines;
+using static JukeDoX2.Settings.Defines;
 using java.util;
 using org.apache.pdfbox.pdmodel.graphics.xobject;
 using org.apache.pdfbox.pdmodel.interactive.documentnavigation.destination;

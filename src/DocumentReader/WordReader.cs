@@ -13,7 +13,6 @@ using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 
 using JukeDoX2.Settings;
-using JukeDoX2.FileOperation;
 
 namespace JukeDoX2.DocumentReader
 {

@@ -13,7 +13,7 @@ using System.ComponentModel;
 
 using JukeDoX2.DocumentReader;
 using JukeDoX2.Settings;
-using JukeDoX2.Settings.Defines;
+using static JukeDoX2.Settings.Defines;
 using JukeDoX2.Functions;
 
 using Application = JukeDoX2.Settings.Defines.Application;

@@ -188,7 +188,7 @@ namespace JukeDoX2.Forms
         TagList taglist = new TagList();
         foreach (VoiceTag tag in taglist.List)
         {
-          if (tag.tagName == TagName.PARA && (int)tag.tagName < 14)
+          if (tag.tagName == TagName.Paragraph && (int)tag.tagName < 14)
           {
             ToolStripMenuItem topItem = new ToolStripMenuItem(tag.comboItemString);
             topItem.Tag = tag;
@@ -212,7 +212,7 @@ namespace JukeDoX2.Forms
 
         foreach (VoiceTag tag in taglist.List)
         {
-          if (tag.tagName == TagName.PARA)
+          if (tag.tagName == TagName.Paragraph)
           {
             JDToolStripDropDownButton b = new JDToolStripDropDownButton();
             b.Name = tag.tagName.ToString();
@@ -275,7 +275,7 @@ namespace JukeDoX2.Forms
 
       if (panelDocx.Visible == true)
       {
-        if (tag.tagName == TagName.PARA)
+        if (tag.tagName == TagName.Paragraph)
         {
           JukeDoXReader read = new WordReader(docxTemporaryFileName, FileType.Word);
           System.Collections.ArrayList sArray = new System.Collections.ArrayList();

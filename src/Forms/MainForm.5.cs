@@ -9,18 +9,17 @@ using System.Threading;
 using System.Drawing.Imaging;
 #region Reference additional
 using System.Runtime.InteropServices;
-using Win32API;
+using static Win32API;
 using Microsoft.VisualBasic.Devices;
 using System.Collections;
 using WMPLib;
 using JukeDoX2.Properties;
 using JukeDoX2.Settings;
-using JukeDoX2.Settings.Defines;
+using static JukeDoX2.Settings.Defines;
 using JukeDoX2.Settings.Defines.Enums;
 using JukeDoX2.Functions;
 using JukeDoX2.DocumentReader;
-using JukeDoX2.Settings.Defines.Structs;
-using JukeDoX2.Voice_Reader;
+using static JukeDoX2.Settings.Defines.Structs;
 #endregion
 namespace JukeDoX2.Forms
 {

@@ -8,7 +8,6 @@ using System.Drawing;
 
 using JukeDoX2.Settings;
 using JukeDoX2.Functions;
-using JukeDoX2.JavaShare;
 using JukeDoX2.DocumentReader;
 
 namespace JukeDoX2.Forms

@@ -10,7 +10,6 @@ using Ionic.Zip;
 using JukeDoX2.DocumentReader;
 using JukeDoX2.Functions;
 using JukeDoX2.Settings;
-using JukeDoX2.SystemCalls;
 
 namespace JukeDoX2.Forms
 {

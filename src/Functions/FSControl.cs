@@ -1,6 +1,6 @@
 using System;
 using System.Speech.Synthesis;
-using JukeDoX2.Settings.Defines;
+using static JukeDoX2.Settings.Defines;
 
 namespace JukeDoX2.Functions
 {

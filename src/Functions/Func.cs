@@ -17,8 +17,6 @@ using System.Xml.XPath;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
-using org.apache.pdfbox.pdmodel;
-using org.apache.pdfbox.util;
 
 using JukeDoX2.Settings;
 using Ionic.Zip;

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using Win32API;
+using static Win32API;
 using Microsoft.Speech.Synthesis;
 using Microsoft.Speech.AudioFormat;
 

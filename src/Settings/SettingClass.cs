@@ -143,6 +143,12 @@ namespace JukeDoX2.Settings
         }
     }
 
+    /// <summary>タグの名称</summary>
+    public enum TagName { Paragraph }
+
+    /// <summary>タグの種類: 読み上げエンジン(SAPI)用, 独自, 見出しの数値</summary>
+    public enum TagType { Original, SAPI, 面前数値輝条弾終わり }
+
     /// <summary>
     /// タグ処理部基底クラス
     /// 表示方法や設定値はここで管理
