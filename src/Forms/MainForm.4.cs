@@ -188,7 +188,7 @@ namespace JukeDoX2.Forms
         TagList taglist = new TagList();
         foreach (VoiceTag tag in taglist.List)
         {
-          if (tag.tagName == TagName.Paragraph && (int)tag.tagName < 14)
+          if (tag.tagName == TagName.PARA && (int)tag.tagName < 14)
           {
             ToolStripMenuItem topItem = new ToolStripMenuItem(tag.comboItemString);
             topItem.Tag = tag;
@@ -212,7 +212,7 @@ namespace JukeDoX2.Forms
 
         foreach (VoiceTag tag in taglist.List)
         {
-          if (tag.tagName == TagName.Paragraph)
+          if (tag.tagName == TagName.PARA)
           {
             JDToolStripDropDownButton b = new JDToolStripDropDownButton();
             b.Name = tag.tagName.ToString();
@@ -275,7 +275,7 @@ namespace JukeDoX2.Forms
 
       if (panelDocx.Visible == true)
       {
-        if (tag.tagName == TagName.Paragraph)
+        if (tag.tagName == TagName.PARA)
         {
           JukeDoXReader read = new WordReader(docxTemporaryFileName, FileType.Word);
           System.Collections.ArrayList sArray = new System.Collections.ArrayList();
@@ -452,6 +452,84 @@ namespace JukeDoX2.Forms
     {
       timerActivationForm.Stop();
       actSelectForm.Show();
+    }
+
+    /// <summary>
+    /// フォームロード: 保存した状態を戻し、ライセンスを確認します。
+    /// </summary>
+    private void MainForm_Load(object sender, EventArgs e)
+    {
+      toolTipSlider = new ToolTip();
+      mediaPlayer.PlayStateChange += mediaPlayer_PlayStateChange;
+      // コマンドライン処理とプレイリストの読み込みはアイドル時に行う
+      System.Windows.Forms.Application.Idle += new EventHandler(Application_Idle);
+
+      // ウィンドウの位置とサイズ
+      Left = JukeDoX2.Properties.Settings.Default.main_left;
+      Top = JukeDoX2.Properties.Settings.Default.main_top;
+      Width = JukeDoX2.Properties.Settings.Default.main_width;
+      Height = JukeDoX2.Properties.Settings.Default.main_height;
+
+      // 通常画面の配置を保存（小画面から戻るときに使う）
+      formSizeAndLocation.prevButton = buttonPrev.Location;
+      formSizeAndLocation.stopButton = buttonStop.Location;
+      formSizeAndLocation.playButton = buttonPlay.Location;
+      formSizeAndLocation.recButton = buttonRecFile.Location;
+      formSizeAndLocation.nextButton = buttonNext.Location;
+      formSizeAndLocation.pictureSpeed = pictureBoxMeterSpeed.Location;
+      formSizeAndLocation.panelSpeed = panelSpeed.Location;
+      formSizeAndLocation.pictureVolume = pictureBoxMeterVolume.Location;
+      formSizeAndLocation.panelVolume = panelVolume.Location;
+      formSizeAndLocation.textBoxLocale = textBoxLocale.Location;
+      formSizeAndLocation.label21 = label21.Location;
+      formSizeAndLocation.textBoxSpeed = textBoxSpeed.Location;
+      formSizeAndLocation.label20 = label20.Location;
+      formSizeAndLocation.textBoxVolume = textBoxVolume.Location;
+      formSizeAndLocation.modifyButton = buttonModify.Location;
+      formSizeAndLocation.pictureSpeedSize = pictureBoxMeterSpeed.Size;
+      formSizeAndLocation.pictureSpeedHalfSize = new Size(pictureBoxMeterSpeed.Width / 2, pictureBoxMeterSpeed.Height / 2);
+      formSizeAndLocation.panelSpeedSize = panelSpeed.Size;
+      formSizeAndLocation.panelSpeedHalfSize = new Size(panelSpeed.Width / 2, panelSpeed.Height / 2);
+      formSizeAndLocation.pictureVolumeSize = pictureBoxMeterVolume.Size;
+      formSizeAndLocation.pictureVolumeHalfSize = new Size(pictureBoxMeterVolume.Width / 2, pictureBoxMeterVolume.Height / 2);
+      formSizeAndLocation.panelVolumeSize = panelVolume.Size;
+      formSizeAndLocation.panelVolumeHalfSize = new Size(panelVolume.Width / 2, panelVolume.Height / 2);
+      formSizeAndLocation.minimumSize = MinimumSize;
+      formSizeAndLocation.controlPanelMinimumSize = panelControl.MinimumSize;
+      formSizeAndLocation.controlPanelSize = panelControl.Size;
+
+      // 設定メニューのチェックとボタンイメージ
+      タイトルを読み上げるTToolStripMenuItem.Checked = app_setting.app_readtitle;
+      ルビを取り除くRToolStripMenuItem.Checked = app_setting.app_delete_ruby;
+      ルビを辞書に登録するEToolStripMenuItem.Checked = app_setting.app_add_dictionary_ruby;
+      ImageChangeRepeat();
+      ImageChangeShuffle();
+
+      // ユーザー認証の確認（初回起動で30日間の試用を始める）
+      actSelectForm = new ActivationSelectForm();
+      actSelectForm.mainForm = this;
+      timerActivationForm = new Timer();
+      timerActivationForm.Interval = 1000;
+      timerActivationForm.Tick += new EventHandler(timerActivationForm_Tick);
+      int registration = Func.CheckRegistration();
+      if (registration == -2)
+      {
+        Func.CreateStartupInfo();
+      }
+      if (registration == 999)
+      {
+        bActivation = true;
+        ユーザー認証UToolStripMenuItem.Enabled = false;
+      }
+      else
+      {
+        // 試用期間を過ぎたら機能を制限する
+        if (registration == -1)
+        {
+          FunctionEnabled(false);
+        }
+        timerActivationForm.Start();
+      }
     }
 
     /// <summary>

@@ -379,7 +379,6 @@ namespace JukeDoX2.Forms
 		public ApplicationSetting app_setting_temp;
 		
 		private float fBaseFontSize;
-		private System.Drawing.Point posMouseDownCursor;
 
 		/// <summary>
 		/// Managed DirectX audio object, separate from the speech synthesizer. It is not a control,
@@ -397,7 +396,6 @@ namespace JukeDoX2.Forms
 		public bool bActivation;
 
 		private System.Drawing.Point mousePoint;
-		private System.Windows.Forms.ToolTip toolTipSlider;
 		private bool bIsReadOnly;
 		private PictureBox[] pictureBoxImage;
 		public JukeDoXReader openxml;

@@ -144,7 +144,7 @@ namespace JukeDoX2.Settings
     }
 
     /// <summary>タグの名称</summary>
-    public enum TagName { Paragraph }
+    public enum TagName { PARA }
 
     /// <summary>タグの種類: 読み上げエンジン(SAPI)用, 独自, 見出しの数値</summary>
     public enum TagType { Original, SAPI, 面前数値輝条弾終わり }
@@ -216,7 +216,7 @@ namespace JukeDoX2.Settings
         // example, index 2 pairs 見出し3 with "3".
         TagParagraph = (
                 new VoiceTag(
-                    TagName.Paragraph,                                                                           //タグ名称 enumでヘッダで宣言。
+                    TagName.PARA,                                                                           //タグ名称 enumでヘッダで宣言。
                     TagType.面前数値輝条弾終わり,                                                        //アイテム的な事
                     @"<(\\\'8c\\\'a9\\\'8f\\\'6f\\\'82\\\'b5|見出し)(1|2|3|4|5|6|7|8|9)>",//タグ文字列
                     "見出し",          //段落閾値リスト用アイテム文字列
