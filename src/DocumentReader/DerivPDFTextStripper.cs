@@ -2,8 +2,6 @@ using System;
 
 using org.apache.pdfbox.pdmodel;
 using org.apache.pdfbox.util;
-using java.io;
-using org.apache.pdfbox.pdmodel.common;
 
 namespace JukeDoX2.DocumentReader
 {

@@ -3,22 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using org.apache.pdfbox.pdmodel;
-using org.apache.pdfbox.pdmodel.common;
 using org.apache.pdfbox.pdmodel.interactive.documentnavigation.outline;
 using System.Text;
 using Microsoft.VisualBasic;
-using org.apache.pdfbox.pdmodel.interactive.annotation;
 using System.Xml.Serialization;
 
-using java.io;
-using org.apache.pdfbox.pdmodel.interactive.form;
 
 using static JukeDoX2.Settings.Defines;
 using java.util;
 using org.apache.pdfbox.pdmodel.graphics.xobject;
-using org.apache.pdfbox.pdmodel.interactive.documentnavigation.destination;
 using System.Drawing;
-using javax.swing;
 
 namespace JukeDoX2.DocumentReader
 {

@@ -5,7 +5,6 @@ using System.Speech.Recognition;
 using Microsoft.DirectX.AudioVideoPlayback;
 using DocumentFormat.OpenXml;
 using System.Xml.XPath;
-using org.apache.pdfbox.exceptions;
 
 namespace JukeDoX2.Forms
 {
