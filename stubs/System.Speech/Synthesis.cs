@@ -218,7 +218,7 @@ namespace System.Speech.Synthesis
 		public int Volume { get; set; } = 100;
 
 		/// <summary>
-		/// 選ばれている音声。既定は現在のカルチャの言語の音声（なければ英語）
+		/// 選ばれている音声。既定は現在のカルチャの言語の音声（なければ米国英語）
 		/// </summary>
 		public VoiceInfo Voice
 		{
@@ -228,7 +228,7 @@ namespace System.Speech.Synthesis
 				{
 					List<InstalledVoice> list = Espeak.Voices;
 					InstalledVoice v = list.Find(iv => iv.VoiceInfo.Culture.TwoLetterISOLanguageName == CultureInfo.CurrentCulture.TwoLetterISOLanguageName)
-						?? list.Find(iv => iv.VoiceInfo.Culture.TwoLetterISOLanguageName == "en") ?? list[0];
+						?? list.Find(iv => iv.VoiceInfo.Culture.Name == "en-US") ?? list[0];
 					voice = v.VoiceInfo;
 				}
 				return voice;
