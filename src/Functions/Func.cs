@@ -849,6 +849,15 @@ namespace JukeDoX2.Functions
         }
 
         /// <summary>
+        /// 設定 ServerAddress（appSettings）があれば、URL のスキームとホストをその値に置き換える
+        /// </summary>
+        private static string ServerUri(string strUri)
+        {
+            string server = System.Configuration.ConfigurationManager.AppSettings["ServerAddress"];
+            return string.IsNullOrEmpty(server) ? strUri : server.TrimEnd('/') + new Uri(strUri).PathAndQuery;
+        }
+
+        /// <summary>
         /// HttpRequest の概要
         /// 引数で指定したURL情報をクエリー形式でWEBサーバから取得
         /// </summary>
@@ -861,7 +870,7 @@ namespace JukeDoX2.Functions
             string strHttpBody = "";
 
             // WebRequestオブジェクトの作成
-            var webReq = (HttpWebRequest)WebRequest.Create(strUri);
+            var webReq = (HttpWebRequest)WebRequest.Create(ServerUri(strUri));
             webReq.CookieContainer = new CookieContainer();
 
             // サーバーからの応答を受信するためのWebResponseオブジェクトを作成
@@ -902,8 +911,6 @@ namespace JukeDoX2.Functions
             strHttpTrace += "メディアタイプ   " + webReq.MediaType + "\r\n";
             strHttpTrace += "接続グループ名   " + webReq.ConnectionGroupName + "\r\n";
 
-            System.Console.ReadLine();
-
             strHttpTrace += "-----------------------------------------------------------------\r\n";
 
             // HTML情報を取得
@@ -914,8 +921,6 @@ namespace JukeDoX2.Functions
             // 閉じる
             srbody.Close();
             webRes.Close();
-
-            System.Console.ReadLine();
 
             if (mode == 0)
             {
@@ -952,7 +957,7 @@ namespace JukeDoX2.Functions
                 post_data.Add("data", data);
 
                 // ポストメソッドでパラメータをフォームに送信
-                wc.UploadValues(strUri, post_data);
+                wc.UploadValues(ServerUri(strUri), post_data);
                 // 接続を解放
                 wc.Dispose();
 
