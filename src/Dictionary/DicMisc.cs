@@ -104,7 +104,7 @@ namespace JukeDoX2.Dictionary
         /// <returns>成否</returns>
         public bool GetSapiUserDicWord(UInt32 uiIndex, StringBuilder sb)
         {
-            GetWordInfo(0, ref sb);
+            GetWordInfo(uiIndex, 0, ref sb);
             return true;
         }
 
@@ -116,7 +116,7 @@ namespace JukeDoX2.Dictionary
         /// <returns>成否</returns>
         public bool GetSapiUserDicReading(UInt32 uiIndex, StringBuilder sb)
         {
-            GetWordInfo(1, ref sb);
+            GetWordInfo(uiIndex, 1, ref sb);
             return true;
         }
 
@@ -128,7 +128,7 @@ namespace JukeDoX2.Dictionary
         /// <returns>成否</returns>
         public bool GetSapiUserDicKindText(UInt32 uiIndex, StringBuilder sb)
         {
-            GetWordInfo(2, ref sb);
+            GetWordInfo(uiIndex, 2, ref sb);
             return true;
         }
 
@@ -339,24 +339,21 @@ namespace JukeDoX2.Dictionary
         /// <summary>
         /// SAPIユーザWD(発音付き)の情報を、指定のテキスト形式で取得します。
         /// </summary>
+        /// <param name="uiIndex">行数</param>
         /// <param name="uiMember">情報種別</param>
         /// <param name="sb">WordメンバまたはReadingメンバトKindメンバ</param>
         /// <returns>取得したテキスト</returns>
-        protected string GetWordInfo(UInt32 uiMember, ref StringBuilder sb)
+        protected string GetWordInfo(UInt32 uiIndex, UInt32 uiMember, ref StringBuilder sb)
         {
             try
             {
-                // Rereads the user file on every call and appends column uiMember of every row to
-                // sb, with no separator. Rows with too few columns are skipped, and errors leave
-                // sb holding what was collected so far.
+                // Rereads the user file on every call and appends column uiMember of row uiIndex
+                // to sb. A row with too few columns, a missing row or an error appends nothing.
                 string[] readFile = System.IO.File.ReadAllLines(sUsrDicPath);
-                foreach(string sRowData in readFile)
+                string[] columnData = readFile[uiIndex].Split(cSeparater);
+                if (columnData.Count() > uiMember)
                 {
-                    string[] columnData = sRowData.Split(cSeparater);
-                    if (columnData.Count() > uiMember)
-                    {
-                        sb.Append(columnData[uiMember]);
-                    }
+                    sb.Append(columnData[uiMember]);
                 }
             }
             catch (System.Exception e)
