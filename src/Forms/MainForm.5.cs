@@ -16,7 +16,7 @@ using WMPLib;
 using JukeDoX2.Properties;
 using JukeDoX2.Settings;
 using static JukeDoX2.Settings.Defines;
-using JukeDoX2.Settings.Defines.Enums;
+using static JukeDoX2.Settings.Defines.Enums;
 using JukeDoX2.Functions;
 using JukeDoX2.DocumentReader;
 using static JukeDoX2.Settings.Defines.Structs;

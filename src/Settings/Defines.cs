@@ -618,6 +618,50 @@ namespace JukeDoX2.Settings
 		}
 		
 		/// <summary>
+		/// The voice tags (TagName up to Volume are coloured in the text box).
+		/// </summary>
+		public enum EnumVoiceTag
+		{
+			/// <summary>
+			/// The volume.
+			/// </summary>
+			Volume
+		}
+
+		/// <summary>
+		/// The enums.
+		/// </summary>
+		public sealed class Enums
+		{
+			/// <summary>
+			/// The voice mode (Playing.nPlayingFlag).
+			/// </summary>
+			public enum VoiceMode
+			{
+				NotPlaying,
+				NowPlaying,
+				NowPause
+			}
+
+			/// <summary>
+			/// The cursor mode (MainForm.CursorChange).
+			/// </summary>
+			public enum CursorMode
+			{
+				Default,
+				Scan
+			}
+
+			/// <summary>
+			/// The form mode (MainForm.iWindowMode 0: the full window with the settings).
+			/// </summary>
+			public enum FormMode
+			{
+				Setting
+			}
+		}
+
+		/// <summary>
 		/// The support type.
 		/// </summary>
 		public sealed class SupportType
@@ -639,5 +683,21 @@ namespace JukeDoX2.Settings
 			};
 		}
 		
+	}
+
+	/// <summary>
+	/// The play list type (the mode of Func.OpenPlayList and SavePlayList).
+	/// </summary>
+	public sealed class OpenPlayListType
+	{
+		/// <summary>
+		/// The default play list.
+		/// </summary>
+		public const int Default = 0;
+
+		/// <summary>
+		/// The given play list file.
+		/// </summary>
+		public const int Additional = 2;
 	}
 }
