@@ -1151,7 +1151,7 @@ namespace JukeDoX2.DocumentReader
                 doc.Load(Defines.Application.TemporaryPath + "\\" + "ncc.html");
                 // Only the first matching element takes the title. No match throws, and the export
                 // returns false.
-                XmlNodeList nodeListHead = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.DAISY_html_J].propeties.sTitle, nsmgr);
+                XmlNodeList nodeListHead = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.DAISY].propeties.sTitle, nsmgr);
                 nodeListHead[0].InnerText = dataInfo.fileProperty.sTitle;
                 doc.Save(Defines.Application.TemporaryPath + "\\" + "ncc.html");
             }

@@ -13,5 +13,10 @@ namespace JukeDoX2.DocumentReader {
         Mail,
         RSS,
         BGM,
+        /// <summary>
+        /// The lowest package type (Word). MainForm reports a file of this type or above that fails
+        /// OpenPackageCheck as unreadable; Others goes to the text extractor instead.
+        /// </summary>
+        unknown = Word,
     }
 }

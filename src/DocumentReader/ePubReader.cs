@@ -137,7 +137,7 @@ namespace JukeDoX2.DocumentReader
                 // Entry names are decoded as Shift_JIS. The package is extracted only once per
                 // instance, and later calls reuse the folder. Existing files are overwritten, so a
                 // previous extraction of a package with the same file name is replaced.
-                using (ZipFile zip = ZipFile.Read(sFilePath, Encoding.GetEncoding("shift_jis")))
+                using (ZipFile zip = ZipFile.Read(sFilePath, new ReadOptions { Encoding = Encoding.GetEncoding("shift_jis") }))
                 {
                     zip.ExtractExistingFile = ExtractExistingFileAction.OverwriteSilently;
                     zip.ExtractAll(sFolderPath);
@@ -647,7 +647,7 @@ namespace JukeDoX2.DocumentReader
                 this.SaveImageEPUB(iParagraphNo);
 
                 // 書庫を開く
-                using (ZipFile zip = ZipFile.Read(sFilePath, Encoding.GetEncoding("shift_jis")))
+                using (ZipFile zip = ZipFile.Read(sFilePath, new ReadOptions { Encoding = Encoding.GetEncoding("shift_jis") }))
                 {
                     // 名前を変更している場合追加する
                     if (sFilePath != this.sFilePathOld)
@@ -1000,19 +1000,19 @@ namespace JukeDoX2.DocumentReader
 
                 // Each element is looked up in the content.opf template, and only the first match
                 // is filled.
-                var nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.EPUB].propeties.sTitle, nsm);
+                var nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sTitle, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sTitle;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.EPUB].propeties.sSubject, nsm);
+                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sSubject, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sSubject;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.EPUB].propeties.sCreator, nsm);
+                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sCreator, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sCreator;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.EPUB].propeties.sDescription, nsm);
+                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sDescription, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sDescription;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.EPUB].propeties.sLocale, nsm);
+                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sLocale, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sLocale;
 
 

@@ -258,7 +258,7 @@ namespace JukeDoX2.Forms
                     }
                 }
                 catch (Exception) { }
-                if (this.openxml.GetFileType() == FileType.Word2007)
+                if (this.openxml.GetFileType() == FileType.Word)
                 {
                     #region Word
                     openxml.GetParagraphTree(this.treeViewParagraph);
