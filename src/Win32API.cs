@@ -7,6 +7,11 @@ using System.Runtime.InteropServices;
 internal class Win32API
 {
       /// <summary>
+      /// フォーカスを受け取ったときに送られる
+      /// </summary>
+      public const int WM_SETFOCUS = 0x0007;
+
+      /// <summary>
       /// The kernel 32.
       /// </summary>
       public sealed class Kernel32

@@ -28,9 +28,9 @@ namespace JukeDoX2.Forms
         }
         public delegate void ProcessingDirectory(string fileName);
         private delegate void SetTextForm();
-        private static ReaderFactory _rf = new ReaderFactory();
-        public static Process processXdoc2txt = null;
-        private static string xdoc2txtString = "";
+        private ReaderFactory _rf = new ReaderFactory();
+        public Process processXdoc2txt = null;
+        private string xdoc2txtString = "";
 
         #region Form event
 

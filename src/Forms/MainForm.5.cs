@@ -603,7 +603,7 @@ namespace JukeDoX2.Forms
 
             System.Drawing.Point p = new System.Drawing.Point(0, 0);
             // Scrolls the text box back to the top for the new document.
-            Win32API.User32.SendEmSetScrollPosMessage(this.richTextBoxMain.Handle, (int)Win32API.User32.EditMessage.EM_SETSCROLLPOS, 0, out p);
+            Win32API.User32.SendEmSetScrollPosMessage(this.richTextBoxMain.Handle, (int)Win32API.User32.EM_SETSCROLLPOS, 0, out p);
             this.SetMainInformation();
             // Playback resumes through timerWaitPlay after loading. bDenyDoubleClick blocks a
             // second start until the timer fires.
@@ -975,7 +975,7 @@ namespace JukeDoX2.Forms
                     return;
                 }
                 Point p = new Point(0, 0);
-                Win32API.User32.SendEmSetScrollPosMessage(richTextBoxMain.Handle, (int)Win32API.User32.EditMessage.EM_SETSCROLLPOS, 0, out p);
+                Win32API.User32.SendEmSetScrollPosMessage(richTextBoxMain.Handle, (int)Win32API.User32.EM_SETSCROLLPOS, 0, out p);
                 #region Shuffle playback
                 // Index number registration
                 if (app_setting.app_shuffle == ApplicationSetting.Shuffle.ON)

@@ -933,7 +933,7 @@ namespace JukeDoX2.Forms
             {
                 string str = "";
 
-                List<int> lsTree = GetTreeNodeList(treeView);
+                List<TreeNode> lsTree = GetTreeNodeList(treeView);
 
                 List<System.Drawing.Bitmap> bitmapList = new List<Bitmap>();
                 str = openxml.GetParagraphText((int)treeView.SelectedNode.Tag, ref bitmapList, 0);
