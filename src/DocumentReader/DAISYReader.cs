@@ -747,14 +747,14 @@ namespace JukeDoX2.DocumentReader
         }
 
         /// <summary>
-        /// Walks back through the top-level nodes from index iCount-1 until one has a Level below
-        /// iLevel and nests treeNode under it. Reaching 0 adds treeNode at the top level.
+        /// Walks back through the top-level nodes from index iCount-1 until one has a heading level
+        /// below iLevel and nests treeNode under it. Reaching 0 adds treeNode at the top level.
         /// </summary>
         private void GetParagraphTreeDAISY_RecursivePreview2(ref TreeView treeView, ref TreeNode treeNode, ref int iCount, int iLevel)
         {
             if (iCount > 0)
             {
-                if (treeView.Nodes[iCount - 1].Level < iLevel)
+                if (dataInfo.dataArray[(int)treeView.Nodes[iCount - 1].Tag].iLevel < iLevel)
                 {
                     treeView.Nodes[iCount - 1].Nodes.Add(treeNode);
                 }

@@ -400,9 +400,10 @@ namespace JukeDoX2.DocumentReader
                 JukeDoXData jdData = dataInfo.dataArray[iParagraph];
                 jdData.bitmapList.Clear();
                 // count runs across all pages, so one resource name on two pages still gets
-                // distinct files: a fifth image named Im1 becomes Im1-4. It restarts on every
-                // call, so later sections reuse the files written for the first.
+                // distinct files: a fifth image named Im1 becomes <document>-Im1-4. It restarts on
+                // every call, so later sections reuse the files written for the first.
                 int count = 0;
+                System.IO.Directory.CreateDirectory(JukeDoX2.Settings.Defines.Application.ExtractPath);
                 List pages = catalog.getAllPages();
                 int pagesSize = pages.size();
                 for (int i = 0; i < pagesSize; i++)
@@ -417,7 +418,7 @@ namespace JukeDoX2.DocumentReader
                         {
                             string key = (string)imageIter.next();
                             PDXObjectImage img = (PDXObjectImage)images.get(key);
-                            string sKey = ToFileNamePart(key) + "-" + count.ToString();
+                            string sKey = System.IO.Path.GetFileNameWithoutExtension(sFilePath) + "-" + ToFileNamePart(key) + "-" + count.ToString();
                             count++;
                             string sImagePath = JukeDoX2.Settings.Defines.Application.ExtractPath + "\\" + sKey;
                             string sFilePathFull = sImagePath + "." + img.getSuffix();
@@ -436,9 +437,9 @@ namespace JukeDoX2.DocumentReader
                                 }
                             }
                             // If the write failed this throws for the missing file, and the outer
-                            // catch returns false, keeping the images already added. The file
-                            // stays locked while the bitmap lives.
-                            jdData.bitmapList.Add(new Bitmap(sFilePathFull));
+                            // catch returns false, keeping the images already added. The bytes are
+                            // read here (GDI+ under Mono does not take the backslashed path).
+                            jdData.bitmapList.Add(new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(sFilePathFull))));
                         }
                     }
                 }
@@ -578,6 +579,11 @@ namespace JukeDoX2.DocumentReader
                 // child is a local, so the recursive call moves only it along the child's
                 // siblings; this level's item is untouched.
                 GetPDF_Recursive(ref pdfDocument, ref child, ref iCount, iParagraph, ref treeView);
+                // child stays on the bookmark when it was handled below, and the walk ends there.
+                if (child != null)
+                {
+                    return;
+                }
 
                 // 兄弟しおりへ
                 item = item.getNextSibling();

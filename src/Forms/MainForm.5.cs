@@ -432,9 +432,9 @@ namespace JukeDoX2.Forms
                     SelectAllImage(0);
                     #endregion
                 }
-                else if (openxml.GetFileType() == FileType.PDF)
+                else if (openxml.GetFileType() == FileType.PDF || openxml.GetFileType() == FileType.Mail || openxml.GetFileType() == FileType.RSS)
                 {
-                    #region PDF
+                    #region PDF, mail and RSS
 
                     openxml.GetParagraphTree(this.treeViewParagraph);
                     this.treeViewParagraph.ExpandAll();

@@ -296,6 +296,10 @@ namespace JukeDoX2.Forms
 				}
 			}
 
+			// Mono's RichTextBox writes a character outside the code page as \'XXXX (four hex digits),
+			// which it reads back as other characters; \uN? keeps the character.
+			if (newRtfText.Contains("Mono RichTextBox"))
+				newRtfText = Regex.Replace(newRtfText, @"\\'([0-9A-Fa-f]{4})", m => @"\u" + Convert.ToInt32(m.Groups[1].Value, 16) + "?");
 			Rtf = newRtfText;
 
 

@@ -1,0 +1,362 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using Ionic.Zip;
+using UglyToad.PdfPig.Content;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using UglyToad.PdfPig.Outline;
+using UglyToad.PdfPig.Outline.Destinations;
+using UglyToad.PdfPig.Writer;
+using Xunit;
+
+namespace JukeDoX2.Tests
+{
+    /// <summary>
+    /// Small documents of each type the program opens, written into a folder of their own.
+    /// </summary>
+    public static class Documents
+    {
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "JukeDoX2.DocumentTests");
+
+        public static string NewFile(string name)
+        {
+            Directory.CreateDirectory(Folder);
+            string path = Path.Combine(Folder, name);
+            if (File.Exists(path)) File.Delete(path);
+            return path;
+        }
+
+        // 40x40 の一色の画像
+        public static byte[] Png(Color color)
+        {
+            using (Bitmap bitmap = new Bitmap(40, 40))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                using (Graphics g = Graphics.FromImage(bitmap)) g.Clear(color);
+                bitmap.Save(stream, ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
+        public static string Text(string name, string text, Encoding encoding)
+        {
+            string path = NewFile(name);
+            File.WriteAllBytes(path, encoding.GetBytes(text));
+            return path;
+        }
+
+        private static void WriteXml(OpenXmlPart part, string xml)
+        {
+            using (StreamWriter writer = new StreamWriter(part.GetStream(FileMode.Create), new UTF8Encoding(false)))
+                writer.Write(xml);
+        }
+
+        private static void WriteCore(CoreFilePropertiesPart part, string title, string subject, string creator)
+        {
+            WriteXml(part,
+                "<cp:coreProperties xmlns:cp=\"http://schemas.openxmlformats.org/package/2006/metadata/core-properties\" xmlns:dc=\"http://purl.org/dc/elements/1.1/\">" +
+                "<dc:title>" + title + "</dc:title><dc:subject>" + subject + "</dc:subject><dc:creator>" + creator + "</dc:creator></cp:coreProperties>");
+        }
+
+        private const string W = "xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\" " +
+            "xmlns:wp=\"http://schemas.openxmlformats.org/drawingml/2006/wordprocessingDrawing\" xmlns:a=\"http://schemas.openxmlformats.org/drawingml/2006/main\" " +
+            "xmlns:pic=\"http://schemas.openxmlformats.org/drawingml/2006/picture\"";
+
+        public static string Heading(int level, string text)
+        {
+            return "<w:p><w:pPr><w:pStyle w:val=\"" + level + "\"/></w:pPr><w:r><w:t>" + text + "</w:t></w:r></w:p>";
+        }
+
+        public static string Para(string text)
+        {
+            return "<w:p><w:r><w:t>" + text + "</w:t></w:r></w:p>";
+        }
+
+        public static string Picture(string id)
+        {
+            return "<w:p><w:r><w:drawing><wp:inline><wp:extent cx=\"76200\" cy=\"76200\"/><wp:docPr id=\"1\" name=\"" + id + "\"/><a:graphic>" +
+                "<a:graphicData uri=\"http://schemas.openxmlformats.org/drawingml/2006/picture\"><pic:pic><pic:blipFill><a:blip r:embed=\"" + id + "\"/>" +
+                "</pic:blipFill></pic:pic></a:graphicData></a:graphic></wp:inline></w:drawing></w:r></w:p>";
+        }
+
+        public static string Ruby(string word, string reading)
+        {
+            return "<w:p><w:r><w:ruby><w:rubyPr/><w:rt><w:r><w:t>" + reading + "</w:t></w:r></w:rt><w:rubyBase><w:r><w:t>" + word +
+                "</w:t></w:r></w:rubyBase></w:ruby></w:r></w:p>";
+        }
+
+        /// <summary>Word: the body's paragraphs (Heading, Para, Picture "img1".."imgN" with the given images).</summary>
+        public static string Docx(string name, string title, string body, params Color[] images)
+        {
+            string path = NewFile(name);
+            using (WordprocessingDocument doc = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
+            {
+                MainDocumentPart main = doc.AddMainDocumentPart();
+                for (int i = 0; i < images.Length; i++)
+                {
+                    main.AddImagePart(ImagePartType.Png, "img" + (i + 1)).FeedData(new MemoryStream(Png(images[i])));
+                }
+                WriteXml(main, "<w:document " + W + "><w:body>" + body + "</w:body></w:document>");
+                WriteCore(doc.AddCoreFilePropertiesPart(), title, "", "");
+            }
+            return path;
+        }
+
+        public static string Pptx(string name, string title, params string[] slides)
+        {
+            string path = NewFile(name);
+            using (PresentationDocument doc = PresentationDocument.Create(path, PresentationDocumentType.Presentation))
+            {
+                PresentationPart presentation = doc.AddPresentationPart();
+                string ids = "";
+                for (int i = 0; i < slides.Length; i++)
+                {
+                    SlidePart slide = presentation.AddNewPart<SlidePart>("rId" + (i + 1));
+                    WriteXml(slide, "<p:sld xmlns:p=\"http://schemas.openxmlformats.org/presentationml/2006/main\" xmlns:a=\"http://schemas.openxmlformats.org/drawingml/2006/main\">" +
+                        "<p:cSld><p:spTree><p:sp><p:txBody><a:p><a:r><a:t>" + slides[i] + "</a:t></a:r></a:p></p:txBody></p:sp></p:spTree></p:cSld></p:sld>");
+                    ids += "<p:sldId id=\"" + (256 + i) + "\" r:id=\"rId" + (i + 1) + "\"/>";
+                }
+                WriteXml(presentation, "<p:presentation xmlns:p=\"http://schemas.openxmlformats.org/presentationml/2006/main\" " +
+                    "xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><p:sldIdLst>" + ids + "</p:sldIdLst></p:presentation>");
+                WriteCore(doc.AddCoreFilePropertiesPart(), title, "", "");
+            }
+            return path;
+        }
+
+        /// <summary>Excel: one sheet per entry, its cells as "A1=value" pairs (inline strings).</summary>
+        public static string Xlsx(string name, string title, params KeyValuePair<string, string[]>[] sheets)
+        {
+            string path = NewFile(name);
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Create(path, SpreadsheetDocumentType.Workbook))
+            {
+                WorkbookPart book = doc.AddWorkbookPart();
+                string list = "";
+                for (int i = 0; i < sheets.Length; i++)
+                {
+                    WorksheetPart sheet = book.AddNewPart<WorksheetPart>("rId" + (i + 1));
+                    string cells = string.Concat(sheets[i].Value.Select(c => "<c r=\"" + c.Split('=')[0] + "\" t=\"inlineStr\"><is><t>" + c.Split('=')[1] + "</t></is></c>"));
+                    WriteXml(sheet, "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData><row>" + cells + "</row></sheetData></worksheet>");
+                    list += "<sheet name=\"" + sheets[i].Key + "\" sheetId=\"" + (i + 1) + "\" r:id=\"rId" + (i + 1) + "\"/>";
+                }
+                WriteXml(book, "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" " +
+                    "xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets>" + list + "</sheets></workbook>");
+                WriteCore(doc.AddCoreFilePropertiesPart(), title, "", "");
+            }
+            return path;
+        }
+
+        /// <summary>PDF: one page per bookmark (its text on the page), the image on the first page; marks may be nested.</summary>
+        public static string Pdf(string name, string title, byte[] image, params BookmarkNode[] marks)
+        {
+            string path = NewFile(name);
+            PdfDocumentBuilder builder = new PdfDocumentBuilder();
+            PdfDocumentBuilder.AddedFont font = builder.AddStandard14Font(Standard14Font.Helvetica);
+            int pages = Count(marks);
+            for (int i = 1; i <= pages; i++)
+            {
+                PdfPageBuilder page = builder.AddPage(PageSize.A4);
+                page.AddText("Page " + i, 12, new PdfPoint(50, 700), font);
+                if (i == 1 && image != null) page.AddPng(image, new PdfRectangle(50, 500, 90, 540));
+            }
+            if (title != null) builder.DocumentInformation.Title = title;
+            builder.Bookmarks = new Bookmarks(marks);
+            File.WriteAllBytes(path, builder.Build());
+            return path;
+        }
+
+        private static int Count(IEnumerable<BookmarkNode> marks)
+        {
+            return marks.Sum(m => 1 + Count(m.Children));
+        }
+
+        public static BookmarkNode Mark(string title, int page, params BookmarkNode[] children)
+        {
+            return new DocumentBookmarkNode(title, 0, new ExplicitDestination(page, ExplicitDestinationType.FitPage, ExplicitDestinationCoordinates.Empty), children);
+        }
+
+        private const string Xhtml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><html xmlns=\"http://www.w3.org/1999/xhtml\">";
+
+        /// <summary>ePub: chapters of (title, body), an image in the first chapter.</summary>
+        public static string Epub(string name, string title, params string[] chapters)
+        {
+            string path = NewFile(name);
+            using (ZipFile zip = new ZipFile())
+            {
+                zip.AddEntry("mimetype", "application/epub+zip");
+                zip.AddEntry("META-INF/container.xml", "<?xml version=\"1.0\"?><container version=\"1.0\" xmlns=\"urn:oasis:names:tc:opendocument:xmlns:container\">" +
+                    "<rootfiles><rootfile full-path=\"OEBPS/content.opf\" media-type=\"application/oebps-package+xml\"/></rootfiles></container>");
+                zip.AddEntry("OEBPS/content.opf", "<?xml version=\"1.0\"?><package xmlns=\"http://www.idpf.org/2007/opf\" version=\"2.0\">" +
+                    "<metadata xmlns:dc=\"http://purl.org/dc/elements/1.1/\"><dc:title>" + title + "</dc:title><dc:language>ja</dc:language></metadata>" +
+                    "<manifest><item id=\"ncx\" href=\"toc.ncx\" media-type=\"application/x-dtbncx+xml\"/></manifest><spine toc=\"ncx\"/></package>");
+                string points = "";
+                for (int i = 0; i < chapters.Length / 2; i++)
+                {
+                    points += "<navPoint id=\"p" + i + "\" playOrder=\"" + (i + 1) + "\"><navLabel><text>" + chapters[2 * i] + "</text></navLabel><content src=\"ch" + i + ".xhtml\"/></navPoint>";
+                    zip.AddEntry("OEBPS/ch" + i + ".xhtml", Xhtml + "<head><title>" + chapters[2 * i] + "</title></head><body><h1>" + chapters[2 * i] + "</h1><p>" + chapters[2 * i + 1] + "</p>" +
+                        (i == 0 ? "<img src=\"image.png\" alt=\"\"/>" : "") + "</body></html>");
+                }
+                zip.AddEntry("OEBPS/toc.ncx", "<?xml version=\"1.0\"?><ncx xmlns=\"http://www.daisy.org/z3986/2005/ncx/\" version=\"2005-1\"><docTitle><text>" + title +
+                    "</text></docTitle><navMap>" + points + "</navMap></ncx>");
+                zip.AddEntry("OEBPS/image.png", Png(Color.Green));
+                zip.Save(path);
+            }
+            return path;
+        }
+
+        /// <summary>DAISY 2.02: ncc.html with one heading per (title, body), a smil and a content file, an image in the first section.</summary>
+        public static string Daisy(string folder, string title, params string[] sections)
+        {
+            string dir = Path.Combine(Folder, folder);
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            string ncc = "", pars = "", content = "";
+            for (int i = 0; i < sections.Length / 2; i++)
+            {
+                ncc += "<h1 id=\"n" + i + "\"><a href=\"book.smil#t" + i + "\">" + sections[2 * i] + "</a></h1>";
+                pars += "<par><text id=\"t" + i + "\" src=\"content.html#h" + i + "\"/></par>";
+                content += "<h1 id=\"h" + i + "\"><span>" + sections[2 * i] + "</span></h1><p><span>" + sections[2 * i + 1] + "</span></p>" + (i == 0 ? "<p><img src=\"image.png\" alt=\"\"/></p>" : "");
+            }
+            File.WriteAllText(Path.Combine(dir, "ncc.html"), Xhtml + "<head><title>" + title + "</title><meta name=\"dc:title\" content=\"" + title + "\"/></head><body>" + ncc + "</body></html>");
+            File.WriteAllText(Path.Combine(dir, "book.smil"), "<?xml version=\"1.0\"?><smil><body><seq>" + pars + "</seq></body></smil>");
+            File.WriteAllText(Path.Combine(dir, "content.html"), Xhtml + "<head><title>" + title + "</title></head><body>" + content + "</body></html>");
+            File.WriteAllBytes(Path.Combine(dir, "image.png"), Png(Color.Blue));
+            return Path.Combine(dir, "ncc.html");
+        }
+
+        public static string Eml(string name, string subject, string body)
+        {
+            return Text(name, "From: someone@example.com\r\nSubject: =?UTF-8?B?" + Convert.ToBase64String(Encoding.UTF8.GetBytes(subject)) + "?=\r\nContent-Type: text/plain; charset=utf-8\r\n\r\n" + body + "\r\n", new UTF8Encoding(false));
+        }
+
+        public static string Rss(string name, string title, params string[] items)
+        {
+            string list = "";
+            for (int i = 0; i < items.Length / 2; i++)
+            {
+                list += "<item><title>" + items[2 * i] + "</title><description>" + items[2 * i + 1] + "</description></item>";
+            }
+            return Text(name, "<?xml version=\"1.0\" encoding=\"utf-8\"?><rss version=\"2.0\"><channel><title>" + title + "</title><description>feed</description>" + list + "</channel></rss>", new UTF8Encoding(false));
+        }
+
+        public static string Odt(string name, string text)
+        {
+            string path = NewFile(name);
+            using (ZipFile zip = new ZipFile())
+            {
+                zip.AddEntry("mimetype", "application/vnd.oasis.opendocument.text");
+                zip.AddEntry("content.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><office:document-content xmlns:office=\"urn:oasis:names:tc:opendocument:xmlns:office:1.0\" " +
+                    "xmlns:text=\"urn:oasis:names:tc:opendocument:xmlns:text:1.0\"><office:body><office:text><text:p>" + text + "</text:p></office:text></office:body></office:document-content>");
+                zip.Save(path);
+            }
+            return path;
+        }
+    }
+
+    /// <summary>
+    /// Issue 13: opening documents from the playlist and showing them in the main window.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class DocumentTests
+    {
+        private readonly MainWindow window;
+
+        public DocumentTests(MainWindow window)
+        {
+            this.window = window;
+        }
+
+        /// <summary>The playlist holds this one entry, selected as a click selects it.</summary>
+        private void Select(string path)
+        {
+            window.Run(f =>
+            {
+                f.listBoxFile.SelectedIndex = -1;
+                f.listBoxFile.Items.Clear();
+                f.listBoxFile.Items.Add(new DictionaryEntry(path, Path.GetFileName(path)));
+                f.listBoxFile.SelectedIndex = 0;
+            });
+        }
+
+        private void Open(string path, string title, string text)
+        {
+            Select(path);
+            Assert.True(window.WaitUntil(f => f.textBoxTitle.Text == title && f.richTextBoxMain.Text.Contains(text)),
+                path + ": " + window.Run(f => f.textBoxTitle.Text + " / " + f.richTextBoxMain.Text));
+        }
+
+        /// <summary>The chapter tree as "a(b c) d".</summary>
+        private static string Tree(TreeNodeCollection nodes)
+        {
+            return string.Join(" ", nodes.Cast<TreeNode>().Select(n => n.Text.Trim() + (n.Nodes.Count > 0 ? "(" + Tree(n.Nodes) + ")" : "")));
+        }
+
+        /// <summary>The colour (ARGB) of the picture in image box n of the strip, or null.</summary>
+        private int? Picture(int n)
+        {
+            return window.Run(f =>
+            {
+                Image image = window.Field<PictureBox[]>("pictureBoxImage")[n].Image;
+                return image == null ? (int?)null : ((Bitmap)image).GetPixel(4, 4).ToArgb();
+            });
+        }
+
+        private void Shows(string path, string title, string text, string tree, Color? image)
+        {
+            Open(path, title, text);
+            Assert.Equal(tree, window.Run(f => Tree(f.treeViewParagraph.Nodes)));
+            Assert.Equal(image?.ToArgb(), Picture(0));
+        }
+
+        private Form Dialog(string text)
+        {
+            return window.Run(f => Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Text == text && d.Visible));
+        }
+
+        private static string Word(string name)
+        {
+            return Documents.Docx(name, "ワード文書",
+                Documents.Heading(1, "第一章") + Documents.Para("本文その一") + Documents.Picture("img1") +
+                Documents.Heading(2, "第一節") + Documents.Para("本文その二") +
+                Documents.Heading(1, "第二章") + Documents.Para("本文その三") + Documents.Picture("img2"),
+                Color.Red, Color.Yellow);
+        }
+
+        [Fact]
+        public void SelectingAnEntryOpensEachTypeAndShowsItsTitleTreeTextAndImages()
+        {
+            Shows(Documents.Text("utf8.txt", "これはUTF-8の文書です。", new UTF8Encoding(false)), "utf8.txt", "これはUTF-8の文書です。", "", null);
+            Shows(Documents.Text("sjis.txt", "シフトJISの文書です。", Encoding.GetEncoding(932)), "sjis.txt", "シフトJISの文書です。", "", null);
+            Shows(Word("word.docx"), "ワード文書", "本文その一", "第一章(第一節) 第二章", Color.Red);
+            Shows(Documents.Pptx("slides.pptx", "スライド", "一枚目", "二枚目"), "スライド", "一枚目", "1: 一枚目 2: 二枚目", null);
+            Shows(Documents.Xlsx("book.xlsx", "ブック", new KeyValuePair<string, string[]>("果物", new[] { "A1=りんご", "B1=みかん" }),
+                new KeyValuePair<string, string[]>("値段", new[] { "A1=120" })), "ブック", "りんご", "果物 値段", null);
+            Assert.Equal("B:みかん", window.Run(f => f.dataGridViewTest.Columns[1].HeaderText + ":" + f.dataGridViewTest.Rows[0].Cells[1].Value));
+            Shows(Documents.Pdf("red.pdf", "PDF title", Documents.Png(Color.Red), Documents.Mark("Part 1", 1, Documents.Mark("Part 1.1", 2)), Documents.Mark("Part 2", 3)),
+                "PDF title", "Page 1Page 2Page 3", "Part 1 Part 1.1 Part 2", Color.Red);
+            // another document's image of the same name is not taken for this one's
+            Shows(Documents.Pdf("blue.pdf", "Blue", Documents.Png(Color.Blue), Documents.Mark("Only", 1)), "Blue", "Page 1", "Only", Color.Blue);
+            Shows(Documents.Epub("book.epub", "電子書籍", "第一章", "最初の章です。", "第二章", "次の章です。"), "電子書籍", "最初の章です。", "第一章 第二章", Color.Green);
+            Shows(Documents.Daisy("daisy", "デイジー図書", "見出し一", "一つ目の本文。", "見出し二", "二つ目の本文。"), "デイジー図書", "一つ目の本文。", "見出し一 見出し二", Color.Blue);
+            Shows(Documents.Eml("mail.eml", "メールの件名", "メールの本文です。"), "メールの件名", "メールの本文です。", "メールの件名", null);
+            Shows(Documents.Rss("feed.rdf", "フィード", "記事一", "記事一の説明", "記事二", "記事二の説明"), "フィード", "記事一の説明", "記事一 記事二", null);
+            Shows(Documents.Text("page.html", "<html><head><title>ページ</title></head><body><p>ウェブの文書です。</p></body></html>", new UTF8Encoding(false)),
+                "page.html", "ウェブの文書です。", "", null);
+            Shows(Documents.Odt("text.odt", "オープン文書です。"), "text.odt", "オープン文書です。", "", null);
+
+            // a file that can't be read: the program's own message, and the window goes on
+            Select(Documents.Text("broken.docx", "not a package", Encoding.ASCII));
+            Assert.True(window.WaitUntil(f => Dialog("エラー") != null));
+            window.Run(f => Dialog("エラー").Close());
+            Assert.True(window.WaitUntil(f => Dialog("エラー") == null && f.buttonPlay.Enabled));
+        }
+    }
+}
