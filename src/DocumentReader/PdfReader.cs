@@ -138,6 +138,8 @@ namespace JukeDoX2.DocumentReader
                         sProperty = "";
                         break;
                 }
+                // PDFBox gives null for a value the document does not set; callers read a string.
+                sProperty = sProperty ?? "";
             }
             catch (Exception e)
             {

@@ -517,14 +517,14 @@ namespace JukeDoX2.Forms
             this.前の見出しMToolStripMenuItem.Name = "前の見出しMToolStripMenuItem";
             this.前の見出しMToolStripMenuItem.Size = new System.Drawing.Size(167, 22);
             this.前の見出しMToolStripMenuItem.Text = "前の見出し(M)";
-            this.前の見出しMToolStripMenuItem.Click += new System.EventHandler(this.buttonFastForward_Click);
+            this.前の見出しMToolStripMenuItem.Click += new System.EventHandler(this.buttonRewind_Click);
             // 
             // 次の見出しTToolStripMenuItem
             // 
             this.次の見出しTToolStripMenuItem.Name = "次の見出しTToolStripMenuItem";
             this.次の見出しTToolStripMenuItem.Size = new System.Drawing.Size(167, 22);
             this.次の見出しTToolStripMenuItem.Text = "次の見出し(T)";
-            this.次の見出しTToolStripMenuItem.Click += new System.EventHandler(this.buttonRewind_Click);
+            this.次の見出しTToolStripMenuItem.Click += new System.EventHandler(this.buttonFastForward_Click);
             this.録音SToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ファイル録音FToolStripMenuItem,
             this.見出し録音PToolStripMenuItem,

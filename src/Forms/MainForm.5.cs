@@ -359,7 +359,8 @@ namespace JukeDoX2.Forms
                     {
                         string s2 = "";
                         // Labels are cut to 20 characters plus "...". A 25-character text shows
-                        // its first 20. Tag holds the 1-based item number.
+                        // its first 20. The label numbers slides from 1; Tag holds the reader's
+                        // 0-based slide index.
                         if (s.Length > 20)
                         {
                             s2 = s.Substring(0, 20) + "...";
@@ -369,7 +370,7 @@ namespace JukeDoX2.Forms
                             s2 = s;
                         }
                         TreeNode n = new TreeNode(_i.ToString() + ": " + s2);
-                        n.Tag = _i;
+                        n.Tag = _i - 1;
                         this.treeViewParagraph.Nodes.Add(n);
                         _i++;
                     }

@@ -1045,6 +1045,8 @@ namespace JukeDoX2.Forms
         /// </summary>
         private void SelectAllImage(int nIndex)
         {
+            // The strip's position follows what it shows, so stepping and zooming go on from here.
+            nImageIndex = nIndex;
             SelectImage(nIndex, ref pictureBoxImage[0]);
             SelectImage(nIndex + 1, ref pictureBoxImage[1]);
             SelectImage(nIndex - 1, ref pictureBoxImage[2]);

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml;
@@ -16,6 +17,9 @@ using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Outline;
 using UglyToad.PdfPig.Outline.Destinations;
 using UglyToad.PdfPig.Writer;
+using JukeDoX2.Forms;
+using JukeDoX2.Functions;
+using JukeDoX2.Settings;
 using Xunit;
 
 namespace JukeDoX2.Tests
@@ -106,7 +110,7 @@ namespace JukeDoX2.Tests
                     main.AddImagePart(ImagePartType.Png, "img" + (i + 1)).FeedData(new MemoryStream(Png(images[i])));
                 }
                 WriteXml(main, "<w:document " + W + "><w:body>" + body + "</w:body></w:document>");
-                WriteCore(doc.AddCoreFilePropertiesPart(), title, "", "");
+                WriteCore(doc.AddCoreFilePropertiesPart(), title, "副題", "作者");
             }
             return path;
         }
@@ -352,11 +356,226 @@ namespace JukeDoX2.Tests
                 "page.html", "ウェブの文書です。", "", null);
             Shows(Documents.Odt("text.odt", "オープン文書です。"), "text.odt", "オープン文書です。", "", null);
 
+            // with the title read out (タイトルを読み上げる), a PDF that has none is headed by its file name
+            window.Call("タイトルを読み上げるTToolStripMenuItem_Click", null, EventArgs.Empty);
+            try
+            {
+                Shows(Documents.Pdf("untitled.pdf", null, null, Documents.Mark("Only", 1)), "untitled.pdf", "untitled", "Only", null);
+                Assert.StartsWith("untitled", window.Run(f => f.richTextBoxMain.Text));
+            }
+            finally
+            {
+                window.Call("タイトルを読み上げるTToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+
             // a file that can't be read: the program's own message, and the window goes on
             Select(Documents.Text("broken.docx", "not a package", Encoding.ASCII));
             Assert.True(window.WaitUntil(f => Dialog("エラー") != null));
             window.Run(f => Dialog("エラー").Close());
             Assert.True(window.WaitUntil(f => Dialog("エラー") == null && f.buttonPlay.Enabled));
+        }
+        private TreeNode Node(MainForm f, string text)
+        {
+            return window.Run(g => Nodes(f.treeViewParagraph.Nodes).First(n => n.Text.Trim() == text));
+        }
+
+        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+
+        private string Checked()
+        {
+            return window.Run(f => string.Join(" ", Nodes(f.treeViewParagraph.Nodes).Where(n => n.Checked).Select(n => n.Text)));
+        }
+
+        private void Click(string menu)
+        {
+            window.Run(f => window.Field<ToolStripMenuItem>(menu).PerformClick());
+        }
+
+        private void ShowsChapter(string chapter, string text)
+        {
+            Assert.Equal(chapter, window.Run(f => f.treeViewParagraph.SelectedNode.Text.Trim()));
+            Assert.Contains(text, window.Run(f => f.richTextBoxMain.Text));
+        }
+
+        [Fact]
+        public void TheChapterTreeShowsAChapterStepsThroughTheChaptersAndChecksThem()
+        {
+            Open(Word("chapters.docx"), "ワード文書", "本文その一");
+
+            // clicking a chapter shows its text and its images
+            window.Run(f => f.treeViewParagraph.SelectedNode = Node(f, "第二章"));
+            ShowsChapter("第二章", "本文その三");
+            Assert.Equal(Color.Yellow.ToArgb(), Picture(0));
+            window.Run(f => f.treeViewParagraph.SelectedNode = Node(f, "第一章"));
+            ShowsChapter("第一章", "本文その一");
+            Assert.Equal(Color.Red.ToArgb(), Picture(0));
+
+            // next and previous chapter: the buttons and the menu 次の見出し / 前の見出し
+            window.Run(f => f.buttonFastForward.PerformClick());
+            ShowsChapter("第一節", "本文その二");
+            Click("次の見出しTToolStripMenuItem");
+            ShowsChapter("第二章", "本文その三");
+            Click("前の見出しMToolStripMenuItem");
+            ShowsChapter("第一節", "本文その二");
+            window.Run(f => f.buttonRewind.PerformClick());
+            ShowsChapter("第一章", "本文その一");
+
+            // the check boxes: all, none, the subtree of the chapter right-clicked, the leaves
+            Click("ToolStripParagraphMenuItem_CheckAll");
+            Assert.Equal("第一章 第一節 第二章", Checked());
+            Click("ToolStripParagraphMenuItem_CheckCancelAll");
+            Assert.Equal("", Checked());
+            window.Run(f =>
+            {
+                Rectangle r = Node(f, "第一章").Bounds;
+                window.Call("treeViewParagraph_MouseDown", f.treeViewParagraph, new MouseEventArgs(MouseButtons.Right, 1, r.X + 2, r.Y + 2, 0));
+            });
+            Click("ToolStripParagraphMenuItem_CheckNode");
+            Assert.Equal("第一節", Checked());
+            Click("ToolStripParagraphMenuItem_CheckCancelNode");
+            Assert.Equal("", Checked());
+            Click("ToolStripParagraphMenuItem_CheckNodeMostDepth");
+            Assert.Equal("第一節 第二章", Checked());
+            Click("ToolStripParagraphMenuItem_CheckCancelAll");
+
+            // a slide clicked shows that slide
+            Open(Documents.Pptx("chapters.pptx", "スライド", "一枚目", "二枚目"), "スライド", "一枚目");
+            window.Run(f => f.treeViewParagraph.SelectedNode = f.treeViewParagraph.Nodes[0]);
+            Assert.Equal("一枚目", window.Run(f => f.richTextBoxMain.Text.Trim()));
+            window.Run(f => f.treeViewParagraph.SelectedNode = f.treeViewParagraph.Nodes[1]);
+            Assert.Equal("二枚目", window.Run(f => f.richTextBoxMain.Text.Trim()));
+        }
+
+        [Fact]
+        public void TheFourPropertyMenusShowTheDocumentsProperties()
+        {
+            string path = Word("properties.docx");
+            Open(path, "ワード文書", "本文その一");
+            ListView list = window.Run(f => (ListView)typeof(PropertyForm).GetField("listViewProperty", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f.propForm));
+            try
+            {
+                foreach (string menu in new[] { "文書のプロパティPToolStripMenuItem", "ToolStripMenuItemFile_Property", "ToolStripParagraphMenuItem_Property", "ToolStripMenuItemText_Property" })
+                {
+                    window.Run(f =>
+                    {
+                        f.propForm.Hide();
+                        // the playlist's menu comes with a right-click on the entry
+                        Rectangle r = f.listBoxFile.GetItemRectangle(0);
+                        Cursor.Position = f.listBoxFile.PointToScreen(new Point(r.X + 2, r.Y + 2));
+                        window.Call("listBoxFile_MouseDown", f.listBoxFile, new MouseEventArgs(MouseButtons.Right, 1, r.X + 2, r.Y + 2, 0));
+                    });
+                    Click(menu);
+                    Assert.True(window.Run(f => f.propForm.Visible), menu);
+                    Dictionary<string, string> shown = window.Run(f => list.Items.Cast<ListViewItem>().ToDictionary(i => i.Text, i => i.SubItems[1].Text));
+                    Assert.Equal("properties.docx", shown["ファイル名"]);
+                    Assert.Equal("ワード文書", shown["タイトル"]);
+                    Assert.Equal("副題", shown["サブタイトル"]);
+                    Assert.Equal("作者", shown["作成者"]);
+                }
+            }
+            finally
+            {
+                window.Run(f => f.propForm.Hide());
+            }
+        }
+
+        [Fact]
+        public void TheImageStripEnlargesAndStepsAndThePictureAndTextZoom()
+        {
+            Open(Word("images.docx"), "ワード文書", "本文その一");
+            PictureBox[] boxes = window.Field<PictureBox[]>("pictureBoxImage");
+            PictureBox big = window.Field<PictureBox>("pictureBoxBig");
+
+            // click to enlarge, click to close
+            window.Call("pictureBox_Click", boxes[0], EventArgs.Empty);
+            Assert.True(window.Run(f => f.Controls.Contains(big) && big.Image == boxes[0].Image));
+            window.Call("pictureBoxBig_Click", big, EventArgs.Empty);
+            Assert.False(window.Run(f => f.Controls.Contains(big)));
+
+            // step forward and back, and forward by resting on the next image
+            window.Call("pictureBox_Click", boxes[1], EventArgs.Empty);
+            Assert.Equal(new int?[] { Color.Yellow.ToArgb(), Color.Red.ToArgb() }, new[] { Picture(0), Picture(2) });
+            window.Call("pictureBox_Click", boxes[2], EventArgs.Empty);
+            Assert.Equal(Color.Red.ToArgb(), Picture(0));
+            window.Call("pictureBox_MouseMove", boxes[1], new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
+            Assert.True(window.WaitUntil(f => Picture(0) == Color.Yellow.ToArgb(), 5000));
+
+            // picture zoom (button, bar) and text zoom (button, bar, slider)
+            ApplicationSetting setting = window.Form.app_setting;
+            int pictureZoom = setting.app_picturezoom, textZoom = setting.app_textzoom;
+            float size = window.Field<float>("fBaseFontSize");
+            bool apply = window.Run(f => window.Field<Button>("buttonApply").Enabled);
+            try
+            {
+                window.Call("buttonImageZoomIn_Click", null, EventArgs.Empty);
+                Assert.Equal(40 * setting.app_picturezoom / 100, window.Run(f => boxes[0].Width));
+                window.Run(f => window.Field<ProgressBar>("progressBarZoomPicture").Value = 200);
+                window.Call("progressBarZoomPicture_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(80, window.Run(f => boxes[0].Width));
+
+                window.Call("buttonZoomIn_Click", null, EventArgs.Empty);
+                Assert.Equal(size * (textZoom + 1), window.Run(f => f.richTextBoxMain.Font.Size));
+                window.Run(f => window.Field<ProgressBar>("progressBarZoomText").Value = 3);
+                window.Call("progressBarZoomText_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(size * 3, window.Run(f => f.richTextBoxMain.Font.Size));
+                ColorSlider slider = window.Field<ColorSlider>("trackBarTextZoom2");
+                window.Run(f => typeof(ColorSlider).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(slider, new object[] { new KeyEventArgs(Keys.PageUp) }));
+                Assert.Equal(size * 8, window.Run(f => f.richTextBoxMain.Font.Size));
+
+                // the next document's images start again from its first
+                Open(Documents.Epub("images.epub", "電子書籍", "第一章", "最初の章です。"), "電子書籍", "最初の章です。");
+                window.Call("buttonImageZoomIn_Click", null, EventArgs.Empty);
+                Assert.Equal(Color.Green.ToArgb(), Picture(0));
+                Assert.Equal(40 * setting.app_picturezoom / 100, window.Run(f => boxes[0].Width));
+            }
+            finally
+            {
+                window.Run(f =>
+                {
+                    f.ZoomChangePicture(pictureZoom);
+                    f.ZoomChangeText(textZoom);
+                    window.Field<ColorSlider>("trackBarTextZoom2").Value = textZoom;
+                    window.Field<Button>("buttonApply").Enabled = apply;
+                    window.Field<Button>("buttonApplySave").Enabled = apply;
+                });
+            }
+        }
+
+        [Fact]
+        public void OnOpeningRubyIsTakenOutOfTheTextAndItsReadingsGoToTheUserDictionary()
+        {
+            // ルビを取り除く: the document opens again without its readings
+            Open(Documents.Text("ruby.txt", "漢字（かんじ）と仮名《かな》を読む。", new UTF8Encoding(false)), "ruby.txt", "漢字（かんじ）と仮名《かな》を読む。");
+            window.Call("ルビを取り除くRToolStripMenuItem_Click", null, EventArgs.Empty);
+            try
+            {
+                Assert.True(window.WaitUntil(f => f.richTextBoxMain.Text.Contains("漢字と仮名を読む。")), window.Run(f => f.richTextBoxMain.Text));
+            }
+            finally
+            {
+                window.Call("ルビを取り除くRToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+
+            // ルビを辞書に登録する (on by default): the readings of a Word document's ruby
+            Assert.True(window.Form.app_setting.app_add_dictionary_ruby);
+            try
+            {
+                Open(Documents.Docx("ruby.docx", "ルビ文書", Documents.Heading(1, "章") + Documents.Ruby("鬱金", "うこん")), "ルビ文書", "鬱金");
+                Assert.Contains("鬱金=ウコン", Enumerable.Range(0, (int)Voice.GetUserWordDicCount()).Select(i =>
+                {
+                    StringBuilder word = new StringBuilder(256), reading = new StringBuilder(256);
+                    Voice.GetUserDicWord((uint)i, word);
+                    Voice.GetUserDicReading((uint)i, reading);
+                    return word + "=" + reading;
+                }));
+            }
+            finally
+            {
+                Voice.RemoveUserWordDic("鬱金", "ウコン", 1);
+            }
         }
     }
 }
