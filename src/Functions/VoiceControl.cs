@@ -305,7 +305,12 @@ namespace JukeDoX2.Functions
 		{
 			switch (speakingEngine)
 			{
-				case 0: fs.Stop(); break;
+				case 0:
+					// 読み終わっていれば完了通知がまだ来る（止めた読み上げからは来ない）
+					if (fs.IsPlaying() == false)
+						cancelEngine = 0;
+					fs.Stop();
+					break;
 				case 1: sapi.Stop(); cancelEngine = 1; break;
 				case 2: mssp.Stop(); cancelEngine = 2; break;
 			}
