@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 
 using JukeDoX2.Settings;
@@ -689,6 +690,8 @@ namespace JukeDoX2.Forms
 				break;
 			// Word文書を追加
 			case 36857:
+				// 二つ目の起動が書いたテキスト（最も新しいIE一時ファイル）をプレイリストに追加
+				RunFromIE ("/ieedit", Functions.Func.GetTemporaryFileNameIE ().OrderBy (File.GetLastWriteTime).Last ());
 				break;
 			}
 			// The base handler runs for every message, including the ones handled above.
