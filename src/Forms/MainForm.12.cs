@@ -269,6 +269,8 @@ namespace JukeDoX2.Forms
         void buttonCancelSave_Click(object sender, EventArgs e)
         {
             app_setting.Copy(app_setting_temp);
+            // 録音設定は適用したとき保存した値に戻す
+            save_setting = new SaveSettings();
             UpdateSettings();
         }
 
@@ -323,10 +325,10 @@ namespace JukeDoX2.Forms
             {
                 voice_setting.so_englishvoice = "";
             }
-            // The settings are saved before they are pushed to the engine, so a failure in the
-            // engine calls does not lose them.
-            voice_setting.SettingSave();
+            // The settings are saved (with the speed pair derived from the base speed) before
+            // they are pushed to the engine, so a failure in the engine calls does not lose them.
             SpeedAdjustment();
+            voice_setting.SettingSave();
 
             if (!voice_setting.so_sapi)
             {
@@ -571,6 +573,7 @@ namespace JukeDoX2.Forms
         private void ToolStripMenuItem_ShuffleOn_Click(object sender, EventArgs e)
         {
             ShuffleSetting(ApplicationSetting.Shuffle.ON);
+            MakeShuffleTable();
         }
 
         private void treeViewParagraph_KeyPress(object sender, KeyPressEventArgs e)

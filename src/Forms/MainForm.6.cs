@@ -702,6 +702,9 @@ namespace JukeDoX2.Forms
 		#region UpdateSettings
 		private void UpdateSettings()
 		{
+			// 値を入れ終わるまで、コントロールの変更イベントから ApplyTemp が途中の値を取り込まないようにする
+			bool initialized = bIsInitialize;
+			bIsInitialize = false;
 			if (voice_setting.so_sapi) {
 				this.radioButtonSAPI.Checked = true;
 			} else {
@@ -758,6 +761,7 @@ namespace JukeDoX2.Forms
 			//SAPIのインストールをしているかどうか チェック
 			this.comboBoxSAPIVoice.BeginUpdate();
 			int index = 0;
+			voicePriorityForm.listViewVoicePriority.Items.Clear ();
 			//===================================================
 			// SAPI4 および FS は読めない文書はほぼ無いはず。
 			// しかしながら、MSSPに関しては対応していない言語はあるはずで、
@@ -857,7 +861,8 @@ namespace JukeDoX2.Forms
 			// The list is bound only after both engines have been added, and the saved voice is
 			// selected afterwards.
 			comboBoxSAPIVoice.DataSource = eRate;
-			comboBoxSAPIVoice.SelectedIndex = index;
+			if (eRate.Count > 0)
+				comboBoxSAPIVoice.SelectedIndex = index;
 			comboBoxSAPIVoice.EndUpdate();
 
 			this.comboBoxVoice.EndUpdate ();
@@ -1001,6 +1006,9 @@ namespace JukeDoX2.Forms
 			DisplayValueText ();
 			// Runs last, after every control holds the loaded values.
 			SettingChange ();
+			// 戻した設定を音声エンジンに渡す（起動時はまだ初期化中なので何もしない）
+			bIsInitialize = initialized;
+			ApplyTemp ();
 		}
 		#endregion
 	}

@@ -32,7 +32,6 @@ namespace JukeDoX2.Forms
 			textBoxTextZoom.Text = String.Format("{0} 倍", trackBarTextZoom2.Value);
 			textBoxPictureZoom.Text = String.Format("{0} %", trackBarPictureZoom2.Value);
 			textBoxBgmVolume.Text = colorSliderVolume.Value.ToString();
-			textBoxBgm.Text = "";
 			SettingChange();
 		}
 		private void trackBars_Scroll(Object sender, System.EventArgs e)
@@ -206,6 +205,9 @@ namespace JukeDoX2.Forms
 				voice_setting.so_englishvoice = "";
 			voice_setting.so_sapi_autochange = checkBoxSAPIAutoChange.Checked;
 			voice_setting.SettingSave();
+			// 「自動的に次のファイルを読み上げない」は音声タブにあるので、ここでも適用して保存する
+			app_setting.app_suspend_next_file = checkBoxSuspendNext.Checked;
+			app_setting.SettingSave();
 			// Must run before SetFSVoiceSettings, which takes so_speed and so_fast derived here
 			// from so_basespeed.
 			SpeedAdjustment();

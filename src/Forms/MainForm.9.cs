@@ -945,6 +945,7 @@ namespace JukeDoX2.Forms
 			trackBarTextZoom2.Value = 1;
 			trackBarPictureZoom2.Value = 100;
 			colorSliderVolume.Value = 50;
+			textBoxBgm.Text = "";
 			checkBoxParagraph.Checked = false;
 			comboBoxFormat.SelectedIndex = 0;
 			bool bFlagFormat = false;
