@@ -374,9 +374,10 @@ namespace JukeDoX2.Tests
             window.Run(f => Dialog("エラー").Close());
             Assert.True(window.WaitUntil(f => Dialog("エラー") == null && f.buttonPlay.Enabled));
         }
-        private TreeNode Node(MainForm f, string text)
+
+        private static TreeNode Node(MainForm f, string text)
         {
-            return window.Run(g => Nodes(f.treeViewParagraph.Nodes).First(n => n.Text.Trim() == text));
+            return Nodes(f.treeViewParagraph.Nodes).First(n => n.Text.Trim() == text);
         }
 
         private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
