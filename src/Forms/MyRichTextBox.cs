@@ -296,11 +296,10 @@ namespace JukeDoX2.Forms
 				}
 			}
 
-			// Mono's RichTextBox writes a character outside the code page as \'XXXX (four hex digits),
-			// which it reads back as other characters; \uN? keeps the character.
-			if (newRtfText.Contains("Mono RichTextBox"))
-				newRtfText = Regex.Replace(newRtfText, @"\\'([0-9A-Fa-f]{4})", m => @"\u" + Convert.ToInt32(m.Groups[1].Value, 16) + "?");
-			Rtf = newRtfText;
+			// Mono's RichTextBox writes a character above 0x7F as \' and its code in hex of any length,
+			// which it reads back as other characters; there the plain text set above stays.
+			if (!newRtfText.Contains("Mono RichTextBox"))
+				Rtf = newRtfText;
 
 
 			//ビジュアル色分けを抜ける。

@@ -278,14 +278,23 @@ namespace JukeDoX2.Tests
             this.window = window;
         }
 
-        /// <summary>The playlist holds this one entry, selected as a click selects it.</summary>
+        /// <summary>
+        /// The playlist holds the document twice; its first entry is clicked coming from the second
+        /// (the window opens a file when the selection moves to another entry).
+        /// </summary>
         private void Select(string path)
         {
+            // the start is over: the first idle closed the splash and read the saved playlist
+            Assert.True(window.WaitUntil(f => !Application.OpenForms.OfType<SplashForm>().Any()));
             window.Run(f =>
             {
                 f.listBoxFile.SelectedIndex = -1;
                 f.listBoxFile.Items.Clear();
                 f.listBoxFile.Items.Add(new DictionaryEntry(path, Path.GetFileName(path)));
+                f.listBoxFile.Items.Add(new DictionaryEntry(path, Path.GetFileName(path)));
+                f.listBoxFile.SelectedIndex = 1;
+                // a click leaves only the clicked entry selected
+                f.listBoxFile.SelectedItems.Clear();
                 f.listBoxFile.SelectedIndex = 0;
             });
         }
@@ -373,6 +382,12 @@ namespace JukeDoX2.Tests
             Assert.True(window.WaitUntil(f => Dialog("エラー") != null));
             window.Run(f => Dialog("エラー").Close());
             Assert.True(window.WaitUntil(f => Dialog("エラー") == null && f.buttonPlay.Enabled));
+            // not left in the playlist the window keeps for its next start
+            window.Run(f =>
+            {
+                f.listBoxFile.SelectedIndex = -1;
+                f.listBoxFile.Items.Clear();
+            });
         }
 
         private static TreeNode Node(MainForm f, string text)
