@@ -100,7 +100,10 @@ namespace JukeDoX2.Forms
 		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			linkLabel1.LinkVisited = true;
 			// The link text itself is the address opened, so editing the text changes the target.
-			System.Diagnostics.Process.Start(linkLabel1.Text);
+			try {
+				System.Diagnostics.Process.Start(linkLabel1.Text);
+			} catch (Exception) {
+			}
 		}
 
 		/// <summary>

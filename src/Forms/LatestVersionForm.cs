@@ -49,7 +49,13 @@ namespace JukeDoX2.Forms
         private void linkLabelUrl_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.linkLabelUrl.LinkVisited = true;
-            System.Diagnostics.Process.Start(this.url);
+            try
+            {
+                System.Diagnostics.Process.Start(this.url);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         #endregion

@@ -589,7 +589,13 @@ namespace JukeDoX2.Forms
         {
             // A relative path is resolved against the current working directory, which may differ
             // from the program folder.
-            Process.Start(@".\JukeDoX2オンラインマニュアル.docx");
+            try
+            {
+                Process.Start(@".\JukeDoX2オンラインマニュアル.docx");
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void listViewEditDocx_KeyDown(object sender, KeyEventArgs e)

@@ -356,7 +356,13 @@ namespace JukeDoX2.Forms
 				// directory.
 				case Keys.F1:
 					// ヘルプ表示
-					Process.Start(".\\JukeDoX2オンラインマニュアル.docx");
+					try
+					{
+						Process.Start(".\\JukeDoX2オンラインマニュアル.docx");
+					}
+					catch (Exception)
+					{
+					}
 					return;
 				case Keys.B:
 					if (e.Control)
@@ -1017,8 +1023,15 @@ namespace JukeDoX2.Forms
 		/// </summary>
 		private void LatestVersionCheck(int mode)
 		{
-			// オープンファイル
-			string strTmp = Func.HttpRequest("http://www.maker.example/cgi-bin/JukeDoXUtils/LatestVersionCheckerV2.cgi?keycode=YOUR_KEYCODE", 2);
+			// オープンファイル（接続できなければ空）
+			string strTmp = "";
+			try
+			{
+				strTmp = Func.HttpRequest("http://www.maker.example/cgi-bin/JukeDoXUtils/LatestVersionCheckerV2.cgi?keycode=YOUR_KEYCODE", 2);
+			}
+			catch (Exception)
+			{
+			}
 			if (strTmp == "")
 			{
 				if (mode == 1)
