@@ -172,6 +172,8 @@ namespace JukeDoX2.Forms
                 panelControl.MinimumSize = formSizeAndLocation.controlPanelMinimumSize;
                 panelControl.Size = formSizeAndLocation.controlPanelSize;
                 panelControl.AutoScroll = true;
+                // 小画面の間に広がった分を戻す（スクロール領域が子の大きさに合わせて広がり続けないように）
+                splitContainerTop.Size = ClientSize;
                 AutoScroll = true;
             }
             else

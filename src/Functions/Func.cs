@@ -1169,8 +1169,9 @@ namespace JukeDoX2.Functions
 
             try
             {
+                // 同じ秒に続けて渡されても別の名前になるようミリ秒まで付ける
                 str = Defines.Application.AppDataPath + "\\" + Defines.Application.TextFromIEFile +
-                    System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt";
+                    System.DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".txt";
             }
             catch
             {

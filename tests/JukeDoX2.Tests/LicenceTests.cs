@@ -83,10 +83,13 @@ namespace JukeDoX2.Tests
         public void TheChooserOpensFromTheMenuAndLaterClosesIt()
         {
             ActivationSelectForm chooser = window.Field<ActivationSelectForm>("actSelectForm");
+            bool shown = window.Run(f => chooser.Visible);
             window.Call("ユーザー認証UToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.True(window.Run(f => chooser.Visible));
             window.Run(f => ModalDialogs.Call(chooser, "buttonCancel_Click"));
             Assert.False(window.Run(f => chooser.Visible));
+            if (shown)
+                window.Run(f => chooser.Show());
         }
 
         [Fact]
@@ -119,14 +122,13 @@ namespace JukeDoX2.Tests
                     Registry.CurrentUser.OpenSubKey(Defines.Application.RegKey, true)?.DeleteValue(Defines.Application.RegName, false);
                 else
                     Func.WriteRegistryString(Defines.Application.RegKey, Defines.Application.RegName, savedValue);
-                // the window as it was: the second Load's extra media player handler off, the voice choice open, no chooser
+                // the window as it was in the trial: the second Load's extra media player handler off, the voice choice open
                 window.Run(f =>
                 {
                     var player = window.Field<WMPLib.WindowsMediaPlayer>("mediaPlayer");
                     player.PlayStateChange -= (WMPLib._WMPOCXEvents_PlayStateChangeEventHandler)Delegate.CreateDelegate(
                         typeof(WMPLib._WMPOCXEvents_PlayStateChangeEventHandler), f, "mediaPlayer_PlayStateChange");
                     f.SettingsFormFunctionEnabled(true);
-                    window.Field<Form>("actSelectForm").Hide();
                 });
             }
         }
@@ -180,10 +182,10 @@ namespace JukeDoX2.Tests
             });
         }
 
-        /// <summary>A private handler of a form other than the main window.</summary>
-        public static void Call(object target, string handler)
+        /// <summary>A (private) event handler of a form, called on the thread the caller runs on.</summary>
+        public static void Call(object target, string handler, EventArgs e = null)
         {
-            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, new object[] { null, null });
+            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, new object[] { null, e });
         }
     }
 
