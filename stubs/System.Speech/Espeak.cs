@@ -125,7 +125,7 @@ namespace System.Speech.Synthesis
 			try
 			{
 				Run("sox", string.Format(CultureInfo.InvariantCulture,
-					"\"{0}\" -r {1} -e signed-integer -b 16 -c 1 \"{2}\"", fileName, SampleRate, wav), cancelled);
+					"\"{0}\" -r {1} -e signed-integer -b 16 -c 1 \"{2}\"", fileName.Replace('\\', '/'), SampleRate, wav), cancelled);
 				return ReadWavePcm(wav);
 			}
 			finally
