@@ -1096,7 +1096,7 @@ namespace JukeDoX2.Forms
 			// ファイルダイアログ表示
 			if (openFileDialogAddFile.ShowDialog() == DialogResult.OK)
 			{
-				FileOpen(openFileDialogAddFile.FileName);
+				FileOpen(openFileDialogAddFile.FileNames);
 			}
 		}
 
@@ -1182,8 +1182,10 @@ namespace JukeDoX2.Forms
 
 		private void プレイリストを開くLToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// The returned name is stored as the current playlist name.
-			app_setting.app_playlist_name = Func.OpenPlayList(listBoxFile, 1, "", -1);
+			// The returned name is stored as the current playlist name; an empty name means the
+			// dialog was cancelled and the list is unchanged.
+			string name = Func.OpenPlayList(listBoxFile, 1, "", -1);
+			if (name != "") app_setting.app_playlist_name = name;
 		}
 
 		private void プレイリストを保存SToolStripMenuItem_Click(object sender, EventArgs e)

@@ -527,7 +527,7 @@ namespace JukeDoX2.Functions
         {
             string fileName = "";
 
-            if (mode == 0 || _fileName == "")
+            if (mode == 0)
             {
                 fileName = Defines.Application.DefaultPlayListPath;
             }
