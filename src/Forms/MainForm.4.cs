@@ -632,9 +632,10 @@ namespace JukeDoX2.Forms
         string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop, false);
         if (fileNames.Length > 0)
         {
-          // One folder or one file with a supported extension is enough to accept the whole drop.
+          // One folder, one playlist file or one file with a supported extension is enough to
+          // accept the whole drop.
           foreach (string filename in fileNames) {
-            if (Directory.Exists(filename))
+            if (Directory.Exists(filename) || Func.CompareExtension(filename, JukeDoX2.Settings.Defines.Application.PlayListExtension))
             {
               e.Effect = DragDropEffects.Copy;
               return;
