@@ -1,0 +1,407 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DocumentFormat.OpenXml.Packaging;
+using JukeDoX2.Forms;
+using Xunit;
+
+namespace JukeDoX2.Tests
+{
+    /// <summary>
+    /// Recording to audio files (録音): each job as its button or menu starts it, its dialogs answered as a user
+    /// answers them, and the files it writes checked: RIFF WAVE ("WMA" too, from the writer stand-in), the
+    /// longer text giving the longer file.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class RecordingTests : IDisposable
+    {
+        private static readonly string Folder = Path.Combine(Path.GetTempPath(), "JukeDoX2.RecordingTests");
+        private readonly MainWindow window;
+        private readonly int fmtType;
+        private readonly bool paragraph;
+
+        public RecordingTests(MainWindow window)
+        {
+            this.window = window;
+            if (Directory.Exists(Folder)) Directory.Delete(Folder, true);
+            Directory.CreateDirectory(Folder);
+            fmtType = window.Run(f => f.save_setting.fmt_type);
+            paragraph = window.Run(f => f.save_setting.sv_paragraph);
+        }
+
+        public void Dispose()
+        {
+            window.Run(f =>
+            {
+                f.save_setting.fmt_type = fmtType;
+                f.save_setting.sv_paragraph = paragraph;
+                f.save_setting.SettingSave();
+            });
+        }
+
+        #region documents
+
+        private static string Text(string name, string text)
+        {
+            string path = Path.Combine(Folder, name);
+            File.WriteAllText(path, text, new UTF8Encoding(false));
+            return path;
+        }
+
+        private static void WriteXml(OpenXmlPart part, string xml)
+        {
+            using (StreamWriter writer = new StreamWriter(part.GetStream(FileMode.Create), new UTF8Encoding(false)))
+                writer.Write(xml);
+        }
+
+        /// <summary>Word: one level-1 heading per (heading, text) pair.</summary>
+        private static string Docx(string name, params string[] sections)
+        {
+            string path = Path.Combine(Folder, name);
+            string body = "";
+            for (int i = 0; i < sections.Length; i += 2)
+            {
+                body += "<w:p><w:pPr><w:pStyle w:val=\"1\"/></w:pPr><w:r><w:t>" + sections[i] + "</w:t></w:r></w:p>" +
+                    "<w:p><w:r><w:t>" + sections[i + 1] + "</w:t></w:r></w:p>";
+            }
+            using (WordprocessingDocument doc = WordprocessingDocument.Create(path, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                WriteXml(doc.AddMainDocumentPart(), "<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body>" + body + "</w:body></w:document>");
+            }
+            return path;
+        }
+
+        /// <summary>Excel: one sheet, its cells as "A1=value" (inline strings).</summary>
+        private static string Xlsx(string name, string sheetName, params string[] cells)
+        {
+            string path = Path.Combine(Folder, name);
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Create(path, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                WorkbookPart book = doc.AddWorkbookPart();
+                WorksheetPart sheet = book.AddNewPart<WorksheetPart>("rId1");
+                string row = string.Concat(cells.Select(c => "<c r=\"" + c.Split('=')[0] + "\" t=\"inlineStr\"><is><t>" + c.Split('=')[1] + "</t></is></c>"));
+                WriteXml(sheet, "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData><row r=\"1\">" + row + "</row></sheetData></worksheet>");
+                WriteXml(book, "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\">" +
+                    "<sheets><sheet name=\"" + sheetName + "\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+            }
+            return path;
+        }
+
+        /// <summary>The playlist holds these files, the first selected and shown.</summary>
+        private void Open(params string[] files)
+        {
+            window.Run(f =>
+            {
+                f.listBoxFile.ClearSelected();
+                f.listBoxFile.Items.Clear();
+                f.FileOpen(files);
+            });
+            Loaded();
+        }
+
+        /// <summary>The selected document is shown (it opens a second later while the settings are shown).</summary>
+        private void Loaded()
+        {
+            Thread.Sleep(500);
+            Assert.True(window.WaitUntil(f => !window.Field<System.Windows.Forms.Timer>("fileOpenTimer").Enabled &&
+                !Application.OpenForms.OfType<ProcessingForm>().Any(p => p.Visible)), "still loading; " + Forms());
+        }
+
+        /// <summary>The user clicks these playlist entries (with Ctrl for the second and later).</summary>
+        private void Select(params int[] entries)
+        {
+            window.Run(f =>
+            {
+                f.listBoxFile.ClearSelected();
+                foreach (int i in entries)
+                    f.listBoxFile.SetSelected(i, true);
+            });
+            Loaded();
+        }
+
+        #endregion
+
+        #region dialogs
+
+        private static T Member<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (fi != null) return (T)fi.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>Waits for the dialog (a form of type T, or a CommonDialog T's form) and answers it on the UI thread.</summary>
+        private Action Answer<T>(Action<T> answer) where T : class
+        {
+            return () => Assert.True(window.WaitUntil(f =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    object dialog = form is T ? form : form.GetType().Name == "DialogForm" ? Member<object>(form, "owner") : null;
+                    if (form.Visible && dialog is T)
+                    {
+                        answer((T)dialog);
+                        return true;
+                    }
+                }
+                return false;
+            }), "no " + typeof(T).Name + " shown; " + Forms());
+        }
+
+        /// <summary>The save dialog: the file name typed, the type (1 WAV, 2 WMA) chosen, 保存 pressed.</summary>
+        private Action Save(string path, int filterIndex)
+        {
+            return Answer<SaveFileDialog>(d =>
+            {
+                Member<ComboBox>(d, "fileTypeComboBox").SelectedIndex = filterIndex - 1;
+                Member<ComboBox>(d, "fileNameComboBox").Text = path;
+                Member<Button>(d, "openSaveButton").PerformClick();
+            });
+        }
+
+        /// <summary>The folder dialog: the folder chosen, OK pressed.</summary>
+        private Action ChooseFolder(string path)
+        {
+            return Answer<FolderBrowserDialog>(d =>
+            {
+                typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(d, path);
+                Member<Button>(d, "okButton").PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Starts the handler as its menu or button does, answers its dialogs in turn, and waits for it to end,
+        /// answering the message boxes it shows with OK. Gives the message boxes' captions.
+        /// </summary>
+        private List<string> Record(string handler, params Action[] answers)
+        {
+            MethodInfo m = typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            IAsyncResult run = window.Form.BeginInvoke(new Action(() => m.Invoke(window.Form, new object[] { null, EventArgs.Empty })));
+            foreach (Action answer in answers)
+                answer();
+            List<string> messages = new List<string>();
+            Assert.True(window.WaitUntil(f =>
+            {
+                foreach (Form box in Application.OpenForms.OfType<Form>().Where(b => b.Visible && b.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    messages.Add(box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+                return run.IsCompleted;
+            }, 120000), handler + " did not end; " + Forms());
+            window.Form.EndInvoke(run);
+            return messages;
+        }
+
+        private string Forms()
+        {
+            return window.Run(f => string.Join(", ", Application.OpenForms.OfType<Form>().Select(x => x.GetType().Name + " '" + x.Text + "' " + x.Visible + " " + string.Join("/", x.Controls.OfType<Control>().Select(c => c.Text)))));
+        }
+
+        #endregion
+
+        /// <summary>A RIFF WAVE file's length in seconds (its data chunk over the format's bytes a second).</summary>
+        private static double Seconds(string path)
+        {
+            Assert.True(File.Exists(path), path + " not written");
+            byte[] b = File.ReadAllBytes(path);
+            Assert.True(b.Length > 44 && Encoding.ASCII.GetString(b, 0, 4) == "RIFF" && Encoding.ASCII.GetString(b, 8, 4) == "WAVE", path + " is no RIFF WAVE");
+            int avgBytes = 0;
+            for (int pos = 12; pos + 8 <= b.Length;)
+            {
+                string id = Encoding.ASCII.GetString(b, pos, 4);
+                int size = BitConverter.ToInt32(b, pos + 4);
+                if (id == "fmt ")
+                    avgBytes = BitConverter.ToInt32(b, pos + 16);
+                if (id == "data")
+                {
+                    Assert.True(avgBytes > 0 && size > 0 && pos + 8 + size <= b.Length, path + ": bad format or data chunk");
+                    return (double)size / avgBytes;
+                }
+                pos += 8 + size + (size & 1);
+            }
+            throw new InvalidDataException(path + ": no data chunk");
+        }
+
+        private const string Short = "Apples.";
+        private const string Long = "Apples and oranges are sold at the market every morning.";
+
+        [Fact]
+        public void RecordTheFileToWavAndToWma()
+        {
+            Open(Text("short.txt", Short), Text("long.txt", Long));
+            Select(0);
+            List<string> messages = Record("buttonRecFile_Click", Save(Path.Combine(Folder, "short.wav"), 1));
+            Assert.Equal(new[] { "生成完了" }, messages);
+            double wav = Seconds(Path.Combine(Folder, "short.wav"));
+
+            Select(1);
+            messages = Record("ToolStripMenuItemFile_RecFile_Click", Save(Path.Combine(Folder, "long.wma"), 2));
+            Assert.Equal(new[] { "生成完了" }, messages);
+            double wma = Seconds(Path.Combine(Folder, "long.wma"));
+            Assert.True(wma > wav + 1, wav + " s, then " + wma + " s" + window.Run(f => f.richTextBoxMain.Text + "|" + f.listBoxFile.SelectedIndex));
+            Assert.Equal(1, window.Run(f => f.save_setting.fmt_type));
+        }
+
+        [Fact]
+        public void RecordSeveralFilesSplitPerHeading()
+        {
+            window.Run(f =>
+            {
+                f.save_setting.fmt_type = 0;
+                f.save_setting.sv_paragraph = true;
+            });
+            Open(Docx("book.docx", "First", Short, "Second", Long), Text("note.txt", Short));
+            Select(0, 1);
+            string outDir = Path.Combine(Folder, "several");
+            Directory.CreateDirectory(outDir);
+            List<string> messages = Record("buttonRecFile_Click", ChooseFolder(outDir));
+            Assert.Equal(new[] { "生成完了" }, messages);
+            Assert.True(Seconds(Path.Combine(outDir, "book", "02_Second.wav")) > Seconds(Path.Combine(outDir, "book", "01_First.wav")) + 1);
+            Seconds(Path.Combine(outDir, "note.wav"));
+        }
+
+        [Fact]
+        public void RecordTheCheckedHeadingsAndOneHeading()
+        {
+            window.Run(f => f.save_setting.fmt_type = 0);
+            Open(Docx("chapters.docx", "First", Short, "Second", Long, "Third", Short));
+            TreeNode[] nodes = window.Run(f => f.treeViewParagraph.Nodes.Cast<TreeNode>().ToArray());
+            window.Run(f =>
+            {
+                nodes[0].Checked = true;
+                nodes[1].Checked = true;
+            });
+            string outDir = Path.Combine(Folder, "headings");
+            Directory.CreateDirectory(outDir);
+            Assert.Equal(new[] { "生成完了" }, Record("buttonRecFile_Click", ChooseFolder(outDir)));
+            Assert.True(Seconds(Path.Combine(outDir, "02_Second.wav")) > Seconds(Path.Combine(outDir, "01_First.wav")) + 1);
+
+            window.Run(f =>
+            {
+                nodes[0].Checked = false;
+                nodes[1].Checked = false;
+                nodes[2].Checked = true;
+                f.treeViewParagraph.SelectedNode = nodes[2];
+            });
+            Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItem_RecParagraph_Click", Save(Path.Combine(outDir, "03_Third.wav"), 1)));
+            Seconds(Path.Combine(outDir, "03_Third.wav"));
+        }
+
+        [Fact]
+        public void RecordPerCellAndTheSelectedCells()
+        {
+            window.Run(f => f.save_setting.fmt_type = 0);
+            Open(Xlsx("sheet.xlsx", "Fruit", "A1=" + Short, "B1=" + Long));
+            string outDir = Path.Combine(Folder, "cells");
+            Directory.CreateDirectory(outDir);
+            Action options = Answer<ExcelSaveOptionForm>(o =>
+            {
+                o.textBoxFileName.Text = "cell";
+                o.textBoxPath.Text = outDir;
+                o.AcceptButton.PerformClick();
+            });
+            Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItem_RecPerCell_Click", options));
+            string sheetDir = Directory.GetDirectories(outDir).Single();
+            Assert.True(Seconds(Path.Combine(sheetDir, "cell2.wav")) > Seconds(Path.Combine(sheetDir, "cell1.wav")) + 1, string.Join(",", Directory.GetFiles(sheetDir)));
+
+            window.Run(f =>
+            {
+                f.dataGridViewTest.ClearSelection();
+                f.dataGridViewTest[1, 0].Selected = true;
+            });
+            Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItem_RecSelectedItems_Click", options));
+            string selectedDir = Directory.GetDirectories(outDir).Single(d => d != sheetDir);
+            Assert.Equal(new[] { "cell1.wav" }, Directory.GetFiles(selectedDir).Select(Path.GetFileName));
+            Assert.True(Seconds(Path.Combine(selectedDir, "cell1.wav")) > Seconds(Path.Combine(sheetDir, "cell1.wav")) + 1);
+        }
+
+        [Fact]
+        public void RecordSplitAtTheChosenDelimiters()
+        {
+            window.Run(f => f.save_setting.fmt_type = 0);
+            Open(Text("split.txt", Short + " " + Long));
+            string outDir = Path.Combine(Folder, "split");
+            Directory.CreateDirectory(outDir);
+            Action delimiters = Answer<SplitRecForm>(o =>
+            {
+                o.checkBoxPeriod.Checked = true;
+                o.AcceptButton.PerformClick();
+            });
+            Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItem_SplitRec_Click", delimiters, ChooseFolder(outDir)));
+            string[] files = Directory.GetFiles(Directory.GetDirectories(outDir).Single()).OrderBy(x => x).ToArray();
+            Assert.Equal(new[] { "1_Apples..wav", "2_ Apples .wav" }, files.Select(Path.GetFileName));
+            Assert.True(Seconds(files[1]) > Seconds(files[0]) + 1);
+        }
+
+        [Fact]
+        public void RecordFromTheCaretAndTheSelection()
+        {
+            window.Run(f => f.save_setting.fmt_type = 0);
+            Open(Text("caret.txt", Long + " " + Short));
+            int last = window.Run(f => f.richTextBoxMain.Text.LastIndexOf(Short));
+            window.Run(f => f.richTextBoxMain.Select(last, 0));
+            Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItem_RecFromHere_Click", Save(Path.Combine(Folder, "fromhere.wav"), 1)));
+            window.Run(f => f.richTextBoxMain.Select(0, Long.Length));
+            Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItemText_RecSelected_Click", Save(Path.Combine(Folder, "selected.wav"), 1)));
+            Assert.True(Seconds(Path.Combine(Folder, "selected.wav")) > Seconds(Path.Combine(Folder, "fromhere.wav")) + 1);
+        }
+
+        [Fact]
+        public void TheProgressWindowShowsWhileRecordingAndCancelStopsIt()
+        {
+            window.Run(f =>
+            {
+                f.save_setting.fmt_type = 0;
+                f.save_setting.sv_paragraph = false;
+            });
+            Open(Text("one.txt", string.Concat(Enumerable.Repeat(Long + "\n", 8))), Text("two.txt", Short), Text("three.txt", Short));
+            Select(0, 1, 2);
+            string outDir = Path.Combine(Folder, "cancel");
+            Directory.CreateDirectory(outDir);
+            Action cancel = Answer<ProcessingForm>(p =>
+            {
+                Assert.Contains("one.wav", p.labelDescription.Text);
+                Member<Button>(p, "buttonCancel").PerformClick();
+            });
+            Assert.Empty(Record("buttonRecFile_Click", ChooseFolder(outDir), cancel));
+            Assert.False(File.Exists(Path.Combine(outDir, "two.wav")));
+            Assert.False(window.Run(f => Application.OpenForms.OfType<ProcessingForm>().Any(p => p.Visible)));
+        }
+
+        [Fact]
+        public void Explore()
+        {
+            window.Run(f =>
+            {
+                f.save_setting.fmt_type = 0;
+                f.save_setting.sv_paragraph = true;
+            });
+            string pdfPath = Path.Combine(Folder, "doc.pdf");
+            var builder = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
+            var font = builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica);
+            builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("Apples are sold at the market every morning.", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), font);
+            builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("Oranges are sold at the market every evening and night.", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), font);
+            File.WriteAllBytes(pdfPath, builder.Build());
+            string html = Path.Combine(Folder, "page.html");
+            File.WriteAllText(html, "<html><body><p>" + Long + "</p></body></html>");
+            Open(Text("shown.txt", Short), pdfPath, html);
+            string before = window.Run(f => f.richTextBoxMain.Text);
+            Select(0, 1, 2);
+            string outDir = Path.Combine(Folder, "explore");
+            Directory.CreateDirectory(outDir);
+            var msgs = Record("buttonRecFile_Click", ChooseFolder(outDir));
+            string after = window.Run(f => f.richTextBoxMain.Text);
+            string files = string.Join(", ", Directory.GetFiles(outDir, "*", SearchOption.AllDirectories).Select(x => x + ":" + new FileInfo(x).Length));
+            Assert.True(false, string.Join(",", msgs) + " | " + files + " | before: " + before + " | after: " + after);
+        }
+    }
+}
