@@ -478,7 +478,7 @@ namespace JukeDoX2.Forms
 						if(save_setting.sv_paragraph)
 						{
 							DocumentReader.JukeDoXReader opentemp1 = _rf.Create(de.Key.ToString());
-							if(opentemp1.OpenPackageCheck() && opentemp1.GetParagraphCount() > 0)
+							if(opentemp1.OpenPackageCheck() && opentemp1.ReadAll(0) && opentemp1.GetParagraphCount() > 0)
 							{
 								if(SaveSplitFileToParagraph(de.Key.ToString(),folderName,pr))
 									continue;
@@ -515,7 +515,7 @@ namespace JukeDoX2.Forms
 				if(save_setting.sv_paragraph)
 				{
 					DocumentReader.JukeDoXReader opentemp1 = _rf.Create(de.Key.ToString());
-					if(opentemp1.OpenPackageCheck() && opentemp1.GetParagraphCount() > 0)
+					if(opentemp1.OpenPackageCheck() && opentemp1.ReadAll(0) && opentemp1.GetParagraphCount() > 0)
 					{
 						
 						SetFormEnabled(false,this);

@@ -24,6 +24,11 @@ namespace JukeDoX2.Forms
             // The multi-file branch runs for two or more checked sections. The else branch reads
             // treeChecked[0] directly, so it expects exactly one.
             List<int> treeChecked = GetTreeNodeCheckList(treeViewParagraphTemp);
+            // The 見出し録音 menu is offered with no heading checked; there is nothing to record then.
+            if (treeChecked.Count == 0)
+            {
+                return;
+            }
 
             if (treeChecked.Count > 1)
             {
@@ -61,7 +66,7 @@ namespace JukeDoX2.Forms
                 // A fresh reader is created here, so recording does not disturb the document that
                 // is open for reading.
                 JukeDoXReader openxmlTemp = _rf.Create(de.Key.ToString());
-                if (!openxmlTemp.OpenPackageCheck())
+                if (!openxmlTemp.OpenPackageCheck() || !openxmlTemp.ReadAll(0))
                 {
                     SetFormEnabled(true, this);
                     return;
@@ -137,7 +142,7 @@ namespace JukeDoX2.Forms
 
                 DictionaryEntry de = (DictionaryEntry)listBoxFileTemp.Items[listBoxFileTemp.SelectedIndex];
                 JukeDoXReader openxmlTemp = _rf.Create(de.Key.ToString());
-                if (!openxmlTemp.OpenPackageCheck())
+                if (!openxmlTemp.OpenPackageCheck() || !openxmlTemp.ReadAll(0))
                 {
                     return;
                 }
@@ -252,7 +257,7 @@ namespace JukeDoX2.Forms
                 SetFormEnabled(false, this);
 
                 JukeDoXReader openxmlTemp = _rf.Create(filename);
-                if (!openxmlTemp.OpenPackageCheck())
+                if (!openxmlTemp.OpenPackageCheck() || !openxmlTemp.ReadAll(0))
                 {
                     // With a caller-supplied pr2, re-enabling the form is left to the caller.
                     if (pr2 == null) SetFormEnabled(true, this);
@@ -411,6 +416,9 @@ namespace JukeDoX2.Forms
             JukeDoXReader openxmlLocal = _rf.Create(srcFile);
             if (openxmlLocal.OpenPackageCheck())
             {
+                // The fresh reader's sections are read first (ePub, DAISY and PDF serve them only
+                // from what ReadAll reads).
+                openxmlLocal.ReadAll(0);
                 // Section mode needs the package's heading structure. Whole-document mode uses
                 // GetDocPart(0).
                 if (paragraph)
@@ -432,7 +440,7 @@ namespace JukeDoX2.Forms
                     return false;
                 }
 
-                str = GetFileText(srcFile, false);
+                str = GetFileText(srcFile, true);
             }
 
             // CANCEL and FAIL both set bRecFailed, which stops the batch loops after the current

@@ -24,6 +24,7 @@ namespace JukeDoX2.Tests
         private readonly MainWindow window;
         private readonly int fmtType;
         private readonly bool paragraph;
+        private readonly int bitrate;
 
         public RecordingTests(MainWindow window)
         {
@@ -32,6 +33,7 @@ namespace JukeDoX2.Tests
             Directory.CreateDirectory(Folder);
             fmtType = window.Run(f => f.save_setting.fmt_type);
             paragraph = window.Run(f => f.save_setting.sv_paragraph);
+            bitrate = window.Run(f => f.save_setting.fmt_bitrate);
         }
 
         public void Dispose()
@@ -40,6 +42,7 @@ namespace JukeDoX2.Tests
             {
                 f.save_setting.fmt_type = fmtType;
                 f.save_setting.sv_paragraph = paragraph;
+                f.save_setting.fmt_bitrate = bitrate;
                 f.save_setting.SettingSave();
             });
         }
@@ -92,6 +95,31 @@ namespace JukeDoX2.Tests
             return path;
         }
 
+        /// <summary>ePub: one chapter per (title, text) pair.</summary>
+        private static string Epub(string name, string title, params string[] chapters)
+        {
+            string path = Path.Combine(Folder, name);
+            string points = "";
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("mimetype", "application/epub+zip");
+                zip.AddEntry("META-INF/container.xml", "<?xml version=\"1.0\"?><container version=\"1.0\" xmlns=\"urn:oasis:names:tc:opendocument:xmlns:container\">" +
+                    "<rootfiles><rootfile full-path=\"OEBPS/content.opf\" media-type=\"application/oebps-package+xml\"/></rootfiles></container>");
+                zip.AddEntry("OEBPS/content.opf", "<?xml version=\"1.0\"?><package xmlns=\"http://www.idpf.org/2007/opf\" version=\"2.0\">" +
+                    "<metadata xmlns:dc=\"http://purl.org/dc/elements/1.1/\"><dc:title>" + title + "</dc:title></metadata>" +
+                    "<manifest><item id=\"ncx\" href=\"toc.ncx\" media-type=\"application/x-dtbncx+xml\"/></manifest><spine toc=\"ncx\"/></package>");
+                for (int i = 0; i < chapters.Length / 2; i++)
+                {
+                    points += "<navPoint id=\"p" + i + "\" playOrder=\"" + (i + 1) + "\"><navLabel><text>" + chapters[2 * i] + "</text></navLabel><content src=\"ch" + i + ".xhtml\"/></navPoint>";
+                    zip.AddEntry("OEBPS/ch" + i + ".xhtml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><html xmlns=\"http://www.w3.org/1999/xhtml\"><head><title>" + chapters[2 * i] +
+                        "</title></head><body><p>" + chapters[2 * i + 1] + "</p></body></html>");
+                }
+                zip.AddEntry("OEBPS/toc.ncx", "<?xml version=\"1.0\"?><ncx xmlns=\"http://www.daisy.org/z3986/2005/ncx/\" version=\"2005-1\"><navMap>" + points + "</navMap></ncx>");
+                zip.Save(path);
+            }
+            return path;
+        }
+
         /// <summary>The playlist holds these files, the first selected and shown.</summary>
         private void Open(params string[] files)
         {
@@ -108,7 +136,8 @@ namespace JukeDoX2.Tests
         private void Loaded()
         {
             Thread.Sleep(500);
-            Assert.True(window.WaitUntil(f => !window.Field<System.Windows.Forms.Timer>("fileOpenTimer").Enabled &&
+            FieldInfo timer = typeof(MainForm).GetField("fileOpenTimer", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.True(window.WaitUntil(f => !((System.Windows.Forms.Timer)timer.GetValue(f)).Enabled &&
                 !Application.OpenForms.OfType<ProcessingForm>().Any(p => p.Visible)), "still loading; " + Forms());
         }
 
@@ -198,6 +227,7 @@ namespace JukeDoX2.Tests
                 return run.IsCompleted;
             }, 120000), handler + " did not end; " + Forms());
             window.Form.EndInvoke(run);
+            Assert.False(window.Run(f => Application.OpenForms.OfType<ProcessingForm>().Any(p => p.Visible)), "the progress window stays");
             return messages;
         }
 
@@ -254,19 +284,25 @@ namespace JukeDoX2.Tests
         [Fact]
         public void RecordSeveralFilesSplitPerHeading()
         {
+            // the settings tab's format (WMA at 64 kbps) and one file per heading
             window.Run(f =>
             {
-                f.save_setting.fmt_type = 0;
+                f.save_setting.fmt_type = 1;
+                f.save_setting.fmt_bitrate = 64;
                 f.save_setting.sv_paragraph = true;
             });
-            Open(Docx("book.docx", "First", Short, "Second", Long), Text("note.txt", Short));
+            string html = Path.Combine(Folder, "page.html");
+            File.WriteAllText(html, "<html><body><p>" + Long + "</p></body></html>");
+            Open(Epub("book.epub", "Book", "First", Short, "Second", Long), html);
             Select(0, 1);
+            string shown = window.Run(f => f.richTextBoxMain.Text);
             string outDir = Path.Combine(Folder, "several");
             Directory.CreateDirectory(outDir);
-            List<string> messages = Record("buttonRecFile_Click", ChooseFolder(outDir));
-            Assert.Equal(new[] { "生成完了" }, messages);
-            Assert.True(Seconds(Path.Combine(outDir, "book", "02_Second.wav")) > Seconds(Path.Combine(outDir, "book", "01_First.wav")) + 1);
-            Seconds(Path.Combine(outDir, "note.wav"));
+            Assert.Equal(new[] { "生成完了" }, Record("buttonRecFile_Click", ChooseFolder(outDir)));
+            Assert.True(Seconds(Path.Combine(outDir, "Book", "02_Book.wma")) > Seconds(Path.Combine(outDir, "Book", "01_Book.wma")) + 1);
+            Assert.True(Seconds(Path.Combine(outDir, "page.wma")) > Seconds(Path.Combine(outDir, "Book", "01_Book.wma")) + 1);
+            // recording the converted page leaves the shown document as it was
+            Assert.Equal(shown, window.Run(f => f.richTextBoxMain.Text));
         }
 
         [Fact]
@@ -275,6 +311,9 @@ namespace JukeDoX2.Tests
             window.Run(f => f.save_setting.fmt_type = 0);
             Open(Docx("chapters.docx", "First", Short, "Second", Long, "Third", Short));
             TreeNode[] nodes = window.Run(f => f.treeViewParagraph.Nodes.Cast<TreeNode>().ToArray());
+            // 見出し録音 with a heading selected but none checked records nothing
+            window.Run(f => f.treeViewParagraph.SelectedNode = nodes[0]);
+            Assert.Empty(Record("ToolStripMenuItem_RecParagraph_Click"));
             window.Run(f =>
             {
                 nodes[0].Checked = true;
@@ -310,8 +349,9 @@ namespace JukeDoX2.Tests
                 o.AcceptButton.PerformClick();
             });
             Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItem_RecPerCell_Click", options));
-            string sheetDir = Directory.GetDirectories(outDir).Single();
-            Assert.True(Seconds(Path.Combine(sheetDir, "cell2.wav")) > Seconds(Path.Combine(sheetDir, "cell1.wav")) + 1, string.Join(",", Directory.GetFiles(sheetDir)));
+            // one folder for the sheet, the cells numbered with the prefix in column order
+            string sheetDir = Path.Combine(outDir, "Fruit");
+            Assert.True(Seconds(Path.Combine(sheetDir, "cell2.wav")) > Seconds(Path.Combine(sheetDir, "cell1.wav")) + 1);
 
             window.Run(f =>
             {
@@ -319,7 +359,7 @@ namespace JukeDoX2.Tests
                 f.dataGridViewTest[1, 0].Selected = true;
             });
             Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItem_RecSelectedItems_Click", options));
-            string selectedDir = Directory.GetDirectories(outDir).Single(d => d != sheetDir);
+            string selectedDir = Path.Combine(outDir, "Fruit(1)");
             Assert.Equal(new[] { "cell1.wav" }, Directory.GetFiles(selectedDir).Select(Path.GetFileName));
             Assert.True(Seconds(Path.Combine(selectedDir, "cell1.wav")) > Seconds(Path.Combine(sheetDir, "cell1.wav")) + 1);
         }
@@ -337,7 +377,7 @@ namespace JukeDoX2.Tests
                 o.AcceptButton.PerformClick();
             });
             Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItem_SplitRec_Click", delimiters, ChooseFolder(outDir)));
-            string[] files = Directory.GetFiles(Directory.GetDirectories(outDir).Single()).OrderBy(x => x).ToArray();
+            string[] files = Directory.GetFiles(Path.Combine(outDir, "split")).OrderBy(x => x).ToArray();
             Assert.Equal(new[] { "1_Apples..wav", "2_ Apples .wav" }, files.Select(Path.GetFileName));
             Assert.True(Seconds(files[1]) > Seconds(files[0]) + 1);
         }
@@ -363,7 +403,7 @@ namespace JukeDoX2.Tests
                 f.save_setting.fmt_type = 0;
                 f.save_setting.sv_paragraph = false;
             });
-            Open(Text("one.txt", string.Concat(Enumerable.Repeat(Long + "\n", 8))), Text("two.txt", Short), Text("three.txt", Short));
+            Open(Text("one.txt", string.Concat(Enumerable.Repeat(Long + "\n", 40))), Text("two.txt", Short), Text("three.txt", Short));
             Select(0, 1, 2);
             string outDir = Path.Combine(Folder, "cancel");
             Directory.CreateDirectory(outDir);
@@ -372,36 +412,9 @@ namespace JukeDoX2.Tests
                 Assert.Contains("one.wav", p.labelDescription.Text);
                 Member<Button>(p, "buttonCancel").PerformClick();
             });
+            // the progress window shows the first file, its cancel button ends the recording without the completion message
             Assert.Empty(Record("buttonRecFile_Click", ChooseFolder(outDir), cancel));
             Assert.False(File.Exists(Path.Combine(outDir, "two.wav")));
-            Assert.False(window.Run(f => Application.OpenForms.OfType<ProcessingForm>().Any(p => p.Visible)));
-        }
-
-        [Fact]
-        public void Explore()
-        {
-            window.Run(f =>
-            {
-                f.save_setting.fmt_type = 0;
-                f.save_setting.sv_paragraph = true;
-            });
-            string pdfPath = Path.Combine(Folder, "doc.pdf");
-            var builder = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
-            var font = builder.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica);
-            builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("Apples are sold at the market every morning.", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), font);
-            builder.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("Oranges are sold at the market every evening and night.", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), font);
-            File.WriteAllBytes(pdfPath, builder.Build());
-            string html = Path.Combine(Folder, "page.html");
-            File.WriteAllText(html, "<html><body><p>" + Long + "</p></body></html>");
-            Open(Text("shown.txt", Short), pdfPath, html);
-            string before = window.Run(f => f.richTextBoxMain.Text);
-            Select(0, 1, 2);
-            string outDir = Path.Combine(Folder, "explore");
-            Directory.CreateDirectory(outDir);
-            var msgs = Record("buttonRecFile_Click", ChooseFolder(outDir));
-            string after = window.Run(f => f.richTextBoxMain.Text);
-            string files = string.Join(", ", Directory.GetFiles(outDir, "*", SearchOption.AllDirectories).Select(x => x + ":" + new FileInfo(x).Length));
-            Assert.True(false, string.Join(",", msgs) + " | " + files + " | before: " + before + " | after: " + after);
         }
     }
 }
