@@ -252,6 +252,8 @@ namespace JukeDoX2.Forms
                     listBoxFile.SelectedIndex = n;
                 }
             }
+            // 通常画面では選んだ文書を1秒後に開くので、ここで開いておく（後から開くと編集が読み込みで終わってしまう）
+            fileOpenTimer_Tick(null, null);
         }
 
         #endregion

@@ -124,7 +124,6 @@ namespace System.Speech.Synthesis
 			string wav = tmp + ".wav";
 			try
 			{
-				// sox には MONO_IOMAP が効かないので、Windows 形式の区切り \ を / にして渡す
 				Run("sox", string.Format(CultureInfo.InvariantCulture,
 					"\"{0}\" -r {1} -e signed-integer -b 16 -c 1 \"{2}\"", fileName.Replace('\\', '/'), SampleRate, wav), cancelled);
 				return ReadWavePcm(wav);

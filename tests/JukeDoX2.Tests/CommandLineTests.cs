@@ -50,14 +50,17 @@ namespace JukeDoX2.Tests
             Assert.True(window.WaitUntil(f => f.playing.nPlayingFlag > 0));
             Assert.Equal(1, window.Field<int>("iWindowMode"));
             Assert.Equal(text, window.Run(f => Func.ReadData(((DictionaryEntry)f.listBoxFile.SelectedItem).Key.ToString())));
+            Assert.Equal(text, window.Run(f => f.richTextBoxMain.Text.Trim()));
             window.Call("buttonStop_Click", null, EventArgs.Empty);
 
             // the compact window's menu 現在の文章を編集: back to the full window, editing the handed-over text
             Task edit = ModalDialogs.Start(window, f => ModalDialogs.Call(f, "ToolStripMenuItem_EditCurrentText_Click"));
             Assert.True(edit.Wait(30000));
+            Thread.Sleep(1500);
             Assert.Equal(0, window.Field<int>("iWindowMode"));
             Assert.True(window.Run(f => window.Field<SplitContainer>("splitContainerTop").Visible));
-            Assert.Equal(text, window.Run(f => Func.ReadData(((DictionaryEntry)f.listBoxFile.SelectedItem).Key.ToString())));
+            Assert.Equal(1, window.Field<int>("iEditMode"));
+            Assert.Equal(text, window.Run(f => f.richTextBoxMain.Text.Trim()));
             // out of the editor without saving
             Task leave = ModalDialogs.Start(window, f => ModalDialogs.Call(f, "buttonModify_Click"));
             ModalDialogs.Answer(window, x => x is SaveConfirmForm, DialogResult.No);
