@@ -172,6 +172,8 @@ namespace JukeDoX2.Forms
                 panelControl.MinimumSize = formSizeAndLocation.controlPanelMinimumSize;
                 panelControl.Size = formSizeAndLocation.controlPanelSize;
                 panelControl.AutoScroll = true;
+                // 小画面の間に広がった分を戻す（スクロール領域が子の大きさに合わせて広がり続けないように）
+                splitContainerTop.Size = ClientSize;
                 AutoScroll = true;
             }
             else
@@ -250,6 +252,8 @@ namespace JukeDoX2.Forms
                     listBoxFile.SelectedIndex = n;
                 }
             }
+            // 通常画面では選んだ文書を1秒後に開くので、ここで開いておく（後から開くと編集が読み込みで終わってしまう）
+            fileOpenTimer_Tick(null, null);
         }
 
         #endregion
@@ -592,7 +596,13 @@ namespace JukeDoX2.Forms
         {
             // A relative path is resolved against the current working directory, which may differ
             // from the program folder.
-            Process.Start(@".\JukeDoX2オンラインマニュアル.docx");
+            try
+            {
+                Process.Start(@".\JukeDoX2オンラインマニュアル.docx");
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void listViewEditDocx_KeyDown(object sender, KeyEventArgs e)
