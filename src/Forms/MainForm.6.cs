@@ -69,12 +69,12 @@ namespace JukeDoX2.Forms
 
 			vc.split_str = new string[pSplit.Count];
 			int pSize = 0;
-			// The running total counts characters, not bytes. Once nPosition is nonzero it is no
-			// longer changed. With chunk lengths 5, 4, 6 and textPos 7, the total passes 7 at the
-			// second chunk, so reading starts at chunk index 1.
+			// The running total counts characters, not bytes. Once the total has passed textPos
+			// nPosition is no longer changed. With chunk lengths 5, 4, 6 and textPos 7, the total
+			// passes 7 at the second chunk, so reading starts at chunk index 1 (textPos 3: chunk 0).
 			for (int i = 0; i < pSplit.Count; i++) {
 				vc.split_str[i] = pSplit[i].ToString ();
-				if (textPos > 0 && nPosition == 0) {
+				if (textPos > 0 && pSize <= textPos) {
 					if ((playMode == Defines.PlayMode.Normal) ||
 						(playMode == Defines.PlayMode.FromHere)) {
 						pSize += pSplit[i].ToString ().Length;
@@ -166,7 +166,7 @@ namespace JukeDoX2.Forms
 			}
 
 			Voice.SetVoiceSettings (voice_setting.so_sex,
-									voice_setting.so_voice + 1,
+									voice_setting.so_voice,
 									voice_setting.so_rate,
 									voice_setting.so_speed,
 									voice_setting.so_intonation,
@@ -399,6 +399,8 @@ namespace JukeDoX2.Forms
 							// 最終ファイルも聞いた時の挙動を決める
 							if (app_setting.app_repeat == ApplicationSetting.Repeat.ALL) {
 								if (app_setting.app_suspend_next_file == false) {
+									// 次のファイルボタンと同じくタイマーを止める（読み込みまでの間に先へ進まないように）
+									timerPlay.Stop ();
 									lb.SelectedItems.Clear ();
 									lb.SelectedIndex = 0;
 								} else {

@@ -315,7 +315,8 @@ namespace JukeDoX2.Forms
 			}
 
 			// 文章編集
-			if (playing.nPlayingFlag > 0 && richTextBoxMain.Focused)
+			// 読み上げ中のテキストボックスは WM_SETFOCUS を受けないので、Focused ではなくフォーカスのあるウィンドウで見る
+			if (playing.nPlayingFlag > 0 && richTextBoxMain.ContainsFocus)
 			{
 				// keyInput is true only while MainForm_KeyUp repositions and restarts playback;
 				// keys seen during that time are ignored here.
@@ -447,7 +448,7 @@ namespace JukeDoX2.Forms
 		private void MainForm_KeyUp(object sender, KeyEventArgs e)
 		{
 			// 文章編集
-			if (playing.nPlayingFlag > 0 && richTextBoxMain.Focused)
+			if (playing.nPlayingFlag > 0 && richTextBoxMain.ContainsFocus)
 			{
 				if (keyInput == true) return;
 

@@ -121,7 +121,11 @@ namespace JukeDoX2.Functions
 					// Rewind so the player reads from the start of the stream rather than from
 					// where the synthesizer stopped writing.
 					player.Stream.Seek(0, SeekOrigin.Begin);
-					player.PlaySync();
+					// SoundPlayer.PlaySync はサウンドデバイスがないと戻らないので、Stop が止める PlaySound で再生する
+					PlaySound(((MemoryStream)player.Stream).ToArray(), IntPtr.Zero, PlaySoundFlags.SND_SYNC | PlaySoundFlags.SND_MEMORY);
+					// 次の文は新しいストリームへ（前の文の音声まで再生しないように）
+					player.Stream = new MemoryStream();
+					speak.SetOutputToWaveStream(player.Stream);
 				}
 				catch(Exception ex)
 				{

@@ -396,7 +396,8 @@ namespace JukeDoX2.Functions
 
 		public void SetFSVoiceSettings(uint sex, uint voice, uint rate, uint speed, uint intonation, uint pitch, double fast, int baseSpeed)
 		{
-			fs.SetVoiceSettings(sex, voice, rate, speed, intonation, pitch, fast, baseSpeed);
+			// voice は so_voice（1から）、FSControl は一覧の番号（0から）を取る
+			fs.SetVoiceSettings(sex, voice - 1, rate, speed, intonation, pitch, fast, baseSpeed);
 		}
 
 		public void SetFSVoiceVolume(uint volume)
