@@ -1141,6 +1141,8 @@ namespace JukeDoX2.Forms
                 mediaPlayer.settings.setMode("loop", false);
                 mediaPlayer.controls.play();
             }
+            // 曲の終わりは通常の再生として次へ（前の「ここから再生」や選択範囲の再生のモードを残さない）
+            playing.playMode = PlayMode.Normal;
             playing.nPlayingFlag = (int)VoiceMode.NowPlaying;
         }
         //time lapse
