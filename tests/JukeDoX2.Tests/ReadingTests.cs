@@ -325,6 +325,8 @@ namespace JukeDoX2.Tests
                 f.buttonStop.PerformClick();
                 f.listBoxFile.SelectedItems.Clear();
                 f.listBoxFile.Items.Clear();
+                // an emptied list has no open entry (Mono's Items.Clear raises no SelectedIndexChanged)
+                typeof(MainForm).GetField("nowSelectedFileIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, -1);
                 foreach (string file in files)
                     f.listBoxFile.Items.Add(new DictionaryEntry(file, Path.GetFileName(file)));
             });
