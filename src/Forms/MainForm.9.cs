@@ -357,7 +357,13 @@ namespace JukeDoX2.Forms
 				// directory.
 				case Keys.F1:
 					// ヘルプ表示
-					Process.Start(".\\JukeDoX2オンラインマニュアル.docx");
+					try
+					{
+						Process.Start(".\\JukeDoX2オンラインマニュアル.docx");
+					}
+					catch (Exception)
+					{
+					}
 					return;
 				case Keys.B:
 					if (e.Control)
@@ -1019,8 +1025,15 @@ namespace JukeDoX2.Forms
 		/// </summary>
 		private void LatestVersionCheck(int mode)
 		{
-			// オープンファイル
-			string strTmp = Func.HttpRequest("http://www.maker.example/cgi-bin/JukeDoXUtils/LatestVersionCheckerV2.cgi?keycode=YOUR_KEYCODE", 2);
+			// オープンファイル（接続できなければ空）
+			string strTmp = "";
+			try
+			{
+				strTmp = Func.HttpRequest("http://www.maker.example/cgi-bin/JukeDoXUtils/LatestVersionCheckerV2.cgi?keycode=YOUR_KEYCODE", 2);
+			}
+			catch (Exception)
+			{
+			}
 			if (strTmp == "")
 			{
 				if (mode == 1)
@@ -1098,7 +1111,7 @@ namespace JukeDoX2.Forms
 			// ファイルダイアログ表示
 			if (openFileDialogAddFile.ShowDialog() == DialogResult.OK)
 			{
-				FileOpen(openFileDialogAddFile.FileName);
+				FileOpen(openFileDialogAddFile.FileNames);
 			}
 		}
 
@@ -1184,8 +1197,10 @@ namespace JukeDoX2.Forms
 
 		private void プレイリストを開くLToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// The returned name is stored as the current playlist name.
-			app_setting.app_playlist_name = Func.OpenPlayList(listBoxFile, 1, "", -1);
+			// The returned name is stored as the current playlist name; an empty name means the
+			// dialog was cancelled and the list is unchanged.
+			string name = Func.OpenPlayList(listBoxFile, 1, "", -1);
+			if (name != "") app_setting.app_playlist_name = name;
 		}
 
 		private void プレイリストを保存SToolStripMenuItem_Click(object sender, EventArgs e)
