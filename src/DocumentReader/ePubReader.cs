@@ -942,8 +942,9 @@ namespace JukeDoX2.DocumentReader
                 var doc = new XmlDocument();
                 doc.XmlResolver = null;
 
+                // The page template's body is in the XHTML namespace.
                 var nsmgr = new XmlNamespaceManager(doc.NameTable);
-                nsmgr.AddNamespace("n", "http://www.daisy.org/z3986/2005/ncx/");
+                nsmgr.AddNamespace("n", "http://www.w3.org/1999/xhtml");
 
                 int iCountParagraph = 1;
                 int iCountImage = 1;
@@ -997,22 +998,24 @@ namespace JukeDoX2.DocumentReader
                 
                 var nsm = new XmlNamespaceManager(doc.NameTable);
                 nsm.AddNamespace("n", "http://www.idpf.org/2007/opf");
+                // The property names carry the dc prefix of their own namespace ("dc:title").
+                nsm.AddNamespace("dc", "http://purl.org/dc/elements/1.1/");
 
                 // Each element is looked up in the content.opf template, and only the first match
                 // is filled.
-                var nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sTitle, nsm);
+                var nodes1 = doc.SelectNodes("//" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sTitle, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sTitle;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sSubject, nsm);
+                nodes1 = doc.SelectNodes("//" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sSubject, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sSubject;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sCreator, nsm);
+                nodes1 = doc.SelectNodes("//" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sCreator, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sCreator;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sDescription, nsm);
+                nodes1 = doc.SelectNodes("//" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sDescription, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sDescription;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sLocale, nsm);
+                nodes1 = doc.SelectNodes("//" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sLocale, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sLocale;
 
 

@@ -109,7 +109,9 @@ namespace JukeDoX2.Forms
         /// <param name="e"></param>
         private void FocusOver(object sender, EventArgs e)
         {
-            // Leaving the box commits the text the same way Enter does.
+            // Leaving the box commits the text the same way Enter does. After Enter or Escape the
+            // hidden box still has the focus, and losing it then changes nothing.
+            if (!this.editBox.Visible) return;
             this.li.SubItems[subItemSelected].Text = this.editBox.Text;
             EditFinish();
         }
@@ -170,10 +172,14 @@ namespace JukeDoX2.Forms
             int endX = Columns[subItemSelected].Text.Length;
 
             this.editBox.Size = new System.Drawing.Size(startY - startX, 250);
-            this.editBox.Location = new System.Drawing.Point(startX, 30);
+            // Mono's ListView draws its rows in an inner control that covers its other children, so
+            // the box is laid over the list from the list's parent.
+            this.Parent.Controls.Add(this.editBox);
+            this.editBox.Location = new System.Drawing.Point(this.Left + startX, this.Top + 30);
 
             // Show must come before Focus, because a hidden control cannot take focus.
             this.editBox.Show();
+            this.editBox.BringToFront();
             this.editBox.Text = this.subItemText;
             this.editBox.SelectAll();
             this.editBox.Focus();

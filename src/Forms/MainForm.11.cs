@@ -54,11 +54,11 @@ namespace JukeDoX2.Forms
 		{
 			if (panelDocx.Visible) //①記事が表示されているとき
 			{
-				listViewEditDocx.editBox.Paste(); //貼り付け
+				listViewEditDocx.editBox.PastePlainText(); //貼り付け
 			}
 			else //②テキストが表示されているとき
 			{
-				richTextBoxMain.Paste(); //貼り付け
+				richTextBoxMain.PastePlainText(); //貼り付け
 			}
 		}
 
@@ -732,9 +732,8 @@ namespace JukeDoX2.Forms
 		/// <param name="e"></param>
 		private void listViewEditDocx_FinishTextEdit(object sender, FinishEventArgs e)
 		{
-			// The edited flag is taken from the editor's result, so finishing without changes
-			// resets it.
-			bEdit = e.Edited;
+			// A row finished without changes keeps the edits made in other rows.
+			bEdit = bEdit || e.Edited;
 			ChangeEditFunctions(0);
 		}
 		#endregion コンテキストメニュー

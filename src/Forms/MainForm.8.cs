@@ -626,6 +626,21 @@ namespace JukeDoX2.Forms
                     if (result == DialogResult.OK)
                     {
                         EditFunctionEnabled(true);
+                        // The rows edited in the list are only in the temporary copy, so a Word
+                        // document saved in another format is written from that copy.
+                        if (panelDocx.Visible && !Func.CompareExtension(savefilename, ".docx"))
+                        {
+                            JukeDoXReader editedReader = new WordReader(docxTemporaryFileName, FileType.Word);
+                            ArrayList rows = new ArrayList();
+                            foreach (ListViewItem listViewItem in listViewEditDocx.Items)
+                            {
+                                rows.Add(listViewItem.SubItems[1].Text);
+                            }
+                            editedReader.UpdateFile(rows, "", -1);
+                            editedReader.ReadAll(0);
+                            openxml.dataInfo = editedReader.dataInfo;
+                            richTextBoxMain.Text = openxml.dataInfo.dataArray[playing.ParagraphIndex].sBody;
+                        }
                         // The save format comes only from the target file's extension, not from
                         // the source type.
                         if (Func.CompareExtension(savefilename, ".docx") || Func.CompareExtension(savefilename, ".jdx"))
@@ -789,8 +804,9 @@ namespace JukeDoX2.Forms
                 finally
                 {
                     // Every outcome except Cancel returns to read mode and reloads the selected
-                    // file, which replaces the editor text.
-                    if (result != DialogResult.Cancel)
+                    // file, which replaces the editor text. A save that failed keeps bEdit, and the
+                    // editor stays open with the edit.
+                    if (result != DialogResult.Cancel && !bEdit)
                     {
                         SetModButtonName(0);
                         貼り付けPToolStripMenuItem.Enabled = true;

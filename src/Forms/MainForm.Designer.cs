@@ -519,7 +519,7 @@ namespace JukeDoX2.Forms
             this.ToolStripMenuItemFile_ModifyText.Name = "ToolStripMenuItemFile_ModifyText";
             this.ToolStripMenuItemFile_ModifyText.Size = new System.Drawing.Size(168, 22);
             this.ToolStripMenuItemFile_ModifyText.Text = "テキスト編集(&M)";
-            this.ToolStripMenuItemFile_ModifyText.Click += new System.EventHandler(this.tooStripModifyText_Click);
+            this.ToolStripMenuItemFile_ModifyText.Click += new System.EventHandler(this.ToolStripMenuItemFile_ModifyText_Click);
             // 
             // contextMenuStripParagraph
             // 

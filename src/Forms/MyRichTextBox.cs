@@ -195,8 +195,9 @@ namespace JukeDoX2.Forms
 		/// </summary>
 		public void PastePlainText()
 		{
-			// Pasting in the Text format alone drops any formatting from the clipboard.
-			Paste(DataFormats.GetFormat(DataFormats.Text));
+			// Pasting in the UnicodeText format alone drops any formatting from the clipboard (Text
+			// would turn Japanese into "?").
+			Paste(DataFormats.GetFormat(DataFormats.UnicodeText));
 		}
 
 
@@ -279,6 +280,11 @@ namespace JukeDoX2.Forms
 
 			}
 
+			// Mono writes a character above U+0FFF as \'XXXX, which its own reader takes for one byte and
+			// two letters, and ends the text with a \par more than it holds: as \uN? and without that
+			// \par the text (Japanese) reads back unchanged.
+			newRtfText = Regex.Replace(newRtfText, @"\\'([0-9a-fA-F]{4})", m => @"\u" + (short)Convert.ToInt32(m.Groups[1].Value, 16) + "?");
+			newRtfText = Regex.Replace(newRtfText, @"\\par\s*}\s*$", "}");
 			newRtfText = Regex.Replace(newRtfText, @"<\f(0|1|2|3|4|5|6|7|8|9)", "<");
 			newRtfText = Regex.Replace(newRtfText, @"<\f0", "<");
 			newRtfText = Regex.Replace(newRtfText, @"<\f1", "<");
@@ -434,7 +440,8 @@ namespace JukeDoX2.Forms
 				this.SelectionLength = 1;	// イベント処理程内で選択範囲を変更すると、ControlSelectionChangedが呼び出される
 
 				//一文字を指定し、選択一文字の色情報を取得する
-				Color selectionTagColor = this.SelectionColor;
+				// At the end of the text nothing is selected, and Mono throws for the colour of no character.
+				Color selectionTagColor = this.SelectionLength > 0 ? this.SelectionColor : Color.Empty;
 				string selectionText = this.SelectedText;
 
 				this.SelectionLength = 0;

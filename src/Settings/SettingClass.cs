@@ -212,13 +212,13 @@ namespace JukeDoX2.Settings
         {
         // Heading tag. The pattern accepts either of two spellings of the name, the first made of
         // literal backslash and quote escape sequences, followed by one digit from 1 to 9.
-        // tagString and regex hold the same text. items and values are parallel arrays; for
-        // example, index 2 pairs 見出し3 with "3".
+        // tagString is the name written between "<" and the value, "<見出し3>". items and values are
+        // parallel arrays; for example, index 2 pairs 見出し3 with "3".
         TagParagraph = (
                 new VoiceTag(
                     TagName.PARA,                                                                           //タグ名称 enumでヘッダで宣言。
                     TagType.面前数値輝条弾終わり,                                                        //アイテム的な事
-                    @"<(\\\'8c\\\'a9\\\'8f\\\'6f\\\'82\\\'b5|見出し)(1|2|3|4|5|6|7|8|9)>",//タグ文字列
+                    "見出し",//タグ文字列
                     "見出し",          //段落閾値リスト用アイテム文字列
                     "見出しを設定するタグです。",                                       //タグの説明                        
                     new string[] { "見出し1", "見出し2", "見出し3", "見出し4", "見出し5", "見出し6", "見出し7", "見出し8", "見出し9" },   //閾値上拡張用アイテム
