@@ -447,6 +447,10 @@ namespace JukeDoX2.DocumentReader
                     {
                         if (iMode == 0)
                             sText = node.InnerText;
+                        // Without an anchor the section is the whole body, which takes the new
+                        // markup in mode 2.
+                        else if (iMode == 2)
+                            node.InnerXml = sBody;
                         else
                             sText = node.InnerXml;
                     }

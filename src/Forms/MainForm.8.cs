@@ -701,8 +701,19 @@ namespace JukeDoX2.Forms
                         {
                             if (openxml.GetFileType() == FileType.ePub)
                             {
-                                openxml.SetFileName(savefilename);
-                                openxml.UpdateFile(null, richTextBoxMain.Text, playing.ParagraphIndex);
+                                // Under a new name the section is written into a copy of the book,
+                                // read as any book is.
+                                if (!Func.Compare(openxml.GetFileName(0), savefilename))
+                                {
+                                    File.Copy(openxml.GetFileName(0), savefilename, true);
+                                    openxml = _rf.Create(savefilename);
+                                    openxml.ReadAll(0);
+                                }
+                                if (!openxml.UpdateFile(null, richTextBoxMain.Text, playing.ParagraphIndex))
+                                {
+                                    SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE);
+                                    return;
+                                }
                             }
                             else
                             {
