@@ -469,7 +469,9 @@ namespace JukeDoX2.DocumentReader
 
                         bool bAppend = false;
 
-                        XmlNodeList nodeList = nodeSection.SelectNodes(".//*", nsmgr);
+                        // Taken whole first: mode 2 changes the document, which would end a
+                        // list still being read.
+                        List<XmlNode> nodeList = nodeSection.SelectNodes(".//*", nsmgr).Cast<XmlNode>().ToList();
 
                         XmlNode node_ = null;
 
@@ -564,9 +566,13 @@ namespace JukeDoX2.DocumentReader
             }
             else
             {
+                // Mode 2 empties the rest of the matched section only.
                 if (iMode == 2)
                 {
-                    node.InnerXml = "";
+                    if (bAppend)
+                    {
+                        node.InnerXml = "";
+                    }
                     return;
                 }
 
