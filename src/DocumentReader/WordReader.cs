@@ -1334,6 +1334,12 @@ namespace JukeDoX2.DocumentReader
                         Run run2 = new Run();
                         Text text2 = new Text();
                         text2.Text = data.sBody;
+                        // A section's text begins with its heading (GetParagraphText), which the
+                        // heading paragraph above already holds.
+                        if (!string.IsNullOrEmpty(data.sParagraph) && data.sBody != null && data.sBody.StartsWith(data.sParagraph))
+                        {
+                            text2.Text = data.sBody.Substring(data.sParagraph.Length).TrimStart('\r', '\n');
+                        }
                         run2.Append(text2);
 
                         paragraph1.Append(run2);

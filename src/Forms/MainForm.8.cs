@@ -1044,7 +1044,7 @@ namespace JukeDoX2.Forms
             else
             {
                 playing.ParagraphName = treeView.SelectedNode.ToString();
-                playing.ParagraphIndex = treeView.SelectedNode.Index;
+                playing.ParagraphIndex = (int)treeView.SelectedNode.Tag;
             }
 
 
