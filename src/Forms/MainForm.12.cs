@@ -250,6 +250,9 @@ namespace JukeDoX2.Forms
                     listBoxFile.SelectedIndex = n;
                 }
             }
+            // The full window loads a selected file a second later, which would end the edit that
+            // begins now: the file is loaded at once.
+            fileOpenTimer_Tick(null, null);
         }
 
         #endregion
