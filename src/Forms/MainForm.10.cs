@@ -851,14 +851,27 @@ namespace JukeDoX2.Forms
 					// 一致したら
 					if (tn == thti.Node)
 					{
-						// 選択中のnode+1番目にnode作成
+						// 選択中のnodeの次（同じ階層）にnode作成
+						// Its data comes after the clicked heading's whole subtree, and the
+						// headings after it move one place on, so each Tag still names its data.
+						int index = (int)tn.Tag + tn.GetNodeCount(true) + 1;
+						foreach (TreeNode later in listNode)
+						{
+							if ((int)later.Tag >= index)
+							{
+								later.Tag = (int)later.Tag + 1;
+							}
+						}
 						TreeNode newNode = new TreeNode("新規見出し");
-						newNode.Tag = i;
-						treeViewParagraph.Nodes.Insert(i + 1, newNode);
+						newNode.Tag = index;
+						(tn.Parent == null ? treeViewParagraph.Nodes : tn.Parent.Nodes).Insert(tn.Index + 1, newNode);
 
 						// データも作成
 						JukeDoXData jdx = new JukeDoXData();
-						openxml.dataInfo.dataArray.Insert(i, jdx);
+						jdx.sParagraph = newNode.Text;
+						jdx.sBody = "";
+						jdx.iLevel = tn.Level + 1;
+						openxml.dataInfo.dataArray.Insert(index, jdx);
 						return;
 					}
 				}
