@@ -1381,7 +1381,12 @@ namespace JukeDoX2.DocumentReader
                         {
                             System.IO.Directory.CreateDirectory(Defines.Application.WordTemporaryPath);
                         }
-                        image.Save(imagepath, System.Drawing.Imaging.ImageFormat.Png);
+                        // Written through a FileStream: Mono's GDI+ writer would take the
+                        // backslashes of the path as part of the file name.
+                        using (FileStream png = new FileStream(imagepath, FileMode.Create))
+                        {
+                            image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                        }
 
                         ImagePart imagepart = main.AddImagePart("image/png", imageid);
                         // The part is filled from the PNG file written just above, so that save

@@ -990,7 +990,12 @@ namespace JukeDoX2.DocumentReader
 
                         // 画像Nodeの存在するフォルダ直下に置いておく指定に
                         var tmp = new Bitmap(bitmap);
-                        tmp.Save(Settings.Defines.Application.TemporaryPath + "\\" + imageFileName, System.Drawing.Imaging.ImageFormat.Png);
+                        // Written through a FileStream: Mono's GDI+ writer would take the
+                        // backslashes of the path as part of the file name.
+                        using (FileStream png = new FileStream(Settings.Defines.Application.TemporaryPath + "\\" + imageFileName, FileMode.Create))
+                        {
+                            tmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                        }
                         iCountImage++;
                     }
                     doc.Save(htmlFullPath);
