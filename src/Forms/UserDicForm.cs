@@ -93,6 +93,11 @@ namespace JukeDoX2.Forms
                 {
                     reading = Microsoft.VisualBasic.Strings.StrConv(reading, Microsoft.VisualBasic.VbStrConv.Katakana, 1041);
                 }
+                else
+                {
+                    // SAPI/MSSP 音声の辞書ファイルは列を空白で区切るので、読みの中の空白は改行しない空白にする
+                    reading = reading.Replace(' ', '\u00A0');
+                }
                 return reading;
             }
         }
