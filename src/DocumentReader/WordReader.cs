@@ -1334,6 +1334,12 @@ namespace JukeDoX2.DocumentReader
                         Run run2 = new Run();
                         Text text2 = new Text();
                         text2.Text = data.sBody;
+                        // A section's text begins with its heading (GetParagraphText), which the
+                        // heading paragraph above already holds.
+                        if (!string.IsNullOrEmpty(data.sParagraph) && data.sBody != null && data.sBody.StartsWith(data.sParagraph))
+                        {
+                            text2.Text = data.sBody.Substring(data.sParagraph.Length).TrimStart('\r', '\n');
+                        }
                         run2.Append(text2);
 
                         paragraph1.Append(run2);
@@ -1375,7 +1381,12 @@ namespace JukeDoX2.DocumentReader
                         {
                             System.IO.Directory.CreateDirectory(Defines.Application.WordTemporaryPath);
                         }
-                        image.Save(imagepath, System.Drawing.Imaging.ImageFormat.Png);
+                        // Written through a FileStream: Mono's GDI+ writer would take the
+                        // backslashes of the path as part of the file name.
+                        using (FileStream png = new FileStream(imagepath, FileMode.Create))
+                        {
+                            image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                        }
 
                         ImagePart imagepart = main.AddImagePart("image/png", imageid);
                         // The part is filled from the PNG file written just above, so that save

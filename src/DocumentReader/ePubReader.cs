@@ -447,6 +447,10 @@ namespace JukeDoX2.DocumentReader
                     {
                         if (iMode == 0)
                             sText = node.InnerText;
+                        // Without an anchor the section is the whole body, which takes the new
+                        // markup in mode 2.
+                        else if (iMode == 2)
+                            node.InnerXml = sBody;
                         else
                             sText = node.InnerXml;
                     }
@@ -942,8 +946,9 @@ namespace JukeDoX2.DocumentReader
                 var doc = new XmlDocument();
                 doc.XmlResolver = null;
 
+                // The page template's body is in the XHTML namespace.
                 var nsmgr = new XmlNamespaceManager(doc.NameTable);
-                nsmgr.AddNamespace("n", "http://www.daisy.org/z3986/2005/ncx/");
+                nsmgr.AddNamespace("n", "http://www.w3.org/1999/xhtml");
 
                 int iCountParagraph = 1;
                 int iCountImage = 1;
@@ -985,7 +990,12 @@ namespace JukeDoX2.DocumentReader
 
                         // 画像Nodeの存在するフォルダ直下に置いておく指定に
                         var tmp = new Bitmap(bitmap);
-                        tmp.Save(Settings.Defines.Application.TemporaryPath + "\\" + imageFileName, System.Drawing.Imaging.ImageFormat.Png);
+                        // Written through a FileStream: Mono's GDI+ writer would take the
+                        // backslashes of the path as part of the file name.
+                        using (FileStream png = new FileStream(Settings.Defines.Application.TemporaryPath + "\\" + imageFileName, FileMode.Create))
+                        {
+                            tmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                        }
                         iCountImage++;
                     }
                     doc.Save(htmlFullPath);
@@ -997,22 +1007,24 @@ namespace JukeDoX2.DocumentReader
                 
                 var nsm = new XmlNamespaceManager(doc.NameTable);
                 nsm.AddNamespace("n", "http://www.idpf.org/2007/opf");
+                // The property names carry the dc prefix of their own namespace ("dc:title").
+                nsm.AddNamespace("dc", "http://purl.org/dc/elements/1.1/");
 
                 // Each element is looked up in the content.opf template, and only the first match
                 // is filled.
-                var nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sTitle, nsm);
+                var nodes1 = doc.SelectNodes("//" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sTitle, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sTitle;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sSubject, nsm);
+                nodes1 = doc.SelectNodes("//" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sSubject, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sSubject;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sCreator, nsm);
+                nodes1 = doc.SelectNodes("//" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sCreator, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sCreator;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sDescription, nsm);
+                nodes1 = doc.SelectNodes("//" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sDescription, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sDescription;
 
-                nodes1 = doc.SelectNodes("//n:" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sLocale, nsm);
+                nodes1 = doc.SelectNodes("//" + ReaderFactory.infoArray[(int)FileType.ePub].propeties.sLocale, nsm);
                 nodes1[0].InnerText = dataInfo.fileProperty.sLocale;
 
 

@@ -195,8 +195,9 @@ namespace JukeDoX2.Forms
 		/// </summary>
 		public void PastePlainText()
 		{
-			// Pasting in the Text format alone drops any formatting from the clipboard.
-			Paste(DataFormats.GetFormat(DataFormats.Text));
+			// Pasting in the UnicodeText format alone drops any formatting from the clipboard (Text
+			// would turn Japanese into "?").
+			Paste(DataFormats.GetFormat(DataFormats.UnicodeText));
 		}
 
 
@@ -437,7 +438,8 @@ namespace JukeDoX2.Forms
 				this.SelectionLength = 1;	// イベント処理程内で選択範囲を変更すると、ControlSelectionChangedが呼び出される
 
 				//一文字を指定し、選択一文字の色情報を取得する
-				Color selectionTagColor = this.SelectionColor;
+				// At the end of the text nothing is selected, and Mono throws for the colour of no character.
+				Color selectionTagColor = this.SelectionLength > 0 ? this.SelectionColor : Color.Empty;
 				string selectionText = this.SelectedText;
 
 				this.SelectionLength = 0;
