@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using JukeDoX2.Forms;
 using Xunit;
 
-// The tests share the program's settings, files and native engine: one runs at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace JukeDoX2.Tests
 {
     /// <summary>
