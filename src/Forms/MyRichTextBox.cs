@@ -280,6 +280,11 @@ namespace JukeDoX2.Forms
 
 			}
 
+			// Mono writes a character above U+0FFF as \'XXXX, which its own reader takes for one byte and
+			// two letters, and ends the text with a \par more than it holds: as \uN? and without that
+			// \par the text (Japanese) reads back unchanged.
+			newRtfText = Regex.Replace(newRtfText, @"\\'([0-9a-fA-F]{4})", m => @"\u" + (short)Convert.ToInt32(m.Groups[1].Value, 16) + "?");
+			newRtfText = Regex.Replace(newRtfText, @"\\par\s*}\s*$", "}");
 			newRtfText = Regex.Replace(newRtfText, @"<\f(0|1|2|3|4|5|6|7|8|9)", "<");
 			newRtfText = Regex.Replace(newRtfText, @"<\f0", "<");
 			newRtfText = Regex.Replace(newRtfText, @"<\f1", "<");
@@ -297,10 +302,7 @@ namespace JukeDoX2.Forms
 				}
 			}
 
-			// Mono's RichTextBox writes a character above 0x7F as \' and its code in hex of any length,
-			// which it reads back as other characters; there the plain text set above stays.
-			if (!newRtfText.Contains("Mono RichTextBox"))
-				Rtf = newRtfText;
+			Rtf = newRtfText;
 
 
 			//ビジュアル色分けを抜ける。
