@@ -527,6 +527,9 @@ namespace JukeDoX2.Forms
         if (registration == -1)
         {
           FunctionEnabled(false);
+          // 制限した音声設定をコントロールに表示する（適用・キャンセルで戻らないように）
+          voice_setting_temp.Copy(voice_setting);
+          UpdateSettings();
         }
         timerActivationForm.Start();
       }

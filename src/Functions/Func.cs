@@ -490,7 +490,7 @@ namespace JukeDoX2.Functions
             if (Fproduct_date.Length == 0)
             {
                 // 起動日からスタートする
-                if (GetDateCount(Fdecoded_date) > 30)
+                if (GetDateCount(Fdecoded_date) > 30 || GetDateCount(Fdecoded_date) < 0)
                 {
                     return -1;
                 }

@@ -92,16 +92,24 @@ namespace JukeDoX2.Tests
                 window.Run(f => chooser.Show());
         }
 
-        [Fact]
-        public void ATrialRecordPastItsThirtyDaysLocksTheVoiceChoice()
+        [Theory]
+        [InlineData(-40)]
+        [InlineData(5)]
+        public void ATrialRecordPastItsThirtyDaysOrAheadOfTodayLocksTheVoiceChoice(int days)
         {
             string file = Defines.Application.CommonAppDataPath + "\\" + Defines.Application.InfoDll;
             string savedFile = Func.ReadData(file);
             string savedValue = Func.ReadRegistryString(Defines.Application.RegKey, Defines.Application.RegName);
+            VoiceSetting savedVoice = window.Run(f => { var v = new VoiceSetting(); v.Copy(f.voice_setting); return v; });
             try
             {
-                // the record CreateStartupInfo writes, dated 40 days ago
-                string record = Func.EncryptString(DateTime.Now.AddDays(-40).ToString("yyyyMMdd") + ",", Defines.Application.EncodeKey);
+                // a SAPI voice chosen in the trial
+                window.Run(f => window.Field<RadioButton>("radioButtonSAPI").Checked = true);
+                window.Call("buttonApply_Click", null, EventArgs.Empty);
+                Assert.True(window.Run(f => f.voice_setting.so_sapi));
+
+                // the record CreateStartupInfo writes, dated 40 days ago or (the clock put back) ahead of today
+                string record = Func.EncryptString(DateTime.Now.AddDays(days).ToString("yyyyMMdd") + ",", Defines.Application.EncodeKey);
                 Func.WriteData(file, record);
                 Func.WriteRegistryString(Defines.Application.RegKey, Defines.Application.RegName, record);
 
@@ -112,6 +120,10 @@ namespace JukeDoX2.Tests
                 foreach (string name in new[] { "radioButtonSAPI", "comboBoxVoice", "checkBoxBilingual", "groupBoxSAPI" })
                     Assert.False(window.Field<Control>(name).Enabled, name);
                 Assert.True(window.WaitUntil(f => window.Field<Form>("actSelectForm").Visible));
+                // applying or cancelling the voice tab keeps the Japanese engine
+                window.Call("buttonCancelVoice_Click", null, EventArgs.Empty);
+                window.Call("buttonApply_Click", null, EventArgs.Empty);
+                Assert.False(window.Run(f => f.voice_setting.so_sapi));
             }
             finally
             {
@@ -129,7 +141,10 @@ namespace JukeDoX2.Tests
                     player.PlayStateChange -= (WMPLib._WMPOCXEvents_PlayStateChangeEventHandler)Delegate.CreateDelegate(
                         typeof(WMPLib._WMPOCXEvents_PlayStateChangeEventHandler), f, "mediaPlayer_PlayStateChange");
                     f.SettingsFormFunctionEnabled(true);
+                    savedVoice.SettingSave();
+                    f.voice_setting.Copy(savedVoice);
                 });
+                window.Call("UpdateSettings");
             }
         }
     }
