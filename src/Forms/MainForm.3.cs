@@ -316,6 +316,7 @@ namespace JukeDoX2.Forms
             // AltMenu
             // 
             this.AltMenu.BackColor = System.Drawing.Color.Transparent;
+            this.AltMenu.Font = this.Font;
             this.AltMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ファイルFToolStripMenuItem,
             this.設定SToolStripMenuItem,

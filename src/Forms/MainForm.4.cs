@@ -464,7 +464,8 @@ namespace JukeDoX2.Forms
       // コマンドライン処理とプレイリストの読み込みはアイドル時に行う
       System.Windows.Forms.Application.Idle += new EventHandler(Application_Idle);
 
-      // ウィンドウの位置とサイズ
+      // ウィンドウの位置とサイズ（保存した位置が中央表示に替わらないように）
+      StartPosition = FormStartPosition.Manual;
       Left = JukeDoX2.Properties.Settings.Default.main_left;
       Top = JukeDoX2.Properties.Settings.Default.main_top;
       Width = JukeDoX2.Properties.Settings.Default.main_width;

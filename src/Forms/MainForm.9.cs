@@ -369,6 +369,7 @@ namespace JukeDoX2.Forms
 					if (e.Control)
 					{
 						buttonPrev.PerformClick();
+						e.SuppressKeyPress = true;
 						return;
 					}
 					break;
@@ -376,6 +377,7 @@ namespace JukeDoX2.Forms
 					if (e.Control)
 					{
 						buttonNext.PerformClick();
+						e.SuppressKeyPress = true;
 						return;
 					}
 					break;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -86,14 +87,10 @@ namespace JukeDoX2.Tests
         {
             // the program started as a user starts it, in a home of its own; its record's save dialog
             // answered with Enter: the proposed name in the program's folder
-            string folder = AppDomain.CurrentDomain.BaseDirectory;
-            string wave = Path.Combine(folder, "新しい音声.wav");
+            string wave = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "新しい音声.wav");
             string home = Path.Combine(Path.GetTempPath(), "JukeDoX2-ierec-" + Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(home);
-            var start = new ProcessStartInfo("mono", "JukeDoX2.exe /ierec \"コマンドラインで録音する文章です。\"") { WorkingDirectory = folder, UseShellExecute = false };
-            start.EnvironmentVariables["MONO_IOMAP"] = "all";
-            start.EnvironmentVariables["HOME"] = home;
-            Process program = Process.Start(start);
+            Process program = Start(home, "/ierec \"コマンドラインで録音する文章です。\"");
             try
             {
                 IntPtr dialog = IntPtr.Zero;
@@ -113,6 +110,52 @@ namespace JukeDoX2.Tests
                 Directory.Delete(home, true);
                 File.Delete(wave);
             }
+        }
+
+        [Fact]
+        public void TheWindowsPlaceSavedAtCloseIsWhereTheNextStartShowsIt()
+        {
+            // the program started as a user starts it, in a home of its own, moved and closed, then started again
+            string home = Path.Combine(Path.GetTempPath(), "JukeDoX2-place-" + Process.GetCurrentProcess().Id);
+            IntPtr shared = window.Run(f => f.Handle);
+            string title = window.Run(f => f.Text);
+            // its window, once the start is over (the splash closes at the first idle)
+            Func<IntPtr> started = () => X11.TopLevels("JukeDoX2").Length > 0 ? IntPtr.Zero
+                : X11.TopLevels(title).FirstOrDefault(w => X11.Client(w) != shared);
+            var place = new Point(40, 30);
+            Directory.CreateDirectory(home);
+            try
+            {
+                Process first = Start(home, "");
+                IntPtr top = IntPtr.Zero;
+                Assert.True(WaitFor(() => (top = started()) != IntPtr.Zero), "no window");
+                X11.Move(top, place);
+                Win32API.User32.PostMessage(X11.Client(top), 0x0010 /* WM_CLOSE */, IntPtr.Zero, IntPtr.Zero);
+                Assert.True(first.WaitForExit(30000), "not closed");
+
+                Process next = Start(home, "");
+                try
+                {
+                    Assert.True(WaitFor(() => (top = started()) != IntPtr.Zero && X11.Place(top) == place), "not at the saved place");
+                }
+                finally
+                {
+                    next.Kill();
+                    next.WaitForExit();
+                }
+            }
+            finally
+            {
+                Directory.Delete(home, true);
+            }
+        }
+
+        private static Process Start(string home, string arguments)
+        {
+            var start = new ProcessStartInfo("mono", "JukeDoX2.exe " + arguments) { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            start.EnvironmentVariables["HOME"] = home;
+            return Process.Start(start);
         }
 
         private static bool WaitFor(Func<bool> condition)
@@ -140,32 +183,53 @@ namespace JukeDoX2.Tests
             private static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
             [DllImport("libX11")]
             private static extern int XFree(IntPtr data);
+
             [DllImport("libX11")]
-            private static extern int XCloseDisplay(IntPtr display);
+            private static extern bool XTranslateCoordinates(IntPtr display, IntPtr src, IntPtr dest, int x, int y, out int destX, out int destY, out IntPtr child);
+            [DllImport("libX11")]
+            private static extern int XMoveWindow(IntPtr display, IntPtr window, int x, int y);
+            [DllImport("libX11")]
+            private static extern int XSync(IntPtr display, bool discard);
+
+            private static readonly IntPtr display = XOpenDisplay(IntPtr.Zero);
 
             /// <summary>The client window (Mono's form handle) inside the named top-level window, or zero.</summary>
             public static IntPtr FindWindow(string title)
             {
-                IntPtr display = XOpenDisplay(IntPtr.Zero);
-                try
+                return TopLevels(title).Select(Client).FirstOrDefault();
+            }
+
+            public static IntPtr[] TopLevels(string title)
+            {
+                return Children(display, XDefaultRootWindow(display)).Where(w =>
                 {
-                    foreach (IntPtr w in Children(display, XDefaultRootWindow(display)))
-                    {
-                        IntPtr name;
-                        if (XFetchName(display, w, out name) != 0 && name != IntPtr.Zero)
-                        {
-                            bool found = Marshal.PtrToStringAnsi(name) == title;
-                            XFree(name);
-                            if (found)
-                                return Children(display, w).FirstOrDefault();
-                        }
-                    }
-                    return IntPtr.Zero;
-                }
-                finally
-                {
-                    XCloseDisplay(display);
-                }
+                    IntPtr name;
+                    if (XFetchName(display, w, out name) == 0 || name == IntPtr.Zero)
+                        return false;
+                    bool found = Marshal.PtrToStringAnsi(name) == title;
+                    XFree(name);
+                    return found;
+                }).ToArray();
+            }
+
+            public static IntPtr Client(IntPtr top)
+            {
+                return Children(display, top).FirstOrDefault();
+            }
+
+            /// <summary>Where the top-level window stands on the screen.</summary>
+            public static Point Place(IntPtr top)
+            {
+                int x, y;
+                IntPtr child;
+                XTranslateCoordinates(display, top, XDefaultRootWindow(display), 0, 0, out x, out y, out child);
+                return new Point(x, y);
+            }
+
+            public static void Move(IntPtr top, Point place)
+            {
+                XMoveWindow(display, top, place.X, place.Y);
+                XSync(display, false);
             }
 
             private static IntPtr[] Children(IntPtr display, IntPtr window)

@@ -299,7 +299,7 @@ namespace JukeDoX2.Tests
             });
         }
 
-        private void Open(string path, string title, string text)
+        internal void Open(string path, string title, string text)
         {
             Select(path);
             Assert.True(window.WaitUntil(f => f.textBoxTitle.Text == title && f.richTextBoxMain.Text.Contains(text)),
@@ -307,7 +307,7 @@ namespace JukeDoX2.Tests
         }
 
         /// <summary>The chapter tree as "a(b c) d".</summary>
-        private static string Tree(TreeNodeCollection nodes)
+        internal static string Tree(TreeNodeCollection nodes)
         {
             return string.Join(" ", nodes.Cast<TreeNode>().Select(n => n.Text.Trim() + (n.Nodes.Count > 0 ? "(" + Tree(n.Nodes) + ")" : "")));
         }

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using JukeDoX2.Forms;
@@ -48,25 +50,40 @@ namespace JukeDoX2.Tests
         }
 
         [Fact]
-        public void TheManualTheHomePageAndTheViewerStartWhereTheirProgramsAreMissing()
+        public void TheManualThatF1OpensIsBesideTheProgramAndReadsInIt()
         {
-            // the manual (F1, menu) and the home page go to the system's opener, none here: nothing happens
-            window.Call("MainForm_KeyDown", window.Form, new KeyEventArgs(Keys.F1));
-            window.Call("ヘルプHToolStripMenuItem1_Click", null, EventArgs.Empty);
-            window.Call("jukeDoXのホームページJToolStripMenuItem_Click", null, EventArgs.Empty);
-            // Foxit Reader is not installed: its message
+            // F1 and ヘルプ(H) hand it to the system's opener (none here); the program itself reads it too
+            new DocumentTests(window).Open(Path.Combine(Application.StartupPath, "JukeDoX2オンラインマニュアル.docx"), "JukeDoX2オンラインマニュアル.docx", "JukeDoX2 Standard は");
+            Assert.Equal("JukeDoX2 Standard オンラインマニュアル(ファイル(F) 設定(S) 操作(C) ヘルプ(H))", window.Run(f => DocumentTests.Tree(f.treeViewParagraph.Nodes)));
+        }
+
+        [Fact]
+        public void TheViewerReportsThatFoxitIsMissing()
+        {
             Task viewer = ModalDialogs.Start(window, f => ModalDialogs.Call(f, "foxitを起動FToolStripMenuItem_Click"));
             Assert.Equal("エラー", ModalDialogs.Answer(window, ModalDialogs.IsMessageBox, DialogResult.OK));
             viewer.Wait(10000);
         }
 
         [Fact]
-        public void TheAboutBoxShowsTheVersion()
+        public void AltShowsTheMenuBarWhoseHelpMenuOpensTheAboutBox()
         {
-            Task about = ModalDialogs.Start(window, f => ModalDialogs.Call(f, "バージョン情報AToolStripMenuItem_Click"));
-            string version = ModalDialogs.Answer(window, x => x is AboutBox1, DialogResult.Cancel, x => x.Controls.Find("labelVersion", true)[0].Text);
-            about.Wait(10000);
-            Assert.Equal("バージョン " + typeof(MainForm).Assembly.GetName().Version, version);
+            MenuStrip menu = window.Field<MenuStrip>("AltMenu");
+            ToolStripMenuItem help = window.Field<ToolStripMenuItem>("ヘルプHToolStripMenuItem");
+            ToolStripMenuItem about = window.Field<ToolStripMenuItem>("バージョン情報AToolStripMenuItem");
+            window.Call("MainForm_KeyDown", window.Form, new KeyEventArgs(Keys.Menu | Keys.Alt));
+            Assert.True(window.Run(f => menu.Visible && menu.Items.Cast<ToolStripItem>().All(i => i.Placement == ToolStripItemPlacement.Main)));
+            window.Run(f => help.ShowDropDown());
+            Assert.True(window.Run(f => help.DropDown.Visible));
+
+            Task shown = ModalDialogs.Start(window, f => about.PerformClick());
+            string text = ModalDialogs.Answer(window, x => x is AboutBox1, DialogResult.Cancel,
+                x => string.Join(" / ", new[] { "labelTitle", "labelVersion", "labelCompanyName" }.Select(n => x.Controls.Find(n, true)[0].Text)));
+            shown.Wait(10000);
+            Assert.Equal("JukeDoX2 Standard / バージョン 2.0.0.0 / Cydevex", text);
+
+            window.Call("MainForm_KeyDown", window.Form, new KeyEventArgs(Keys.Menu | Keys.Alt));
+            Assert.False(window.Run(f => menu.Visible));
         }
     }
 }

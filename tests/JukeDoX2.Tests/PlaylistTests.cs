@@ -180,12 +180,13 @@ namespace JukeDoX2.Tests
                 // list order, wrapping at both ends: buttons, Ctrl+F / Ctrl+B and the menu
                 window.Run(f => f.buttonNext.PerformClick());
                 Assert.Equal(1, window.Run(f => f.listBoxFile.SelectedIndex));
-                Key(Keys.Control | Keys.F, "MainForm_KeyDown");
+                // the key ends in the window's handler (no type-ahead on "f" in the playlist)
+                Assert.True(Key(Keys.Control | Keys.F, "MainForm_KeyDown").SuppressKeyPress);
                 window.Run(f => f.buttonNext.PerformClick());
                 Assert.Equal(0, window.Run(f => f.listBoxFile.SelectedIndex));
                 window.Run(f => f.buttonPrev.PerformClick());
                 Assert.Equal(2, window.Run(f => f.listBoxFile.SelectedIndex));
-                Key(Keys.Control | Keys.B, "MainForm_KeyDown");
+                Assert.True(Key(Keys.Control | Keys.B, "MainForm_KeyDown").SuppressKeyPress);
                 Assert.Equal(1, window.Run(f => f.listBoxFile.SelectedIndex));
                 var menu = window.Field<ToolStripMenuItem>("次のファイルNToolStripMenuItem");
                 window.Run(f => menu.PerformClick());
@@ -228,9 +229,11 @@ namespace JukeDoX2.Tests
             window.Run(f => { f.listBoxFile.SelectedItems.Clear(); f.listBoxFile.SelectedIndex = index; });
         }
 
-        private void Key(Keys keys, string handler = "listBoxFile_KeyDown")
+        private KeyEventArgs Key(Keys keys, string handler = "listBoxFile_KeyDown")
         {
-            window.Call(handler, window.Form.listBoxFile, new KeyEventArgs(keys));
+            var e = new KeyEventArgs(keys);
+            window.Call(handler, window.Form.listBoxFile, e);
+            return e;
         }
 
         /// <summary>Drops files on the window as the drag-and-drop handlers receive them.</summary>

@@ -92,15 +92,5 @@ namespace JukeDoX2.Tests
             window.Call("buttonSubWindow_Click", null, EventArgs.Empty);
             Assert.False(window.Run(f => pane.Panel1Collapsed || controller.Visible));
         }
-
-        [Fact]
-        public void AltShowsAndHidesTheMenuBar()
-        {
-            MenuStrip menu = window.Field<MenuStrip>("AltMenu");
-            window.Call("MainForm_KeyDown", window.Form, new KeyEventArgs(Keys.Menu | Keys.Alt));
-            Assert.True(window.Run(f => menu.Visible));
-            window.Call("MainForm_KeyDown", window.Form, new KeyEventArgs(Keys.Menu | Keys.Alt));
-            Assert.False(window.Run(f => menu.Visible));
-        }
     }
 }
