@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Text.RegularExpressions;
+using JukeDoX2.Forms;
 using JukeDoX2.Settings;
 
 namespace JukeDoX2.Functions
@@ -26,7 +27,7 @@ namespace JukeDoX2.Functions
 	/// 日本語音声(FineSpeech)・SAPI・Microsoft Speech Platform の三つのエンジンを持ち、
 	/// playMode のエンジンで文ごとに読み上げます
 	/// </summary>
-	public partial class VoiceControl
+	public class VoiceControl
 	{
 		/// <summary>
 		/// イントネーションのSSML表記（SetVoiceIntonation の 0〜4）
@@ -46,6 +47,7 @@ namespace JukeDoX2.Functions
 		public IntPtr prFormHandle;                 // 録音時のプログレス画面
 		public string englishvoice = "";            // バイリンガル時に日本語以外の文を読む音声
 		public bool bilingual;                      // バイリンガル（FineSpeech時のみ）
+		public MainForm mainForm;                   // 録音（MainForm.RecText）の待ちを知らせる先
 
 		private int recMode;                        // Start のモード
 		private int englishMode = 1;                // englishvoice のエンジン 1:SAPI 2:MSSP
@@ -211,10 +213,14 @@ namespace JukeDoX2.Functions
 			}
 			if (playStatus == 0)
 				return;
-			// 録音中の一区切り
+			// 録音中の一区切り：SAPIの後始末（WMA書き込み）をして、RecText の bRecFlagSAPI の待ちを終えます
 			if (reading == false)
 			{
-				RecSpeakCompleted();
+				if (mainForm.bRecFlagSAPI)
+				{
+					sapi.SpeakCompleted();
+					mainForm.bRecFlagSAPI = false;
+				}
 				return;
 			}
 			if (speakingEngine < 0)
@@ -227,11 +233,6 @@ namespace JukeDoX2.Functions
 			readingPosition++;
 			Speak();
 		}
-
-		/// <summary>
-		/// 録音（MainForm.RecText）中の一区切りの完了
-		/// </summary>
-		partial void RecSpeakCompleted();
 
 		/// <summary>
 		/// 録音をやめます（発声を取り消し、出力先を既定の音声デバイスに戻す）

@@ -44,7 +44,7 @@ typedef struct {
 	double fast;
 } voice_settings;
 
-typedef struct { char *word, *reading; int kind, memory; } dic_entry;
+typedef struct { char *word, *reading; int kind; } dic_entry;
 typedef struct { size_t start, len; unsigned a, w; } sentence;
 typedef struct { char *text, *file; void *hWnd; voice_settings s; } save_job;
 
@@ -345,8 +345,7 @@ static int save_dic(void)
 	if ((f = fopen(dic_file, "w")) == NULL)
 		return 0;
 	for (i = 0; i < ndic; i++)
-		if (!dic[i].memory)
-			fprintf(f, "%s\t%s\t%d\n", dic[i].word, dic[i].reading, dic[i].kind);
+		fprintf(f, "%s\t%s\t%d\n", dic[i].word, dic[i].reading, dic[i].kind);
 	return fclose(f) == 0;
 }
 
@@ -372,7 +371,7 @@ static void load_dic(void)
 		*reading++ = '\0';
 		*kind++ = '\0';
 		dic = realloc(dic, (ndic + 1) * sizeof *dic);
-		dic[ndic++] = (dic_entry){ strdup(line), strdup(reading), atoi(kind), 0 };
+		dic[ndic++] = (dic_entry){ strdup(line), strdup(reading), atoi(kind) };
 	}
 	if (f != NULL)
 		fclose(f);
@@ -387,28 +386,26 @@ static int find_word(const char *word)
 	return -1;
 }
 
-static int regist_word(const char *word, const char *reading, int kind, int memory)
+static int regist_word(const char *word, const char *reading, int kind)
 {
-	int i, ok = 1;
+	int i, ok;
 
 	if (word == NULL || reading == NULL || *word == '\0' || *reading == '\0')
 		return 0;
 	pthread_mutex_lock(&lock);
 	if ((i = find_word(word)) < 0) {
 		dic = realloc(dic, (ndic + 1) * sizeof *dic);
-		dic[i = ndic++] = (dic_entry){ strdup(word), NULL, 0, 0 };
+		dic[i = ndic++] = (dic_entry){ strdup(word), NULL, 0 };
 	}
 	free(dic[i].reading);
 	dic[i].reading = strdup(reading);
 	dic[i].kind = kind;
-	dic[i].memory = memory;
-	if (!memory)
-		ok = save_dic();
+	ok = save_dic();
 	pthread_mutex_unlock(&lock);
 	return ok;
 }
 
-static int remove_word(const char *word, int memory)
+static int remove_word(const char *word)
 {
 	int i, ok = 0;
 
@@ -418,7 +415,7 @@ static int remove_word(const char *word, int memory)
 		free(dic[i].reading);
 		memmove(dic + i, dic + i + 1, (ndic - i - 1) * sizeof *dic);
 		ndic--;
-		ok = memory ? 1 : save_dic();
+		ok = save_dic();
 	}
 	pthread_mutex_unlock(&lock);
 	return ok;
@@ -592,12 +589,6 @@ void SetVoiceVolume(uint32_t dwVolume)
 	settings.volume = dwVolume;
 }
 
-void SetVoiceType(uint32_t dwVoice, uint32_t dwRate)
-{
-	(void)dwRate;
-	settings.voice = dwVoice;
-}
-
 /* nKind is the sign's Shift_JIS code; type 0 leaves the sign out, other types speak it. */
 int SetReadSign(int nKind, int nType)
 {
@@ -632,36 +623,15 @@ uint32_t GetUserWordDicCount(void)
 	return ndic;
 }
 
-int ClearUserWordDic(void)
-{
-	int ok;
-	pthread_mutex_lock(&lock);
-	clear_dic();
-	ok = save_dic();
-	pthread_mutex_unlock(&lock);
-	return ok;
-}
-
 int RegistUserWordDic(const char *word, const char *reading, int kind)
 {
-	return regist_word(word, reading, kind, 0);
+	return regist_word(word, reading, kind);
 }
 
 int RemoveUserWordDic(const char *word, const char *reading, int kind)
 {
 	(void)reading; (void)kind;
-	return remove_word(word, 0);
-}
-
-int RegistUserWordDicMemory(const char *word, const char *reading, int kind)
-{
-	return regist_word(word, reading, kind, 1);
-}
-
-int RemoveUserWordDicMemory(const char *word, const char *reading, int kind)
-{
-	(void)reading; (void)kind;
-	return remove_word(word, 1);
+	return remove_word(word);
 }
 
 /* Reads the word (as its reading) with the given voice settings, as Start does. */
@@ -727,15 +697,6 @@ int GetUserDicKindNum(uint32_t dwIndex)
 	return kind;
 }
 
-int GetKindIndex(const char *kind)
-{
-	int i;
-	for (i = 0; kind != NULL && i < KIND_COUNT; i++)
-		if (strcmp(kinds[i], kind) == 0)
-			return i;
-	return -1;
-}
-
 uint32_t WMA_GetCodecInfoCount2(void)
 {
 	return sizeof wma_kbps / sizeof wma_kbps[0];
@@ -760,9 +721,4 @@ WAVEFORMATEX MP3_GetCodecInfo(uint32_t dwIndex)
 	WAVEFORMATEX f = { 0 };
 	(void)dwIndex;
 	return f;
-}
-
-int IsMp3EnableEncoder(void)
-{
-	return 0;
 }

@@ -190,10 +190,6 @@ namespace JukeDoX2.Functions
 
     internal class WmStreamConfig : WmMediaProps, IWMStreamConfig
     {
-        internal ushort streamNumber;
-        internal string streamName;
-        internal string connectionName;
-
         internal WmStreamConfig(int kbps)
             : base(0x0161, 2, 44100, kbps * 1000 / 8, 1)
         {
@@ -201,17 +197,14 @@ namespace JukeDoX2.Functions
 
         public void SetStreamNumber(ushort wStreamNum)
         {
-            streamNumber = wStreamNum;
         }
 
         public void SetStreamName(string pwszStreamName)
         {
-            streamName = pwszStreamName;
         }
 
         public void SetConnectionName(string pwszInputName)
         {
-            connectionName = pwszInputName;
         }
     }
 
