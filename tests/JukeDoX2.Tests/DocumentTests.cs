@@ -51,10 +51,25 @@ namespace JukeDoX2.Tests
             }
         }
 
-        public static string Text(string name, string text, Encoding encoding)
+        public static string Text(string name, string text, Encoding encoding = null)
         {
             string path = NewFile(name);
-            File.WriteAllBytes(path, encoding.GetBytes(text));
+            File.WriteAllBytes(path, (encoding ?? new UTF8Encoding(false)).GetBytes(text));
+            return path;
+        }
+
+        /// <summary>Silence of the given length, 8 kHz 16-bit mono.</summary>
+        public static string Wave(string name, double seconds)
+        {
+            string path = NewFile(name);
+            int bytes = (int)(seconds * 16000);
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write(0x46464952); w.Write(36 + bytes); w.Write(0x45564157);
+                w.Write(0x20746d66); w.Write(16); w.Write((short)1); w.Write((short)1);
+                w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
+                w.Write(0x61746164); w.Write(bytes); w.Write(new byte[bytes]);
+            }
             return path;
         }
 
@@ -64,11 +79,11 @@ namespace JukeDoX2.Tests
                 writer.Write(xml);
         }
 
-        private static void WriteCore(CoreFilePropertiesPart part, string title, string subject, string creator)
+        private static void WriteCore(CoreFilePropertiesPart part, string title, string subject, string creator, string language = "")
         {
             WriteXml(part,
                 "<cp:coreProperties xmlns:cp=\"http://schemas.openxmlformats.org/package/2006/metadata/core-properties\" xmlns:dc=\"http://purl.org/dc/elements/1.1/\">" +
-                "<dc:title>" + title + "</dc:title><dc:subject>" + subject + "</dc:subject><dc:creator>" + creator + "</dc:creator></cp:coreProperties>");
+                "<dc:title>" + title + "</dc:title><dc:subject>" + subject + "</dc:subject><dc:creator>" + creator + "</dc:creator><dc:language>" + language + "</dc:language></cp:coreProperties>");
         }
 
         private const string W = "xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\" " +
@@ -101,6 +116,12 @@ namespace JukeDoX2.Tests
         /// <summary>Word: the body's paragraphs (Heading, Para, Picture "img1".."imgN" with the given images).</summary>
         public static string Docx(string name, string title, string body, params Color[] images)
         {
+            return Docx(name, title, "", body, images);
+        }
+
+        /// <summary>Word in the given language (dc:language, as "en-GB").</summary>
+        public static string Docx(string name, string title, string language, string body, params Color[] images)
+        {
             string path = NewFile(name);
             using (WordprocessingDocument doc = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
             {
@@ -110,7 +131,7 @@ namespace JukeDoX2.Tests
                     main.AddImagePart(ImagePartType.Png, "img" + (i + 1)).FeedData(new MemoryStream(Png(images[i])));
                 }
                 WriteXml(main, "<w:document " + W + "><w:body>" + body + "</w:body></w:document>");
-                WriteCore(doc.AddCoreFilePropertiesPart(), title, "副題", "作者");
+                WriteCore(doc.AddCoreFilePropertiesPart(), title, "副題", "作者", language);
             }
             return path;
         }
@@ -136,7 +157,7 @@ namespace JukeDoX2.Tests
             return path;
         }
 
-        /// <summary>Excel: one sheet per entry, its cells as "A1=value" pairs (inline strings).</summary>
+        /// <summary>Excel: one sheet per entry, its cells as "A1=value" pairs (inline strings; "A1=@value" from the shared strings).</summary>
         public static string Xlsx(string name, string title, params KeyValuePair<string, string[]>[] sheets)
         {
             string path = NewFile(name);
@@ -144,13 +165,20 @@ namespace JukeDoX2.Tests
             {
                 WorkbookPart book = doc.AddWorkbookPart();
                 string list = "";
+                List<string> shared = new List<string>();
                 for (int i = 0; i < sheets.Length; i++)
                 {
                     WorksheetPart sheet = book.AddNewPart<WorksheetPart>("rId" + (i + 1));
-                    string cells = string.Concat(sheets[i].Value.Select(c => "<c r=\"" + c.Split('=')[0] + "\" t=\"inlineStr\"><is><t>" + c.Split('=')[1] + "</t></is></c>"));
+                    string cells = "";
+                    foreach (string[] c in sheets[i].Value.Select(x => x.Split('=')))
+                    {
+                        if (c[1].StartsWith("@")) shared.Add(c[1].Substring(1));
+                        cells += "<c r=\"" + c[0] + (c[1].StartsWith("@") ? "\" t=\"s\"><v>" + (shared.Count - 1) + "</v></c>" : "\" t=\"inlineStr\"><is><t>" + c[1] + "</t></is></c>");
+                    }
                     WriteXml(sheet, "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData><row>" + cells + "</row></sheetData></worksheet>");
                     list += "<sheet name=\"" + sheets[i].Key + "\" sheetId=\"" + (i + 1) + "\" r:id=\"rId" + (i + 1) + "\"/>";
                 }
+                WriteXml(book.AddNewPart<SharedStringTablePart>(), "<sst xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\">" + string.Concat(shared.Select(t => "<si><t>" + t + "</t></si>")) + "</sst>");
                 WriteXml(book, "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" " +
                     "xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets>" + list + "</sheets></workbook>");
                 WriteCore(doc.AddCoreFilePropertiesPart(), title, "", "");
@@ -236,9 +264,11 @@ namespace JukeDoX2.Tests
             return Path.Combine(dir, "ncc.html");
         }
 
+        /// <summary>Mail: the text in ISO-2022-JP, then an HTML alternative.</summary>
         public static string Eml(string name, string subject, string body)
         {
-            return Text(name, "From: someone@example.com\r\nSubject: =?UTF-8?B?" + Convert.ToBase64String(Encoding.UTF8.GetBytes(subject)) + "?=\r\nContent-Type: text/plain; charset=utf-8\r\n\r\n" + body + "\r\n", new UTF8Encoding(false));
+            return Text(name, "From: someone@example.com\r\nSubject: =?UTF-8?B?" + Convert.ToBase64String(Encoding.UTF8.GetBytes(subject)) + "?=\r\nContent-Type: multipart/alternative;\r\n boundary=\"b1\"\r\n\r\n" +
+                "--b1\r\nContent-Type: text/plain; charset=ISO-2022-JP\r\n\r\n" + body + "\r\n--b1\r\nContent-Type: text/html\r\n\r\n<p>html</p>\r\n--b1--\r\n", Encoding.GetEncoding("iso-2022-jp"));
         }
 
         public static string Rss(string name, string title, params string[] items)
@@ -349,18 +379,20 @@ namespace JukeDoX2.Tests
             Shows(Documents.Text("utf8.txt", "これはUTF-8の文書です。", new UTF8Encoding(false)), "utf8.txt", "これはUTF-8の文書です。", "", null);
             Shows(Documents.Text("sjis.txt", "シフトJISの文書です。", Encoding.GetEncoding(932)), "sjis.txt", "シフトJISの文書です。", "", null);
             Shows(Word("word.docx"), "ワード文書", "本文その一", "第一章(第一節) 第二章", Color.Red);
-            Shows(Documents.Pptx("slides.pptx", "スライド", "一枚目", "二枚目"), "スライド", "一枚目", "1: 一枚目 2: 二枚目", null);
-            Shows(Documents.Xlsx("book.xlsx", "ブック", new KeyValuePair<string, string[]>("果物", new[] { "A1=りんご", "B1=みかん" }),
-                new KeyValuePair<string, string[]>("値段", new[] { "A1=120" })), "ブック", "りんご", "果物 値段", null);
+            Shows(Documents.Pptx("slides.pptx", "スライド", "一枚目", "二枚目"), "スライド", "一枚目\n\n二枚目", "1: 一枚目 2: 二枚目", null);
+            Shows(Documents.Xlsx("book.xlsx", "ブック", new KeyValuePair<string, string[]>("果物", new[] { "A1=りんご", "B1=みかん", "AA2=@ぶどう" }),
+                new KeyValuePair<string, string[]>("値段", new[] { "A1=120" })), "ブック", "りんご\nみかん\nぶどう\n\n値段\n\n120", "果物 値段", null);
             Assert.Equal("B:みかん", window.Run(f => f.dataGridViewTest.Columns[1].HeaderText + ":" + f.dataGridViewTest.Rows[0].Cells[1].Value));
+            // a shared string, in the second row of the 27th column
+            Assert.Equal("AA:ぶどう", window.Run(f => f.dataGridViewTest.Columns[26].HeaderText + ":" + f.dataGridViewTest.Rows[1].Cells[26].Value));
             Shows(Documents.Pdf("red.pdf", "PDF title", Documents.Png(Color.Red), Documents.Mark("Part 1", 1, Documents.Mark("Part 1.1", 2)), Documents.Mark("Part 2", 3)),
                 "PDF title", "Page 1Page 2Page 3", "Part 1 Part 1.1 Part 2", Color.Red);
             // another document's image of the same name is not taken for this one's
             Shows(Documents.Pdf("blue.pdf", "Blue", Documents.Png(Color.Blue), Documents.Mark("Only", 1)), "Blue", "Page 1", "Only", Color.Blue);
             Shows(Documents.Epub("book.epub", "電子書籍", "第一章", "最初の章です。", "第二章", "次の章です。"), "電子書籍", "最初の章です。", "第一章 第二章", Color.Green);
-            Shows(Documents.Daisy("daisy", "デイジー図書", "見出し一", "一つ目の本文。", "見出し二", "二つ目の本文。"), "デイジー図書", "一つ目の本文。", "見出し一 見出し二", Color.Blue);
+            Shows(Documents.Daisy("daisy", "デイジー図書", "見出し一", "一つ目の本文。", "見出し二", "二つ目の本文。"), "デイジー図書", "一つ目の本文。\n\n見出し二二つ目の本文。", "見出し一 見出し二", Color.Blue);
             Shows(Documents.Eml("mail.eml", "メールの件名", "メールの本文です。"), "メールの件名", "メールの本文です。", "メールの件名", null);
-            Shows(Documents.Rss("feed.rdf", "フィード", "記事一", "記事一の説明", "記事二", "記事二の説明"), "フィード", "記事一の説明", "記事一 記事二", null);
+            Shows(Documents.Rss("feed.rdf", "フィード", "記事一", "記事一の説明", "記事二", "記事二の説明"), "フィード", "記事一の説明\n\n記事二\n\n記事二の説明", "記事一 記事二", null);
             Shows(Documents.Text("page.html", "<html><head><title>ページ</title></head><body><p>ウェブの文書です。</p></body></html>", new UTF8Encoding(false)),
                 "page.html", "ウェブの文書です。", "", null);
             Shows(Documents.Odt("text.odt", "オープン文書です。"), "text.odt", "オープン文書です。", "", null);

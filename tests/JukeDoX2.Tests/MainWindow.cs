@@ -1,9 +1,12 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using JukeDoX2.Forms;
+using JukeDoX2.Settings;
+using Microsoft.DirectX.AudioVideoPlayback;
 using Xunit;
 
 namespace JukeDoX2.Tests
@@ -68,6 +71,61 @@ namespace JukeDoX2.Tests
                 Thread.Sleep(100);
             }
             return false;
+        }
+
+        public class Saved
+        {
+            public VoiceSetting Voice = new VoiceSetting();
+            public ApplicationSetting App = new ApplicationSetting();
+            public SaveSettings Save = new SaveSettings();
+        }
+
+        /// <summary>The settings as saved, for a test to put back with Restore.</summary>
+        public Saved Snapshot()
+        {
+            Reload();
+            return new Saved();
+        }
+
+        /// <summary>Stops, saves the settings found at the start and shows them, as after a Cancel.</summary>
+        public void Restore(Saved s)
+        {
+            Run(f => f.buttonStop.PerformClick());
+            s.Voice.SettingSave();
+            s.App.SettingSave();
+            s.Save.SettingSave();
+            Run(f =>
+            {
+                Field<Audio>("bgmAudio")?.Stop();
+                f.voice_setting_temp.Copy(s.Voice);
+                f.app_setting_temp.Copy(s.App);
+                f.save_setting = new SaveSettings();
+            });
+            // Cancel shows the voice priority window when it ticks 文章のロケール情報から… again
+            IAsyncResult cancel = Form.BeginInvoke(new Action(() => Call("buttonCancelVoice_Click", null, EventArgs.Empty)));
+            while (!cancel.IsCompleted)
+            {
+                if (Run(f => f.voicePriorityForm.Visible))
+                    Run(f => f.voicePriorityForm.DialogResult = DialogResult.Cancel);
+                Thread.Sleep(100);
+            }
+            Form.EndInvoke(cancel);
+            Run(f =>
+            {
+                f.app_setting.SettingSave();
+                Field<ToolStripMenuItem>("タイトルを読み上げるTToolStripMenuItem").Checked = f.app_setting.app_readtitle;
+                Field<ToolStripMenuItem>("ルビを取り除くRToolStripMenuItem").Checked = f.app_setting.app_delete_ruby;
+                Field<ToolStripMenuItem>("ルビを辞書に登録するEToolStripMenuItem").Checked = f.app_setting.app_add_dictionary_ruby;
+            });
+            Call("ImageChangeRepeat");
+            Call("ImageChangeShuffle");
+        }
+
+        /// <summary>Drops the settings held in memory, so what was saved is read back.</summary>
+        public static void Reload()
+        {
+            ((ApplicationSettingsBase)typeof(VoiceSetting).Assembly.GetType("JukeDoX2.Properties.Settings")
+                .GetProperty("Default").GetValue(null)).Reload();
         }
 
         public void Dispose()

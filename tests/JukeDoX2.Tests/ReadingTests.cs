@@ -1,23 +1,18 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using DocumentFormat.OpenXml.Packaging;
 using JukeDoX2.Forms;
 using JukeDoX2.Functions;
 using JukeDoX2.Settings;
 using Microsoft.DirectX.AudioVideoPlayback;
 using WMPLib;
 using Xunit;
-using S = DocumentFormat.OpenXml.Spreadsheet;
-using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace JukeDoX2.Tests
 {
@@ -28,7 +23,6 @@ namespace JukeDoX2.Tests
     [Collection("MainWindow")]
     public class ReadingTests
     {
-        private static readonly string folder = Path.Combine(Path.GetTempPath(), "JukeDoX2.ReadingTests");
         private readonly MainWindow window;
 
         public ReadingTests(MainWindow window)
@@ -39,7 +33,7 @@ namespace JukeDoX2.Tests
         [Fact]
         public void JapaneseEngineReadsChapterAfterChapterPausesAndGoesOnToTheNextFile()
         {
-            var saved = Snapshot();
+            var saved = window.Snapshot();
             try
             {
                 window.Run(f =>
@@ -49,7 +43,8 @@ namespace JukeDoX2.Tests
                     f.app_setting.app_shuffle = ApplicationSetting.Shuffle.OFF;
                     f.app_setting.app_suspend_next_file = false;
                 });
-                Playlist(Word("two chapters.docx", "ja-JP", "あ|はい。", "いいい|いいえ。"), Text("next.txt", "さん。"));
+                Playlist(Documents.Docx("two chapters.docx", "", Documents.Heading(1, "あ") + Documents.Para("はい。") + Documents.Heading(1, "いいい") + Documents.Para("いいえ。")),
+                    Documents.Text("next.txt", "さん。"));
 
                 // a chapter clicked in the tree, then the play button
                 window.Run(f => f.treeViewParagraph.SelectedNode = f.treeViewParagraph.Nodes[0]);
@@ -82,19 +77,19 @@ namespace JukeDoX2.Tests
             }
             finally
             {
-                Restore(saved);
+                window.Restore(saved);
             }
         }
 
         [Fact]
         public void SapiAndSpeechPlatformVoicesBilingualReadingAndTheDocumentLanguageChooseTheVoice()
         {
-            var saved = Snapshot();
+            var saved = window.Snapshot();
             try
             {
                 string sapi = Voices().First(v => v.StartsWith("eSpeak English"));
                 string platform = Voices().First(v => v.StartsWith("eSpeak Platform English"));
-                Playlist(Text("english.txt", "One. Two."));
+                Playlist(Documents.Text("english.txt", "One. Two."));
 
                 // Ctrl+E switches to the SAPI engine; a SAPI voice, then a Speech Platform voice
                 window.Run(f => Get<RadioButton>(f, "radioButtonFS").Checked = true);
@@ -116,7 +111,7 @@ namespace JukeDoX2.Tests
                     Get<ComboBox>(f, "comboBoxSAPIVoice").SelectedValue = sapi;
                     Get<CheckBox>(f, "checkBoxBilingual").Checked = true;
                 });
-                Playlist(Text("bilingual.txt", "はい。 One. いいえ。"));
+                Playlist(Documents.Text("bilingual.txt", "はい。 One. いいえ。"));
                 window.Run(f => f.buttonPlay.PerformClick());
                 Wait(f => Highlighted(f) == "One." && f.vc.sapi.IsPlaying());
                 Wait(f => Highlighted(f) == "いいえ。");
@@ -127,7 +122,7 @@ namespace JukeDoX2.Tests
                 // the voice for the document's language, first in the voice priority list
                 window.Run(f => f.voice_setting.so_spauto_locale = true);
                 string british = window.Run(f => f.voicePriorityForm.listViewVoicePriority.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "en-GB").Text);
-                Playlist(Word("british.docx", "en-GB", "Title|One."));
+                Playlist(Documents.Docx("british.docx", "", "en-GB", Documents.Heading(1, "Title") + Documents.Para("One.")));
                 window.Run(f => f.buttonPlay.PerformClick());
                 Wait(f => f.vc.sapi.IsPlaying());
                 Assert.Equal(british, SAPIControl.VoiceName);
@@ -135,18 +130,18 @@ namespace JukeDoX2.Tests
             }
             finally
             {
-                Restore(saved);
+                window.Restore(saved);
             }
         }
 
         [Fact]
         public void ReadingFromTheCaretTheSelectionTheCellsTheKeysTheBarAndTheTitleFirst()
         {
-            var saved = Snapshot();
+            var saved = window.Snapshot();
             try
             {
                 window.Run(f => Get<RadioButton>(f, "radioButtonFS").Checked = true);
-                Playlist(Text("three.txt", "はい、そうです。いいえ。さん。"));
+                Playlist(Documents.Text("three.txt", "はい、そうです。いいえ。さん。"));
 
                 // ここから再生 with the caret in the first sentence reads from that sentence
                 RightClick(1);
@@ -186,7 +181,7 @@ namespace JukeDoX2.Tests
                 Key(Keys.Control | Keys.S);
 
                 // the selected cells of a sheet
-                Playlist(Sheet("cells.xlsx"));
+                Playlist(Documents.Xlsx("cells.xlsx", "", new KeyValuePair<string, string[]>("Sheet1", new[] { "A1=いち", "B1=に", "A2=さん", "B2=よん" })));
                 window.Run(f =>
                 {
                     var grid = Get<DataGridView>(f, "dataGridViewTest");
@@ -200,7 +195,7 @@ namespace JukeDoX2.Tests
                 Wait(Stopped);
 
                 // with タイトルを読み上げる the title is read before the text
-                Playlist(Text("title.txt", "はい。"));
+                Playlist(Documents.Text("title.txt", "はい。"));
                 Menu("タイトルを読み上げるTToolStripMenuItem");
                 Wait(f => !Get<System.Windows.Forms.Timer>(f, "fileOpenTimer").Enabled);
                 window.Run(f => f.buttonPlay.PerformClick());
@@ -211,14 +206,14 @@ namespace JukeDoX2.Tests
             }
             finally
             {
-                Restore(saved);
+                window.Restore(saved);
             }
         }
 
         [Fact]
         public void SpeedAndVolumeDialsAndKeysSetTheEngineInUseAndAreSaved()
         {
-            var saved = Snapshot();
+            var saved = window.Snapshot();
             try
             {
                 // the Japanese engine: Ctrl+Shift+G one step faster, the volume dial turned to the top
@@ -226,7 +221,7 @@ namespace JukeDoX2.Tests
                 int speed = window.Run(f => f.panelSpeed.Value);
                 Key(Keys.Control | Keys.Shift | Keys.G);
                 Turn("panelVolume", 0.5, 0);
-                Reload();
+                MainWindow.Reload();
                 Assert.Equal(speed + 1, new VoiceSetting().so_basespeed);
                 Assert.Equal(5u, new VoiceSetting().so_volume);
 
@@ -237,20 +232,20 @@ namespace JukeDoX2.Tests
                 Turn("panelVolume", 0, 0.5);
                 Assert.Equal(rate - 1, window.Run(f => f.vc.sapi.Rate));
                 Assert.Equal(20, window.Run(f => f.vc.sapi.Volume));
-                Reload();
+                MainWindow.Reload();
                 Assert.Equal(rate - 1, new VoiceSetting().so_sprate);
                 Assert.Equal(20, new VoiceSetting().so_spvolume);
             }
             finally
             {
-                Restore(saved);
+                window.Restore(saved);
             }
         }
 
         [Fact]
         public void MusicFilesPlayOneAfterAnotherAndBackgroundMusicPlaysUnderTheReading()
         {
-            var saved = Snapshot();
+            var saved = window.Snapshot();
             try
             {
                 window.Run(f =>
@@ -261,7 +256,7 @@ namespace JukeDoX2.Tests
                     f.app_setting.app_suspend_next_file = false;
                 });
                 // after a reading from the caret, the first music file, then the next
-                Playlist(Text("before music.txt", "はい。"), Wave("first.wav", 0.6), Wave("second.wav", 0.4));
+                Playlist(Documents.Text("before music.txt", "はい。"), Documents.Wave("first.wav", 0.6), Documents.Wave("second.wav", 0.4));
                 RightClick(0);
                 Menu("ToolStripMenuItemText_PlayFromHere");
                 Wait(f => Highlighted(f) == "はい。");
@@ -276,13 +271,13 @@ namespace JukeDoX2.Tests
                 Wait(Stopped);
 
                 // background music (its volume 60 of 100) under the reading, paused and stopped with it
-                string music = Wave("background.wav", 0.5);
+                string music = Documents.Wave("background.wav", 0.5);
                 window.Run(f =>
                 {
                     f.app_setting.app_bgm_filename = music;
                     f.app_setting.app_bgm_volume = 60;
                 });
-                Playlist(Text("under music.txt", "はい。いいえ。さん。"));
+                Playlist(Documents.Text("under music.txt", "はい。いいえ。さん。"));
                 window.Run(f => f.buttonPlay.PerformClick());
                 Wait(f => Highlighted(f) == "いいえ。");
                 Assert.Equal(StateFlags.Running, window.Run(f => Get<Audio>(f, "bgmAudio").State));
@@ -296,7 +291,7 @@ namespace JukeDoX2.Tests
             }
             finally
             {
-                Restore(saved);
+                window.Restore(saved);
             }
         }
 
@@ -387,109 +382,6 @@ namespace JukeDoX2.Tests
         private static T Get<T>(MainForm f, string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(f);
-        }
-
-        private class Saved
-        {
-            public VoiceSetting Voice = new VoiceSetting();
-            public ApplicationSetting App = new ApplicationSetting();
-        }
-
-        private Saved Snapshot()
-        {
-            Reload();
-            return new Saved();
-        }
-
-        /// <summary>Stops, saves the settings found at the start and gives them to the window.</summary>
-        private void Restore(Saved s)
-        {
-            window.Run(f => f.buttonStop.PerformClick());
-            if (window.Run(f => f.app_setting.app_readtitle) != s.App.app_readtitle)
-                Menu("タイトルを読み上げるTToolStripMenuItem");
-            s.Voice.SettingSave();
-            s.App.SettingSave();
-            window.Run(f =>
-            {
-                f.voice_setting.Copy(s.Voice);
-                f.app_setting.Copy(s.App);
-            });
-            window.Call("UpdateSettings");
-        }
-
-        private static void Reload()
-        {
-            ((ApplicationSettingsBase)typeof(VoiceSetting).Assembly.GetType("JukeDoX2.Properties.Settings")
-                .GetProperty("Default").GetValue(null)).Reload();
-        }
-
-        private static string NewFile(string name)
-        {
-            Directory.CreateDirectory(folder);
-            return Path.Combine(folder, name);
-        }
-
-        private static string Text(string name, string text)
-        {
-            string path = NewFile(name);
-            File.WriteAllText(path, text, new UTF8Encoding(false));
-            return path;
-        }
-
-        /// <summary>A Word file of chapters written "heading|text", in the given language.</summary>
-        private static string Word(string name, string language, params string[] chapters)
-        {
-            string path = NewFile(name);
-            using (WordprocessingDocument doc = WordprocessingDocument.Create(path, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
-            {
-                using (StreamWriter writer = new StreamWriter(doc.AddCoreFilePropertiesPart().GetStream()))
-                {
-                    writer.Write("<cp:coreProperties xmlns:cp=\"http://schemas.openxmlformats.org/package/2006/metadata/core-properties\""
-                        + " xmlns:dc=\"http://purl.org/dc/elements/1.1/\"><dc:language>" + language + "</dc:language></cp:coreProperties>");
-                }
-                W.Body body = new W.Body();
-                foreach (string[] chapter in chapters.Select(c => c.Split('|')))
-                {
-                    body.Append(new W.Paragraph(new W.ParagraphProperties(new W.ParagraphStyleId { Val = "1" }), new W.Run(new W.Text(chapter[0]))));
-                    body.Append(new W.Paragraph(new W.Run(new W.Text(chapter[1]))));
-                }
-                doc.AddMainDocumentPart().Document = new W.Document(body);
-            }
-            return path;
-        }
-
-        /// <summary>A sheet of two rows: いち, に / さん, よん.</summary>
-        private static string Sheet(string name)
-        {
-            string path = NewFile(name);
-            using (SpreadsheetDocument doc = SpreadsheetDocument.Create(path, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
-            {
-                WorkbookPart book = doc.AddWorkbookPart();
-                book.Workbook = new S.Workbook(new S.Sheets());
-                WorksheetPart sheet = book.AddNewPart<WorksheetPart>();
-                Func<string, string, S.Cell> cell = (reference, text) => new S.Cell
-                    { CellReference = reference, DataType = S.CellValues.InlineString, InlineString = new S.InlineString(new S.Text(text)) };
-                sheet.Worksheet = new S.Worksheet(new S.SheetData(
-                    new S.Row(cell("A1", "いち"), cell("B1", "に")) { RowIndex = 1 },
-                    new S.Row(cell("A2", "さん"), cell("B2", "よん")) { RowIndex = 2 }));
-                book.Workbook.Sheets.Append(new S.Sheet { Name = "Sheet1", Id = book.GetIdOfPart(sheet), SheetId = 1 });
-            }
-            return path;
-        }
-
-        /// <summary>Silence of the given length, 8 kHz 16-bit mono.</summary>
-        private static string Wave(string name, double seconds)
-        {
-            string path = NewFile(name);
-            int bytes = (int)(seconds * 16000);
-            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
-            {
-                w.Write(0x46464952); w.Write(36 + bytes); w.Write(0x45564157);
-                w.Write(0x20746d66); w.Write(16); w.Write((short)1); w.Write((short)1);
-                w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
-                w.Write(0x61746164); w.Write(bytes); w.Write(new byte[bytes]);
-            }
-            return path;
         }
     }
 }

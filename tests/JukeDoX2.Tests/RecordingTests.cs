@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using DocumentFormat.OpenXml.Packaging;
 using JukeDoX2.Forms;
 using Xunit;
 
@@ -48,77 +47,6 @@ namespace JukeDoX2.Tests
         }
 
         #region documents
-
-        private static string Text(string name, string text)
-        {
-            string path = Path.Combine(Folder, name);
-            File.WriteAllText(path, text, new UTF8Encoding(false));
-            return path;
-        }
-
-        private static void WriteXml(OpenXmlPart part, string xml)
-        {
-            using (StreamWriter writer = new StreamWriter(part.GetStream(FileMode.Create), new UTF8Encoding(false)))
-                writer.Write(xml);
-        }
-
-        /// <summary>Word: one level-1 heading per (heading, text) pair.</summary>
-        private static string Docx(string name, params string[] sections)
-        {
-            string path = Path.Combine(Folder, name);
-            string body = "";
-            for (int i = 0; i < sections.Length; i += 2)
-            {
-                body += "<w:p><w:pPr><w:pStyle w:val=\"1\"/></w:pPr><w:r><w:t>" + sections[i] + "</w:t></w:r></w:p>" +
-                    "<w:p><w:r><w:t>" + sections[i + 1] + "</w:t></w:r></w:p>";
-            }
-            using (WordprocessingDocument doc = WordprocessingDocument.Create(path, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
-            {
-                WriteXml(doc.AddMainDocumentPart(), "<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body>" + body + "</w:body></w:document>");
-            }
-            return path;
-        }
-
-        /// <summary>Excel: one sheet, its cells as "A1=value" (inline strings).</summary>
-        private static string Xlsx(string name, string sheetName, params string[] cells)
-        {
-            string path = Path.Combine(Folder, name);
-            using (SpreadsheetDocument doc = SpreadsheetDocument.Create(path, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
-            {
-                WorkbookPart book = doc.AddWorkbookPart();
-                WorksheetPart sheet = book.AddNewPart<WorksheetPart>("rId1");
-                string row = string.Concat(cells.Select(c => "<c r=\"" + c.Split('=')[0] + "\" t=\"inlineStr\"><is><t>" + c.Split('=')[1] + "</t></is></c>"));
-                WriteXml(sheet, "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData><row r=\"1\">" + row + "</row></sheetData></worksheet>");
-                WriteXml(book, "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\">" +
-                    "<sheets><sheet name=\"" + sheetName + "\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
-            }
-            return path;
-        }
-
-        /// <summary>ePub: one chapter per (title, text) pair.</summary>
-        private static string Epub(string name, string title, params string[] chapters)
-        {
-            string path = Path.Combine(Folder, name);
-            string points = "";
-            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
-            {
-                zip.AddEntry("mimetype", "application/epub+zip");
-                zip.AddEntry("META-INF/container.xml", "<?xml version=\"1.0\"?><container version=\"1.0\" xmlns=\"urn:oasis:names:tc:opendocument:xmlns:container\">" +
-                    "<rootfiles><rootfile full-path=\"OEBPS/content.opf\" media-type=\"application/oebps-package+xml\"/></rootfiles></container>");
-                zip.AddEntry("OEBPS/content.opf", "<?xml version=\"1.0\"?><package xmlns=\"http://www.idpf.org/2007/opf\" version=\"2.0\">" +
-                    "<metadata xmlns:dc=\"http://purl.org/dc/elements/1.1/\"><dc:title>" + title + "</dc:title></metadata>" +
-                    "<manifest><item id=\"ncx\" href=\"toc.ncx\" media-type=\"application/x-dtbncx+xml\"/></manifest><spine toc=\"ncx\"/></package>");
-                for (int i = 0; i < chapters.Length / 2; i++)
-                {
-                    points += "<navPoint id=\"p" + i + "\" playOrder=\"" + (i + 1) + "\"><navLabel><text>" + chapters[2 * i] + "</text></navLabel><content src=\"ch" + i + ".xhtml\"/></navPoint>";
-                    zip.AddEntry("OEBPS/ch" + i + ".xhtml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><html xmlns=\"http://www.w3.org/1999/xhtml\"><head><title>" + chapters[2 * i] +
-                        "</title></head><body><p>" + chapters[2 * i + 1] + "</p></body></html>");
-                }
-                zip.AddEntry("OEBPS/toc.ncx", "<?xml version=\"1.0\"?><ncx xmlns=\"http://www.daisy.org/z3986/2005/ncx/\" version=\"2005-1\"><navMap>" + points + "</navMap></ncx>");
-                zip.Save(path);
-            }
-            return path;
-        }
 
         /// <summary>The playlist holds these files, the first selected and shown.</summary>
         private void Open(params string[] files)
@@ -267,7 +195,7 @@ namespace JukeDoX2.Tests
         [Fact]
         public void RecordTheFileToWavAndToWma()
         {
-            Open(Text("short.txt", Short), Text("long.txt", Long));
+            Open(Documents.Text("short.txt", Short), Documents.Text("long.txt", Long));
             Select(0);
             List<string> messages = Record("buttonRecFile_Click", Save(Path.Combine(Folder, "short.wav"), 1));
             Assert.Equal(new[] { "生成完了" }, messages);
@@ -291,9 +219,7 @@ namespace JukeDoX2.Tests
                 f.save_setting.fmt_bitrate = 64;
                 f.save_setting.sv_paragraph = true;
             });
-            string html = Path.Combine(Folder, "page.html");
-            File.WriteAllText(html, "<html><body><p>" + Long + "</p></body></html>");
-            Open(Epub("book.epub", "Book", "First", Short, "Second", Long), html);
+            Open(Documents.Epub("book.epub", "Book", "First", Short, "Second", Long), Documents.Text("page.html", "<html><body><p>" + Long + "</p></body></html>"));
             Select(0, 1);
             string shown = window.Run(f => f.richTextBoxMain.Text);
             string outDir = Path.Combine(Folder, "several");
@@ -309,7 +235,8 @@ namespace JukeDoX2.Tests
         public void RecordTheCheckedHeadingsAndOneHeading()
         {
             window.Run(f => f.save_setting.fmt_type = 0);
-            Open(Docx("chapters.docx", "First", Short, "Second", Long, "Third", Short));
+            Open(Documents.Docx("chapters.docx", "", Documents.Heading(1, "First") + Documents.Para(Short) + Documents.Heading(1, "Second") + Documents.Para(Long) +
+                Documents.Heading(1, "Third") + Documents.Para(Short)));
             TreeNode[] nodes = window.Run(f => f.treeViewParagraph.Nodes.Cast<TreeNode>().ToArray());
             // 見出し録音 with a heading selected but none checked records nothing
             window.Run(f => f.treeViewParagraph.SelectedNode = nodes[0]);
@@ -339,7 +266,7 @@ namespace JukeDoX2.Tests
         public void RecordPerCellAndTheSelectedCells()
         {
             window.Run(f => f.save_setting.fmt_type = 0);
-            Open(Xlsx("sheet.xlsx", "Fruit", "A1=" + Short, "B1=" + Long));
+            Open(Documents.Xlsx("sheet.xlsx", "", new KeyValuePair<string, string[]>("Fruit", new[] { "A1=" + Short, "B1=" + Long })));
             string outDir = Path.Combine(Folder, "cells");
             Directory.CreateDirectory(outDir);
             Action options = Answer<ExcelSaveOptionForm>(o =>
@@ -362,13 +289,21 @@ namespace JukeDoX2.Tests
             string selectedDir = Path.Combine(outDir, "Fruit(1)");
             Assert.Equal(new[] { "cell1.wav" }, Directory.GetFiles(selectedDir).Select(Path.GetFileName));
             Assert.True(Seconds(Path.Combine(selectedDir, "cell1.wav")) > Seconds(Path.Combine(sheetDir, "cell1.wav")) + 1);
+
+            // with no file name: every cell of the sheet, named by its address
+            Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItem_RecSelectedItems_Click", Answer<ExcelSaveOptionForm>(o =>
+            {
+                o.textBoxPath.Text = outDir;
+                o.AcceptButton.PerformClick();
+            })));
+            Assert.Equal(new[] { "A1.wav", "B1.wav" }, Directory.GetFiles(Path.Combine(outDir, "Fruit(2)")).Select(Path.GetFileName).OrderBy(n => n));
         }
 
         [Fact]
         public void RecordSplitAtTheChosenDelimiters()
         {
             window.Run(f => f.save_setting.fmt_type = 0);
-            Open(Text("split.txt", Short + " " + Long));
+            Open(Documents.Text("split.txt", Short + " " + Long));
             string outDir = Path.Combine(Folder, "split");
             Directory.CreateDirectory(outDir);
             Action delimiters = Answer<SplitRecForm>(o =>
@@ -386,7 +321,7 @@ namespace JukeDoX2.Tests
         public void RecordFromTheCaretAndTheSelection()
         {
             window.Run(f => f.save_setting.fmt_type = 0);
-            Open(Text("caret.txt", Long + " " + Short));
+            Open(Documents.Text("caret.txt", Long + " " + Short));
             int last = window.Run(f => f.richTextBoxMain.Text.LastIndexOf(Short));
             window.Run(f => f.richTextBoxMain.Select(last, 0));
             Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItem_RecFromHere_Click", Save(Path.Combine(Folder, "fromhere.wav"), 1)));
@@ -403,7 +338,7 @@ namespace JukeDoX2.Tests
                 f.save_setting.fmt_type = 0;
                 f.save_setting.sv_paragraph = false;
             });
-            Open(Text("one.txt", string.Concat(Enumerable.Repeat(Long + "\n", 40))), Text("two.txt", Short), Text("three.txt", Short));
+            Open(Documents.Text("one.txt", string.Concat(Enumerable.Repeat(Long + "\n", 40))), Documents.Text("two.txt", Short), Documents.Text("three.txt", Short));
             Select(0, 1, 2);
             string outDir = Path.Combine(Folder, "cancel");
             Directory.CreateDirectory(outDir);

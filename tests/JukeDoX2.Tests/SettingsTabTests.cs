@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -30,7 +29,7 @@ namespace JukeDoX2.Tests
         [Fact]
         public void VoiceTabChangesReachTheReadingApplyIsSavedCancelAndDefaultsGoBack()
         {
-            var before = Snapshot();
+            var before = window.Snapshot();
             try
             {
                 // a SAPI / Speech Platform voice, its language shown in the main window
@@ -47,7 +46,7 @@ namespace JukeDoX2.Tests
                 window.Run(f => Slide(Get<ColorSlider>(f, "trackBarSAPISpeed"), 5));
                 window.Call("buttonApply_Click", null, EventArgs.Empty);
                 Assert.Equal(5, window.Run(f => f.vc.sapi.Rate));
-                Reload();
+                MainWindow.Reload();
                 var saved = new VoiceSetting();
                 Assert.True(saved.so_sapi);
                 Assert.Equal(voice, saved.so_englishvoice);
@@ -71,15 +70,15 @@ namespace JukeDoX2.Tests
             }
             finally
             {
-                Restore(before);
+                window.Restore(before);
             }
         }
 
         [Fact]
         public void SettingsTabChangesShowApplyIsSavedCancelAndDefaultsGoBack()
         {
-            var before = Snapshot();
-            string music = WriteSilentWave();
+            var before = window.Snapshot();
+            string music = Documents.Wave("music.wav", 1);
             try
             {
                 window.Run(f =>
@@ -94,7 +93,7 @@ namespace JukeDoX2.Tests
                 Assert.Equal(Color.Yellow, window.Run(f => f.richTextBoxMain.BackColor));
                 Assert.True(window.Run(f => Get<SplitContainer>(f, "splitContainerRight").Panel2Collapsed));
                 window.Call("buttonApplySave_Click", null, EventArgs.Empty);
-                Reload();
+                MainWindow.Reload();
                 var app = new ApplicationSetting();
                 var save = new SaveSettings();
                 Assert.Equal(Color.Yellow, app.app_text_back_color);
@@ -130,15 +129,14 @@ namespace JukeDoX2.Tests
             }
             finally
             {
-                Restore(before);
-                File.Delete(music);
+                window.Restore(before);
             }
         }
 
         [Fact]
         public void SettingsMenusChangeTheShownTextAndTheOrderAndAreSaved()
         {
-            var before = Snapshot();
+            var before = window.Snapshot();
             string first = Path.GetTempFileName() + ".txt";
             string second = Path.GetTempFileName() + ".txt";
             File.WriteAllText(first, "Body text（ruby）end.");
@@ -163,7 +161,7 @@ namespace JukeDoX2.Tests
                 Menu("タイトルを読み上げるTToolStripMenuItem");
                 Assert.True(window.WaitUntil(f => f.richTextBoxMain.Text.StartsWith("Menu title")));
                 Menu("ルビを辞書に登録するEToolStripMenuItem");
-                Reload();
+                MainWindow.Reload();
                 var app = new ApplicationSetting();
                 Assert.Equal(new[] { !was[0], !was[1], !was[2] }, new[] { app.app_delete_ruby, app.app_readtitle, app.app_add_dictionary_ruby });
 
@@ -172,7 +170,7 @@ namespace JukeDoX2.Tests
                 Menu("ToolStripMenuItem_ShuffleOn");
                 window.Run(f => f.buttonNext_Click(null, EventArgs.Empty));
                 Assert.InRange(window.Run(f => f.listBoxFile.SelectedIndex), 0, 1);
-                Reload();
+                MainWindow.Reload();
                 app = new ApplicationSetting();
                 Assert.Equal(ApplicationSetting.Repeat.ALL, app.app_repeat);
                 Assert.Equal(ApplicationSetting.Shuffle.ON, app.app_shuffle);
@@ -180,7 +178,7 @@ namespace JukeDoX2.Tests
             finally
             {
                 window.Run(f => f.listBoxFile.Items.Clear());
-                Restore(before);
+                window.Restore(before);
                 File.Delete(first);
                 File.Delete(second);
             }
@@ -189,7 +187,7 @@ namespace JukeDoX2.Tests
         [Fact]
         public void WhatIsAppliedIsShownAndReadWithAtTheNextStart()
         {
-            var before = Snapshot();
+            var before = window.Snapshot();
             try
             {
                 // applied on the two tabs; then a voice change, which takes effect at once and is saved
@@ -200,7 +198,7 @@ namespace JukeDoX2.Tests
                 window.Run(f => Slide(Get<ColorSlider>(f, "trackBarSpeed"), 15));
 
                 // the next start: the settings read anew, the engine given them, the tabs filled
-                Reload();
+                MainWindow.Reload();
                 var voice = new VoiceSetting();
                 var app = new ApplicationSetting();
                 Assert.Equal(15, voice.so_basespeed);
@@ -219,56 +217,8 @@ namespace JukeDoX2.Tests
             }
             finally
             {
-                Restore(before);
+                window.Restore(before);
             }
-        }
-
-        private class Saved
-        {
-            public VoiceSetting Voice = new VoiceSetting();
-            public ApplicationSetting App = new ApplicationSetting();
-            public SaveSettings Save = new SaveSettings();
-        }
-
-        private Saved Snapshot()
-        {
-            Reload();
-            return new Saved();
-        }
-
-        /// <summary>Saves the settings found at the start and shows them, as after a Cancel.</summary>
-        private void Restore(Saved s)
-        {
-            s.Voice.SettingSave();
-            s.App.SettingSave();
-            s.Save.SettingSave();
-            window.Run(f =>
-            {
-                Get<Audio>(f, "bgmAudio")?.Stop();
-                f.voice_setting_temp.Copy(s.Voice);
-                f.app_setting_temp.Copy(s.App);
-                f.save_setting = new SaveSettings();
-            });
-            // Cancel shows the voice priority window when it ticks 文章のロケール情報から… again
-            IAsyncResult cancel = window.Form.BeginInvoke(new Action(() =>
-                typeof(MainForm).GetMethod("buttonCancelVoice_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(window.Form, new object[] { null, EventArgs.Empty })));
-            while (!cancel.IsCompleted)
-            {
-                if (window.Run(f => f.voicePriorityForm.Visible))
-                    window.Run(f => f.voicePriorityForm.DialogResult = DialogResult.Cancel);
-                System.Threading.Thread.Sleep(100);
-            }
-            window.Form.EndInvoke(cancel);
-            window.Run(f =>
-            {
-                f.app_setting.SettingSave();
-                Get<ToolStripMenuItem>(f, "タイトルを読み上げるTToolStripMenuItem").Checked = f.app_setting.app_readtitle;
-                Get<ToolStripMenuItem>(f, "ルビを取り除くRToolStripMenuItem").Checked = f.app_setting.app_delete_ruby;
-                Get<ToolStripMenuItem>(f, "ルビを辞書に登録するEToolStripMenuItem").Checked = f.app_setting.app_add_dictionary_ruby;
-            });
-            window.Call("ImageChangeRepeat");
-            window.Call("ImageChangeShuffle");
         }
 
         private void Menu(string item)
@@ -286,27 +236,6 @@ namespace JukeDoX2.Tests
         {
             typeof(ColorSlider).GetMethod("ChangeValue", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(slider, new object[] { value, ScrollEventType.ThumbTrack });
-        }
-
-        /// <summary>Drops the settings held in memory, so what was saved is read back.</summary>
-        private static void Reload()
-        {
-            ((ApplicationSettingsBase)typeof(VoiceSetting).Assembly.GetType("JukeDoX2.Properties.Settings")
-                .GetProperty("Default").GetValue(null)).Reload();
-        }
-
-        /// <summary>One second of silence, 8 kHz 16-bit mono.</summary>
-        private static string WriteSilentWave()
-        {
-            string path = Path.GetTempFileName() + ".wav";
-            using (var w = new BinaryWriter(File.Create(path)))
-            {
-                w.Write(0x46464952); w.Write(36 + 16000); w.Write(0x45564157);
-                w.Write(0x20746d66); w.Write(16); w.Write((short)1); w.Write((short)1);
-                w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
-                w.Write(0x61746164); w.Write(16000); w.Write(new byte[16000]);
-            }
-            return path;
         }
     }
 }

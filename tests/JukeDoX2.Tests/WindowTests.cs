@@ -33,7 +33,7 @@ namespace JukeDoX2.Tests
         }
 
         [Fact]
-        public void ClosingAsksAboutUnsavedEditsThenSavesTheDefaultPlaylistAndTheSettings()
+        public void ClosingAsksAboutUnsavedEditsThenSavesTheSettings()
         {
             FieldInfo edited = typeof(MainForm).GetField("bEdit", BindingFlags.Instance | BindingFlags.NonPublic);
             var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
@@ -44,28 +44,9 @@ namespace JukeDoX2.Tests
             Assert.True(closing.Cancel);
             window.Run(f => edited.SetValue(f, false));
 
-            string playlist = Defines.Application.DefaultPlayListPath.Replace('\\', '/');
-            byte[] saved = File.Exists(playlist) ? File.ReadAllBytes(playlist) : null;
-            string document = Path.Combine(Path.GetTempPath(), "閉じるときの文書.txt");
-            try
-            {
-                window.Run(f =>
-                {
-                    f.listBoxFile.Items.Clear();
-                    f.listBoxFile.Items.Add(new DictionaryEntry(document, "閉じるときの文書.txt"));
-                    f.app_setting.app_playlist_name = Defines.Application.DefaultPlayListPath;
-                    ModalDialogs.Call(f, "MainForm_FormClosed", new FormClosedEventArgs(CloseReason.UserClosing));
-                });
-                Assert.Contains("\"閉じるときの文書.txt\",\"" + document + "\"", File.ReadAllText(playlist, Encoding.Unicode));
-                Assert.Equal(window.Run(f => f.Width), Properties.Settings.Default.main_width);
-            }
-            finally
-            {
-                if (saved == null)
-                    File.Delete(playlist);
-                else
-                    File.WriteAllBytes(playlist, saved);
-            }
+            // (the default playlist saved on close: PlaylistTests)
+            window.Run(f => ModalDialogs.Call(f, "MainForm_FormClosed", new FormClosedEventArgs(CloseReason.UserClosing)));
+            Assert.Equal(window.Run(f => f.Width), Properties.Settings.Default.main_width);
         }
 
         [Fact]
