@@ -100,7 +100,7 @@ namespace JukeDoX2.Tests
             string file = Defines.Application.CommonAppDataPath + "\\" + Defines.Application.InfoDll;
             string savedFile = Func.ReadData(file);
             string savedValue = Func.ReadRegistryString(Defines.Application.RegKey, Defines.Application.RegName);
-            VoiceSetting savedVoice = window.Run(f => { var v = new VoiceSetting(); v.Copy(f.voice_setting); return v; });
+            var saved = window.Snapshot();
             try
             {
                 // a SAPI voice chosen in the trial
@@ -141,10 +141,8 @@ namespace JukeDoX2.Tests
                     player.PlayStateChange -= (WMPLib._WMPOCXEvents_PlayStateChangeEventHandler)Delegate.CreateDelegate(
                         typeof(WMPLib._WMPOCXEvents_PlayStateChangeEventHandler), f, "mediaPlayer_PlayStateChange");
                     f.SettingsFormFunctionEnabled(true);
-                    savedVoice.SettingSave();
-                    f.voice_setting.Copy(savedVoice);
                 });
-                window.Call("UpdateSettings");
+                window.Restore(saved);
             }
         }
     }
