@@ -48,7 +48,6 @@ namespace JukeDoX2.Forms
             this.dataGridViewTest.Location = new System.Drawing.Point(0, 0);
             this.dataGridViewTest.Name = "dataGridViewTest";
             this.dataGridViewTest.ReadOnly = true;
-            this.dataGridViewTest.RowTemplate.Height = 21;
             this.dataGridViewTest.Size = new System.Drawing.Size(150, 46);
             this.dataGridViewTest.TabIndex = 0;
             this.dataGridViewTest.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTest_CellContentClick);

@@ -593,5 +593,23 @@ namespace JukeDoX2.Tests
                 Voice.RemoveUserWordDic("鬱金", "ウコン", 1);
             }
         }
+
+        [Fact]
+        public void TheCellGridPaintsTheSheetsJapaneseText()
+        {
+            Open(Documents.Xlsx("grid.xlsx", "ブック", new KeyValuePair<string, string[]>("果物", new[] { "A1=120", "B1=みかん" })), "ブック", "みかん");
+            // the cell B1 as the grid paints it: dark text inside its borders (Mono leaves out a line
+            // that its row is too low for)
+            Assert.True(window.Run(f =>
+            {
+                Rectangle cell = f.dataGridViewTest.GetCellDisplayRectangle(1, 0, false);
+                using (Bitmap shot = new Bitmap(f.dataGridViewTest.Width, f.dataGridViewTest.Height))
+                {
+                    f.dataGridViewTest.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
+                    return Enumerable.Range(cell.Left + 2, cell.Width - 4).Any(x => Enumerable.Range(cell.Top + 2, cell.Height - 4).Any(y => shot.GetPixel(x, y).GetBrightness() < 0.5));
+                }
+            }));
+        }
+
     }
 }
