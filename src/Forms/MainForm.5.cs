@@ -163,6 +163,13 @@ namespace JukeDoX2.Forms
             }
             #endregion
 
+            // The old chapters go before the next document is opened, with bNotRead set: Mono
+            // selects another chapter as one is removed, and AfterSelect would read it from the
+            // next document.
+            this.bNotRead = true;
+            this.treeViewParagraph.Nodes.Clear();
+            this.bNotRead = false;
+
             #region Music file open
             // Excelセル読み上げ用
             ToolStripParagraphMenuItem_RecPerCell.Enabled = false;

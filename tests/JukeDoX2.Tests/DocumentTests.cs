@@ -611,5 +611,33 @@ namespace JukeDoX2.Tests
             }));
         }
 
+        /// <summary>A click on entry n of the playlist (only it is left selected).</summary>
+        private void ClickEntry(int n)
+        {
+            window.Run(f =>
+            {
+                Rectangle r = f.listBoxFile.GetItemRectangle(n);
+                foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f.listBoxFile, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + 2, r.Y + 2, 0) });
+            });
+        }
+
+        [Fact]
+        public void ADocumentOpenedAfterAChapterOfAnotherShowsItsOwnText()
+        {
+            string epub = Documents.Epub("after.epub", "電子書籍", "第一章", "最初の章です。", "第二章", "次の章です。");
+            string text = Documents.Text("after.txt", "次の文書です。", new UTF8Encoding(false));
+            Open(Word("before.docx"), "ワード文書", "本文その一");
+            window.Run(f => f.listBoxFile.Items.AddRange(new object[] { new DictionaryEntry(epub, "after.epub"), new DictionaryEntry(text, "after.txt") }));
+
+            // the chapter left selected is not read from the next document (an ePub ended the program, a text file showed empty)
+            window.Run(f => f.treeViewParagraph.SelectedNode = Node(f, "第一章"));
+            ClickEntry(2);
+            Assert.True(window.WaitUntil(f => f.textBoxTitle.Text == "電子書籍" && f.richTextBoxMain.Text.Contains("最初の章です。")));
+            window.Run(f => f.treeViewParagraph.SelectedNode = Node(f, "第二章"));
+            ClickEntry(3);
+            Assert.True(window.WaitUntil(f => f.richTextBoxMain.Text.Contains("次の文書です。")), window.Run(f => f.richTextBoxMain.Text));
+        }
+
     }
 }
