@@ -838,7 +838,7 @@ namespace JukeDoX2.DocumentReader
                 XmlNode nodeUrl = node.SelectSingleNode("./n:content/@src", nsmgr);
                 data.sUrl = nodeUrl.InnerText;
                 iCount++;
-                data.iLevel = iCount;
+                data.iLevel = node.SelectNodes("ancestor-or-self::n:navPoint", nsmgr).Count;
                 data.iPlayOrder = iCount;
             }
             XmlNodeList nodes = node.SelectNodes("./n:navPoint", nsmgr);

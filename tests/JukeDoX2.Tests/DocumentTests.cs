@@ -639,5 +639,27 @@ namespace JukeDoX2.Tests
             Assert.True(window.WaitUntil(f => f.richTextBoxMain.Text.Contains("次の文書です。")), window.Run(f => f.richTextBoxMain.Text));
         }
 
+        [Fact]
+        public void AnEpubSavedUnderAnotherNameOpensAgainWithItsChapterLevels()
+        {
+            string jdx = Documents.NewFile("levels.jdx");
+            Open(Documents.Epub("levels.epub", "電子書籍", "第一章", "最初の章です。", "第二章", "次の章です。"), "電子書籍", "最初の章です。");
+            window.Call("buttonModify_Click", null, EventArgs.Empty);
+            window.Call("richTextBoxMain_KeyDown", null, new KeyEventArgs(Keys.A));
+            // 名前を付けて保存 in the save dialog, the name in the file dialog, then 保存しました
+            System.Threading.Tasks.Task save = ModalDialogs.Start(window, f => ModalDialogs.Call(f, "buttonModify_Click"));
+            ModalDialogs.Answer(window, x => x is SaveConfirmForm, DialogResult.Retry);
+            Form dialog = ModalDialogs.Find(window, x => x.GetType().DeclaringType == typeof(CommonDialog));
+            dialog.BeginInvoke(new Action(() =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".docx")).Text = jdx;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            }));
+            ModalDialogs.Answer(window, ModalDialogs.IsMessageBox, DialogResult.OK);
+            Assert.True(save.Wait(10000));
+
+            Open(jdx, "levels.jdx", "次の章です。");
+            Assert.Equal("第一章 第二章", window.Run(f => Tree(f.treeViewParagraph.Nodes)));
+        }
     }
 }
