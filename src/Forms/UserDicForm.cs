@@ -382,7 +382,7 @@ namespace JukeDoX2.Forms
             {
                 VoiceSetting setting = this.mainForm.voice_setting;
                 Voice.TestPlay(Application.StartupPath, this.textBoxWord.Text.Trim(), this.Reading, this.comboBoxKind.SelectedIndex,
-                               setting.so_sex, setting.so_voice + 1, setting.so_rate, setting.so_speed,
+                               setting.so_sex, setting.so_voice, setting.so_rate, setting.so_speed,
                                setting.so_intonation, setting.so_pitch, setting.so_fast, setting.so_volume);
             }
             else
