@@ -625,5 +625,73 @@ namespace JukeDoX2.Tests
                 Voice.RemoveUserWordDic("鬱金", "ウコン", 1);
             }
         }
+
+        [Fact]
+        public void TheCellGridPaintsTheSheetsJapaneseText()
+        {
+            Open(Documents.Xlsx("grid.xlsx", "ブック", new KeyValuePair<string, string[]>("果物", new[] { "A1=120", "B1=みかん" })), "ブック", "みかん");
+            // the cell B1 as the grid paints it: dark text inside its borders (Mono leaves out a line
+            // that its row is too low for)
+            Assert.True(window.Run(f =>
+            {
+                Rectangle cell = f.dataGridViewTest.GetCellDisplayRectangle(1, 0, false);
+                using (Bitmap shot = new Bitmap(f.dataGridViewTest.Width, f.dataGridViewTest.Height))
+                {
+                    f.dataGridViewTest.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
+                    return Enumerable.Range(cell.Left + 2, cell.Width - 4).Any(x => Enumerable.Range(cell.Top + 2, cell.Height - 4).Any(y => shot.GetPixel(x, y).GetBrightness() < 0.5));
+                }
+            }));
+        }
+
+        /// <summary>A click on entry n of the playlist (only it is left selected).</summary>
+        private void ClickEntry(int n)
+        {
+            window.Run(f =>
+            {
+                Rectangle r = f.listBoxFile.GetItemRectangle(n);
+                foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f.listBoxFile, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + 2, r.Y + 2, 0) });
+            });
+        }
+
+        [Fact]
+        public void ADocumentOpenedAfterAChapterOfAnotherShowsItsOwnText()
+        {
+            string epub = Documents.Epub("after.epub", "電子書籍", "第一章", "最初の章です。", "第二章", "次の章です。");
+            string text = Documents.Text("after.txt", "次の文書です。", new UTF8Encoding(false));
+            Open(Word("before.docx"), "ワード文書", "本文その一");
+            window.Run(f => f.listBoxFile.Items.AddRange(new object[] { new DictionaryEntry(epub, "after.epub"), new DictionaryEntry(text, "after.txt") }));
+
+            // the chapter left selected is not read from the next document (an ePub ended the program, a text file showed empty)
+            window.Run(f => f.treeViewParagraph.SelectedNode = Node(f, "第一章"));
+            ClickEntry(2);
+            Assert.True(window.WaitUntil(f => f.textBoxTitle.Text == "電子書籍" && f.richTextBoxMain.Text.Contains("最初の章です。")));
+            window.Run(f => f.treeViewParagraph.SelectedNode = Node(f, "第二章"));
+            ClickEntry(3);
+            Assert.True(window.WaitUntil(f => f.richTextBoxMain.Text.Contains("次の文書です。")), window.Run(f => f.richTextBoxMain.Text));
+        }
+
+        [Fact]
+        public void AnEpubSavedUnderAnotherNameOpensAgainWithItsChapterLevels()
+        {
+            string jdx = Documents.NewFile("levels.jdx");
+            Open(Documents.Epub("levels.epub", "電子書籍", "第一章", "最初の章です。", "第二章", "次の章です。"), "電子書籍", "最初の章です。");
+            window.Call("buttonModify_Click", null, EventArgs.Empty);
+            window.Call("richTextBoxMain_KeyDown", null, new KeyEventArgs(Keys.A));
+            // 名前を付けて保存 in the save dialog, the name in the file dialog, then 保存しました
+            System.Threading.Tasks.Task save = ModalDialogs.Start(window, f => ModalDialogs.Call(f, "buttonModify_Click"));
+            ModalDialogs.Answer(window, x => x is SaveConfirmForm, DialogResult.Retry);
+            Form dialog = ModalDialogs.Find(window, x => x.GetType().DeclaringType == typeof(CommonDialog));
+            dialog.BeginInvoke(new Action(() =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".docx")).Text = jdx;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            }));
+            ModalDialogs.Answer(window, ModalDialogs.IsMessageBox, DialogResult.OK);
+            Assert.True(save.Wait(10000));
+
+            Open(jdx, "levels.jdx", "次の章です。");
+            Assert.Equal("第一章 第二章", window.Run(f => Tree(f.treeViewParagraph.Nodes)));
+        }
     }
 }
