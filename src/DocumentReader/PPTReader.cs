@@ -134,7 +134,7 @@ namespace JukeDoX2.DocumentReader {
         public override int GetParagraphCount() {
 
             ArrayList sArray = GetParagraphList();
-            return sArray.Count;
+            return sArray == null ? 0 : sArray.Count;
         }
 
         public override ArrayList GetParagraphList() {
