@@ -112,10 +112,11 @@ namespace JukeDoX2.DocumentReader
         public override string GetCoreFilePropaties(string sFormat)
         {
             string sProperty = "";
+            PDDocument document = null;
 
             try
             {
-                PDDocument document = PDDocument.load(sFilePath);
+                document = PDDocument.load(sFilePath);
                 PDDocumentInformation info = document.getDocumentInformation();
 
                 // Only the exact keys Title, Subject, Creator and Keywords return a value; any
@@ -144,6 +145,10 @@ namespace JukeDoX2.DocumentReader
             catch (Exception e)
             {
                 sProperty = "";
+            }
+            finally
+            {
+                ClosePdf(document);
             }
 
             return sProperty;
@@ -214,10 +219,11 @@ namespace JukeDoX2.DocumentReader
             // Returns 1 when the outline is missing or empty, making the whole document one
             // section, and 0 when loading or walking throws.
             int iParaNum = 0;
+            PDDocument pdfDocument = null;
 
             try
             {
-                PDDocument pdfDocument = PDDocument.load(sFilePath);
+                pdfDocument = PDDocument.load(sFilePath);
                 DerivPDFTextStripper stripper = new DerivPDFTextStripper();
                 stripper.setPageSeparator(Environment.NewLine + Environment.NewLine);
                 PDDocumentCatalog catalog = pdfDocument.getDocumentCatalog();
@@ -249,6 +255,10 @@ namespace JukeDoX2.DocumentReader
             {
                 iParaNum = 0;
             }
+            finally
+            {
+                ClosePdf(pdfDocument);
+            }
 
             return iParaNum;
         }
@@ -264,10 +274,11 @@ namespace JukeDoX2.DocumentReader
         public override bool GetParagraphTree(TreeView treeView)
         {
             int iParaNum = 0;
+            PDDocument pdfDocument = null;
 
             try
             {
-                PDDocument pdfDocument = PDDocument.load(sFilePath);
+                pdfDocument = PDDocument.load(sFilePath);
                 DerivPDFTextStripper stripper = new DerivPDFTextStripper();
                 stripper.setPageSeparator(Environment.NewLine + Environment.NewLine);
                 PDDocumentCatalog catalog = pdfDocument.getDocumentCatalog();
@@ -298,6 +309,10 @@ namespace JukeDoX2.DocumentReader
             catch (Exception e)
             {
                 return false;
+            }
+            finally
+            {
+                ClosePdf(pdfDocument);
             }
 
             return true;
@@ -346,9 +361,10 @@ namespace JukeDoX2.DocumentReader
         // しおりのタイトルを取得する
         private bool GetParagraphPDF(int iParagraph)
         {
+            PDDocument pdfDocument = null;
             try
             {
-                PDDocument pdfDocument = PDDocument.load(sFilePath);
+                pdfDocument = PDDocument.load(sFilePath);
                 DerivPDFTextStripper stripper = new DerivPDFTextStripper();
                 stripper.setPageSeparator(Environment.NewLine + Environment.NewLine);
                 PDDocumentCatalog catalog = pdfDocument.getDocumentCatalog();
@@ -378,6 +394,10 @@ namespace JukeDoX2.DocumentReader
             {
                 return false;
             }
+            finally
+            {
+                ClosePdf(pdfDocument);
+            }
 
             return true;
         }
@@ -395,9 +415,10 @@ namespace JukeDoX2.DocumentReader
         {
             // Images are gathered from every page of the document, so each section receives the
             // same set.
+            PDDocument pdfDocument = null;
             try
             {
-                PDDocument pdfDocument = PDDocument.load(sFilePath);
+                pdfDocument = PDDocument.load(sFilePath);
                 PDDocumentCatalog catalog = pdfDocument.getDocumentCatalog();
                 JukeDoXData jdData = dataInfo.dataArray[iParagraph];
                 jdData.bitmapList.Clear();
@@ -450,8 +471,29 @@ namespace JukeDoX2.DocumentReader
             {
                 return false;
             }
+            finally
+            {
+                ClosePdf(pdfDocument);
+            }
 
             return true;
+        }
+
+        // 読み込んだPDFを閉じる
+        private static void ClosePdf(PDDocument document)
+        {
+            if (document == null)
+            {
+                return;
+            }
+            try
+            {
+                document.close();
+            }
+            catch (Exception e)
+            {
+                // NOP
+            }
         }
 
         // リソース名をファイル名として使える文字列に変換する
@@ -471,9 +513,10 @@ namespace JukeDoX2.DocumentReader
         // 本文を抽出する
         private bool GetDocPartPDF(int iParagraph)
         {
+            PDDocument pdfDocument = null;
             try
             {
-                PDDocument pdfDocument = PDDocument.load(sFilePath);
+                pdfDocument = PDDocument.load(sFilePath);
                 DerivPDFTextStripper stripper = new DerivPDFTextStripper();
                 stripper.setPageSeparator(Environment.NewLine + Environment.NewLine);
                 PDDocumentCatalog catalog = pdfDocument.getDocumentCatalog();
@@ -506,6 +549,10 @@ namespace JukeDoX2.DocumentReader
             catch (Exception e)
             {
                 return false;
+            }
+            finally
+            {
+                ClosePdf(pdfDocument);
             }
 
             return true;

@@ -36,6 +36,11 @@ namespace org.apache.pdfbox.pdmodel
         {
             return new PDDocumentCatalog(document);
         }
+
+        public void close()
+        {
+            document.Dispose();
+        }
     }
 
     /// <summary>
