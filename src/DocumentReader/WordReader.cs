@@ -387,6 +387,7 @@ namespace JukeDoX2.DocumentReader
                                     }
 
                                     node = tree.Add(GetInnerTextWithoutBookmark(myNode));
+                                    paddingList.Clear();
                                     node.Tag = iNodeCount;
                                     iNodeCount++;
                                     iMaxLevel = iOutlineLevel;
@@ -471,13 +472,20 @@ namespace JukeDoX2.DocumentReader
                                                     break;
                                                 }
                                             }
-                                            if (!foundFlag)
+                                            if (!foundFlag && parentNode != null)
                                             {
                                                 parentNode = parentNode.Parent;
                                             }
                                         }
 
-                                        node = parentNode.Nodes.Add(GetInnerTextWithoutBookmark(myNode));
+                                        if (parentNode == null)
+                                        {
+                                            node = tree.Add(GetInnerTextWithoutBookmark(myNode));
+                                        }
+                                        else
+                                        {
+                                            node = parentNode.Nodes.Add(GetInnerTextWithoutBookmark(myNode));
+                                        }
                                         node.Tag = iNodeCount;
                                         iNodeCount++;
                                         iMaxLevel = iOutlineLevel;
@@ -577,7 +585,7 @@ namespace JukeDoX2.DocumentReader
         public override string GetParagraphText(int num, ref List<Bitmap> bitmapList, int iMode)
         {
             bitmapList.Clear();
-            if (!OpenPackage() || num < 0)
+            if (num < 0 || !OpenPackage())
             {
                 return null;
             }
@@ -836,7 +844,7 @@ namespace JukeDoX2.DocumentReader
                                     XmlAttribute val = doc.CreateAttribute("w", "val", strWordNS);
                                     val.Value = paraLevel.ToString();
                                     pStyle.Attributes.Append(val);
-                                    nodePpr[0].AppendChild(pStyle);
+                                    nodePpr[0].PrependChild(pStyle);
                                     break;
                                 }
                                 else

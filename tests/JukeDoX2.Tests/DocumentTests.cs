@@ -379,6 +379,10 @@ namespace JukeDoX2.Tests
             Shows(Documents.Text("utf8.txt", "これはUTF-8の文書です。", new UTF8Encoding(false)), "utf8.txt", "これはUTF-8の文書です。", "", null);
             Shows(Documents.Text("sjis.txt", "シフトJISの文書です。", Encoding.GetEncoding(932)), "sjis.txt", "シフトJISの文書です。", "", null);
             Shows(Word("word.docx"), "ワード文書", "本文その一", "第一章(第一節) 第二章", Color.Red);
+            // headings that open at level 2 and climb above it, and a level skipped before a new level 1
+            Shows(Documents.Docx("levels.docx", "見出しの段", Documents.Heading(2, "a") + Documents.Para("本文") + Documents.Heading(3, "b") + Documents.Heading(2, "c") +
+                Documents.Heading(1, "d") + Documents.Heading(3, "e") + Documents.Heading(1, "f") + Documents.Heading(2, "g") + Documents.Heading(3, "h") + Documents.Heading(2, "i")),
+                "見出しの段", "本文", "a(b) c d(e) f(g(h) i)", null);
             Shows(Documents.Pptx("slides.pptx", "スライド", "一枚目", "二枚目"), "スライド", "一枚目\n\n二枚目", "1: 一枚目 2: 二枚目", null);
             Shows(Documents.Xlsx("book.xlsx", "ブック", new KeyValuePair<string, string[]>("果物", new[] { "A1=りんご", "B1=みかん", "AA2=@ぶどう" }),
                 new KeyValuePair<string, string[]>("値段", new[] { "A1=120" })), "ブック", "りんご\nみかん\nぶどう\n\n値段\n\n120", "果物 値段", null);
