@@ -918,7 +918,7 @@ namespace JukeDoX2.Forms
 				{
 					DelimiterStruct dl = new DelimiterStruct();
 					dl.type = 0;
-					dl.token = splitRecForm.textBoxOther.Text;
+					dl.token = System.Text.RegularExpressions.Regex.Escape(splitRecForm.textBoxOther.Text);
 					aryDelimiter.Add(dl);
 				}
 				// Returns before the form is disabled, so nothing needs to be re-enabled here.

@@ -315,6 +315,18 @@ namespace JukeDoX2.Tests
             string[] files = Directory.GetFiles(Path.Combine(outDir, "split")).OrderBy(x => x).ToArray();
             Assert.Equal(new[] { "1_Apples..wav", "2_ Apples .wav" }, files.Select(Path.GetFileName));
             Assert.True(Seconds(files[1]) > Seconds(files[0]) + 1);
+
+            // a delimiter typed in, a sign that patterns use
+            Open(Documents.Text("other.txt", "Apples? " + Long));
+            Action other = Answer<SplitRecForm>(o =>
+            {
+                o.checkBoxPeriod.Checked = false;
+                o.checkBoxOther.Checked = true;
+                o.textBoxOther.Text = "?";
+                o.AcceptButton.PerformClick();
+            });
+            Assert.Equal(new[] { "生成完了" }, Record("ToolStripMenuItem_SplitRec_Click", other, ChooseFolder(outDir)));
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(outDir, "other")).Length);
         }
 
         [Fact]
