@@ -537,6 +537,7 @@ namespace JukeDoX2.Forms
                 {
                     SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_OPEN_FILE);
                     this.buttonPlay.Enabled = true;
+                    this.Invoke(new ProcessingForm.ProcessDoneDelegate(this.processingForm.ProcessDone));
                     return;
                 }
                 // Thread off if thread is left
@@ -872,6 +873,7 @@ namespace JukeDoX2.Forms
                 if (this.xdoc2txtThread.IsAlive)
                 {
                     this.xdoc2txtThread.Abort();
+                    this.xdoc2txtRunning = false;
                 }
             }
             return this.xdoc2txtString;
