@@ -819,6 +819,8 @@ namespace JukeDoX2.Forms
                 }
                 catch (Exception)
                 {
+                    SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE);
+                    result = DialogResult.Cancel;
                 }
                 finally
                 {
@@ -919,7 +921,7 @@ namespace JukeDoX2.Forms
             playing.ParagraphIndex++;
             if (playing.ParagraphIndex >= openxml.GetParagraphCount())
             {
-                playing.ParagraphIndex = openxml.GetParagraphCount();
+                playing.ParagraphIndex = openxml.GetParagraphCount() - 1;
             }
 
             SetMainText();
