@@ -285,9 +285,9 @@ namespace JukeDoX2.Forms
 			// \par the text (Japanese) reads back unchanged.
 			newRtfText = Regex.Replace(newRtfText, @"\\'([0-9a-fA-F]{4})", m => @"\u" + (short)Convert.ToInt32(m.Groups[1].Value, 16) + "?");
 			newRtfText = Regex.Replace(newRtfText, @"\\par\s*}\s*$", "}");
-			newRtfText = Regex.Replace(newRtfText, @"<\f(0|1|2|3|4|5|6|7|8|9)", "<");
-			newRtfText = Regex.Replace(newRtfText, @"<\f0", "<");
-			newRtfText = Regex.Replace(newRtfText, @"<\f1", "<");
+			newRtfText = Regex.Replace(newRtfText, @"<\\f(0|1|2|3|4|5|6|7|8|9)", "<");
+			newRtfText = Regex.Replace(newRtfText, @"<\\f0", "<");
+			newRtfText = Regex.Replace(newRtfText, @"<\\f1", "<");
 
 			foreach (VoiceTag tmpTag in tagList.List)
 			{
