@@ -1064,9 +1064,9 @@ namespace JukeDoX2.Functions
 				//イントネーションをセット( x-low low medium high x-high )
 				ssml = ssml + "<prosody pitch='" + VoiceControl.SsmlIntonation[Intonation] + "'>";
 
-				// The text goes into the markup unescaped, so a bare '&' or '<' makes
-				// AppendSsmlMarkup throw and the text is dropped.
-				ssml = ssml + sText + "</prosody>";
+				// The text is escaped before it goes into the markup, so a bare '&' or '<' is
+				// spoken as text.
+				ssml = ssml + System.Security.SecurityElement.Escape(sText) + "</prosody>";
 				pb.AppendSsmlMarkup(ssml );
 
 				pb.EndVoice();
