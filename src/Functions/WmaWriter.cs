@@ -113,6 +113,7 @@ namespace JukeDoX2.Functions
             profileaac.AddStream(streamConfigaac);
 
             //書き込むファイルを設定
+            convertTime = 0;
             NativeMethods.WMCreateWriter(null, out writer);
             writer.SetProfile(profileaac);
             try
