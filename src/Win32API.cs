@@ -165,12 +165,12 @@ internal class Win32API
         /// <summary>
         /// スクロールの位置を取得します。
         /// </summary>
-        public const int EM_GETSCROLLPOS = 0x0400 + 0x0500 + 5;
+        public const int EM_GETSCROLLPOS = 0x0400 + 221;
 
         /// <summary>
         /// スクロールの位置を設定します。
         /// </summary>
-        public const int EM_SETSCROLLPOS = 0x0400 + 0x0500 + 6;
+        public const int EM_SETSCROLLPOS = 0x0400 + 222;
 		
 		/// <summary>
 		/// The S w_ restore.
