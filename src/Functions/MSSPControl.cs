@@ -900,7 +900,7 @@ namespace JukeDoX2.Functions
 			{
 				pmptBuilder.StartVoice(VoiceName);
 				tmp = tmp + "<prosody pitch='" + VoiceControl.SsmlIntonation[Intonation] + "'>";
-				tmp = tmp + sText;
+				tmp = tmp + System.Security.SecurityElement.Escape(sText);
 				tmp = tmp + "</prosody>";
 				pmptBuilder.AppendSsmlMarkup(tmp);
 				pmptBuilder.EndVoice();
