@@ -296,7 +296,7 @@ namespace JukeDoX2.Tests
     }
 
     /// <summary>
-    /// Issue 13: opening documents from the playlist and showing them in the main window.
+    /// Opening documents from the playlist and showing them in the main window.
     /// </summary>
     [Collection("MainWindow")]
     public class DocumentTests

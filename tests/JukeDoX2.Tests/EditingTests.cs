@@ -16,7 +16,7 @@ using W = DocumentFormat.OpenXml.Wordprocessing;
 namespace JukeDoX2.Tests
 {
     /// <summary>
-    /// Editing and saving documents, and the user dictionary (issue 16), on the running main window.
+    /// Editing and saving documents, and the user dictionary, on the running main window.
     /// </summary>
     [Collection("MainWindow")]
     public class EditingTests
