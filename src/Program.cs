@@ -57,19 +57,19 @@ namespace JukeDoX2
 							// Written before the synchronous SendMessage so the file exists when
 							// the running copy handles the message.
 							Func.WriteData( tempFileName, args[2] );
-							User32.SendMessage( hWnd, 36855, (IntPtr)0, (IntPtr)0 ) ;
+							User32.SendMessage( hWnd, Settings.Defines.Message.WM_PLAY_FROM_IE, (IntPtr)0, (IntPtr)0 ) ;
 						}
 						else if( args[1] == "/ierec" )
 						{
 							String tempFileName = Settings.Defines.Application.AppDataPath + "\\" + Settings.Defines.Application.TextFromIETempFile;
 							Func.WriteData( tempFileName, args[2] );
-							User32.SendMessage( hWnd, 36856, (IntPtr)0, (IntPtr)0 ) ;
+							User32.SendMessage( hWnd, Settings.Defines.Message.WM_REC_FROM_IE, (IntPtr)0, (IntPtr)0 ) ;
 						}
 						else if( args[1] == "/ieedit" )
 						{
 							String tempFileName = Func.MakeTemporaryFileNameIE();
 							Func.WriteData( tempFileName, args[2] );
-							User32.SendMessage( hWnd, 36857, (IntPtr)0, (IntPtr)0 ) ;
+							User32.SendMessage( hWnd, Settings.Defines.Message.WM_EDIT_FROM_IE, (IntPtr)0, (IntPtr)0 ) ;
 						}
 					}
 				}

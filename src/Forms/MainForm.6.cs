@@ -653,14 +653,14 @@ namespace JukeDoX2.Forms
 			//
 			switch (m.Msg) {
 			// 読み始めた・・・
-			case 36853:
+			case Defines.Message.WM_SPEECH_START:
 				if (cursorType == 1) {
 					CursorChange(0);
 				}
 				break;
 				
 			// 読み終わった
-			case 36848:
+			case Defines.Message.WM_SPEECH_DONE:
 				if (playing.nPlayingFlag == 2) {
 					playing.nPause = false;
 					ChangeControlsWhilePlaying(false);
@@ -672,11 +672,11 @@ namespace JukeDoX2.Forms
 				break;
 				
 			// 録音終了
-			case 36850:
+			case Defines.Message.WM_WAVEFILE_DONE:
 				bRecFlag = false;
 				break;
 			// IEからの読み上げ要求
-			case 36855:
+			case Defines.Message.WM_PLAY_FROM_IE:
 				String strPlayTempFileIE = Functions.Func.MakeTemporaryFileNameIE ();
 				// File.Copy does not overwrite, so MakeTemporaryFileNameIE must return a name that
 				// does not exist yet, or this throws.
@@ -685,13 +685,13 @@ namespace JukeDoX2.Forms
 				
 				break;
 			// IEからの録音要求
-			case 36856:
+			case Defines.Message.WM_REC_FROM_IE:
 				String strRecTempFileIE = Functions.Func.MakeTemporaryFileNameIE ();
 				System.IO.File.Copy (Defines.Application.AppDataPath + "\\" + Defines.Application.TextFromIETempFile, strRecTempFileIE);
 				RunFromIE ("/ierec", strRecTempFileIE);
 				break;
 			// Word文書を追加
-			case 36857:
+			case Defines.Message.WM_EDIT_FROM_IE:
 				// 二つ目の起動が書いたテキスト（最も新しいIE一時ファイル）をプレイリストに追加
 				RunFromIE ("/ieedit", Functions.Func.GetTemporaryFileNameIE ().OrderBy (File.GetLastWriteTime).Last ());
 				break;

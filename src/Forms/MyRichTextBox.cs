@@ -121,8 +121,8 @@ namespace JukeDoX2.Forms
 					return;
 				}
 			}
-			// 0xF is WM_PAINT. Between SuspendPaint and ResumePaint nothing is painted.
-			if (suspend && m.Msg == 0xF)
+			// Between SuspendPaint and ResumePaint nothing is painted.
+			if (suspend && m.Msg == Win32API.User32.WM_PAINT)
 				return;
 			base.WndProc(ref m);
 		}

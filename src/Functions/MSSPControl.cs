@@ -100,7 +100,7 @@ namespace JukeDoX2.Functions
 			//必要単語だけの記録上自動終了
 			if(recMode >= 1)
 			{
-				Win32API.User32.SendMessage(mainFormHandle, 36850, IntPtr.Zero, IntPtr.Zero);
+				Win32API.User32.SendMessage(mainFormHandle, Settings.Defines.Message.WM_WAVEFILE_DONE, IntPtr.Zero, IntPtr.Zero);
 				return;
 			}
 			_tokenSource = new System.Threading.CancellationTokenSource();
@@ -132,7 +132,7 @@ namespace JukeDoX2.Functions
 				}
 				// Sent even when playback threw, so the main window is notified either way.
 				// SendMessage blocks this task until the window has handled the message.
-				Win32API.User32.SendMessage(mainFormHandle, 36848, IntPtr.Zero, IntPtr.Zero);
+				Win32API.User32.SendMessage(mainFormHandle, Settings.Defines.Message.WM_SPEECH_DONE, IntPtr.Zero, IntPtr.Zero);
 				try
 				{
 					_token.ThrowIfCancellationRequested();
@@ -879,13 +879,13 @@ namespace JukeDoX2.Functions
 						} while(bRet == false);
 						bRet = PlaySound(null, IntPtr.Zero, PlaySoundFlags.SND_MEMORY | PlaySoundFlags.SND_PURGE);
 
-						Win32API.User32.SendMessage(mainFormHandle, 36848, IntPtr.Zero, IntPtr.Zero);
+						Win32API.User32.SendMessage(mainFormHandle, Settings.Defines.Message.WM_SPEECH_DONE, IntPtr.Zero, IntPtr.Zero);
 					}
 			);
 		}
 		private static void speak_SpeakCompleted2(object sender, SpeakCompletedEventArgs e)
 		{
-			Win32API.User32.SendMessage(mainFormHandle, 36848, IntPtr.Zero, IntPtr.Zero);
+			Win32API.User32.SendMessage(mainFormHandle, Settings.Defines.Message.WM_SPEECH_DONE, IntPtr.Zero, IntPtr.Zero);
 		}
 
 		/// <summary>

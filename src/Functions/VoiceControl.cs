@@ -199,7 +199,7 @@ namespace JukeDoX2.Functions
 		}
 
 		/// <summary>
-		/// 読み上げ完了（MainForm が 36848 を受けて呼ぶ）
+		/// 読み上げ完了（MainForm が WM_SPEECH_DONE を受けて呼ぶ）
 		/// 次の文を読み、最後の文なら読み上げ済みの数をテキスト全体の数にして終えます
 		/// </summary>
 		public void SpeakCompleted()
