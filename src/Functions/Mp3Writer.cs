@@ -137,7 +137,7 @@ namespace JukeDoX2.Functions {
             
             //set the WaveFormatEx
             wfeInput = new WaveFormatEx();
-            wfeInput.wFormatTag = 1; //PCM
+            wfeInput.wFormatTag = (short)AudioType.Pcm;
             wfeInput.nChannels = 1;
             wfeInput.nSamplesPerSec = 22050;
             wfeInput.wBitsPerSample = BitsPerSample;

@@ -83,7 +83,7 @@ namespace JukeDoX2.Functions
                     // its bitrate (nAvgBytesPerSec × 8 / 1000, e.g. 16000 gives 128) is at least
                     // 48 kbps and equals the requested kbps.
                     if (wfeaacConf.nAvgBytesPerSec * 8 / 1000 >= 48 && wfeaacConf.nSamplesPerSec / 1000 == 44 &&
-                        wfeaacConf.nChannels == 2 && bitrate == wfeaacConf.nAvgBytesPerSec * 8 / 1000)
+                        wfeaacConf.nChannels == Channels && bitrate == wfeaacConf.nAvgBytesPerSec * 8 / 1000)
                     {
                         codecNum = (int)ci;
                         formatNum = (int)fi;
@@ -153,7 +153,7 @@ namespace JukeDoX2.Functions
             wfeInput.wFormatTag = (short)AudioType.Pcm;
             wfeInput.nChannels = 1;
             wfeInput.nSamplesPerSec = 22050;
-            wfeInput.wBitsPerSample = 16;
+            wfeInput.wBitsPerSample = BitsPerSample;
             wfeInput.nBlockAlign = (short)((wfeInput.nChannels * wfeInput.wBitsPerSample) / 8);
             wfeInput.nAvgBytesPerSec = wfeInput.nSamplesPerSec * wfeInput.nBlockAlign;
             wfeInput.cbSize = 0;
