@@ -761,7 +761,7 @@ namespace JukeDoX2.DocumentReader
                 XmlNamespaceManager namespace1 = new XmlNamespaceManager(doc2.NameTable);
                 namespace1.AddNamespace("n", "http://www.w3.org/1999/xhtml");
 
-                XmlNodeList nodelist = (XmlNodeList)doc2.SelectNodes("//n:ruby", namespace1);
+                XmlNodeList nodelist = doc2.SelectNodes("//n:ruby", namespace1);
 
                 foreach (XmlNode node in nodelist)
                 {
@@ -802,14 +802,14 @@ namespace JukeDoX2.DocumentReader
                 // namespace, and an unprefixed XPath name would match nothing.
                 XmlNamespaceManager namespace1 = new XmlNamespaceManager(doc.NameTable);
                 namespace1.AddNamespace("n", "http://www.w3.org/1999/xhtml");
-                XmlNodeList nodelist = (XmlNodeList)doc.SelectNodes("//n:rp", namespace1);
+                XmlNodeList nodelist = doc.SelectNodes("//n:rp", namespace1);
                 // Removes from the last match backward, so a removal never disturbs the index of a
                 // node still to be removed. Example: <ruby>漢<rp>(</rp><rt>かん</rt><rp>)</rp></ruby>
                 // keeps only "漢".
                 for (int num = nodelist.Count - 1; num >= 0; num--)
                     nodelist[num].ParentNode.RemoveChild(nodelist[num]);
 
-                nodelist = (XmlNodeList)doc.SelectNodes("//n:rt", namespace1);
+                nodelist = doc.SelectNodes("//n:rt", namespace1);
                 for (int num = nodelist.Count - 1; num >= 0; num--)
                     nodelist[num].ParentNode.RemoveChild(nodelist[num]);
             }

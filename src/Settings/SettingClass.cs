@@ -52,19 +52,19 @@ namespace JukeDoX2.Settings
 
         private void ReadCurrentSettings()
         {
-            so_voice = (uint)global::JukeDoX2.Properties.Settings.Default.so_voice;
+            so_voice = global::JukeDoX2.Properties.Settings.Default.so_voice;
 
-            so_sex = (uint)global::JukeDoX2.Properties.Settings.Default.so_sex;
+            so_sex = global::JukeDoX2.Properties.Settings.Default.so_sex;
 
-            so_rate = (uint)global::JukeDoX2.Properties.Settings.Default.so_rate;
+            so_rate = global::JukeDoX2.Properties.Settings.Default.so_rate;
 
-            so_volume = (uint)global::JukeDoX2.Properties.Settings.Default.so_volume;
+            so_volume = global::JukeDoX2.Properties.Settings.Default.so_volume;
 
-            so_speed = (uint)global::JukeDoX2.Properties.Settings.Default.so_speed;
+            so_speed = global::JukeDoX2.Properties.Settings.Default.so_speed;
 
-            so_pitch = (uint)global::JukeDoX2.Properties.Settings.Default.so_pitch;
+            so_pitch = global::JukeDoX2.Properties.Settings.Default.so_pitch;
 
-            so_intonation = (uint)global::JukeDoX2.Properties.Settings.Default.so_intonation;
+            so_intonation = global::JukeDoX2.Properties.Settings.Default.so_intonation;
             so_fast = global::JukeDoX2.Properties.Settings.Default.so_fast;
             so_mute = global::JukeDoX2.Properties.Settings.Default.so_mute;
             so_basespeed = global::JukeDoX2.Properties.Settings.Default.so_basespeed;
@@ -77,8 +77,8 @@ namespace JukeDoX2.Settings
             so_bilingual = global::JukeDoX2.Properties.Settings.Default.so_bilingual;
             so_englishvoice = global::JukeDoX2.Properties.Settings.Default.so_englishvoice;
             so_sapi_autochange = global::JukeDoX2.Properties.Settings.Default.so_sapi_autochange;
-            rd_symbol = (uint)global::JukeDoX2.Properties.Settings.Default.rd_symbol;
-            rd_ctrlcode = (uint)global::JukeDoX2.Properties.Settings.Default.rd_ctrlcode;
+            rd_symbol = global::JukeDoX2.Properties.Settings.Default.rd_symbol;
+            rd_ctrlcode = global::JukeDoX2.Properties.Settings.Default.rd_ctrlcode;
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace JukeDoX2.Settings
             global::JukeDoX2.Properties.Settings.Default.so_spauto_locale = so_spauto_locale;
             global::JukeDoX2.Properties.Settings.Default.so_bilingual = so_bilingual;
             global::JukeDoX2.Properties.Settings.Default.so_englishvoice = so_englishvoice;
-            global::JukeDoX2.Properties.Settings.Default.so_sapi_autochange = (global::System.Boolean)so_sapi_autochange;
+            global::JukeDoX2.Properties.Settings.Default.so_sapi_autochange = so_sapi_autochange;
             global::JukeDoX2.Properties.Settings.Default.rd_symbol = rd_symbol;
             global::JukeDoX2.Properties.Settings.Default.rd_ctrlcode = rd_ctrlcode;
             global::JukeDoX2.Properties.Settings.Default.Save();
