@@ -527,7 +527,7 @@ namespace JukeDoX2.Functions
         {
             string fileName = "";
 
-            if (mode == 0)
+            if (mode == OpenPlayListType.Default)
             {
                 fileName = Defines.Application.DefaultPlayListPath;
             }
@@ -545,7 +545,7 @@ namespace JukeDoX2.Functions
                     return "";
                 }
             }
-            else if (mode == 2)
+            else if (mode == OpenPlayListType.Additional)
             {
                 fileName = _fileName;
             }
@@ -723,12 +723,12 @@ namespace JukeDoX2.Functions
         {
             string fileName = "";
 
-            if (mode == 0)
+            if (mode == OpenPlayListType.Default)
             {
                 // 再生リストファイルを開く
                 fileName = Defines.Application.AppDataPath + "\\" + Defines.Application.DefaultPlayList;
             }
-            else if (mode == 2)
+            else if (mode == OpenPlayListType.Additional)
             {
                 fileName = sFileName;
             }
