@@ -646,8 +646,7 @@ namespace JukeDoX2.DocumentReader
         /// </summary>
         public override ArrayList GetDocPartArray()
         {
-            ArrayList list = new ArrayList();
-            return list;
+            return new ArrayList();
         }
 
         /// <summary>
@@ -657,8 +656,7 @@ namespace JukeDoX2.DocumentReader
         public override int GetParagraphCount()
         {
             // 段落数の取得
-            int iTotal = dataInfo.dataArray.Count();
-            return iTotal;
+            return dataInfo.dataArray.Count();
         }
 
         /// <summary>
@@ -707,9 +705,7 @@ namespace JukeDoX2.DocumentReader
         /// <returns></returns>
         public override ArrayList GetParagraphList()
         {
-            ArrayList list = new ArrayList();
-
-            return list;
+            return new ArrayList();
         }
 
         /// <summary>

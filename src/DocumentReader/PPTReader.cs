@@ -123,9 +123,7 @@ namespace JukeDoX2.DocumentReader {
 
         public override ArrayList GetDocPartArray() {
 
-            ArrayList sArrayLisr = new ArrayList();
-
-            return sArrayLisr;
+            return new ArrayList();
         }
 
         /// <summary>
@@ -275,8 +273,7 @@ namespace JukeDoX2.DocumentReader {
         }
 
         public override List<RubyInfo> GetRubyList() {
-            List<RubyInfo> rubyList = new List<RubyInfo>();
-            return rubyList;
+            return new List<RubyInfo>();
         }
 
     }

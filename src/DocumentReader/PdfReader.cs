@@ -354,8 +354,7 @@ namespace JukeDoX2.DocumentReader
         // ルビリストの取得
         public override List<RubyInfo> GetRubyList()
         {
-            List<RubyInfo> rubyList = new List<RubyInfo>();
-            return rubyList;
+            return new List<RubyInfo>();
         }
 
         // しおりのタイトルを取得する

@@ -1137,8 +1137,7 @@ namespace JukeDoX2.DocumentReader
                                 if (Path.GetFileName(tag.Attributes.GetNamedItem("Target").Value)
                                     == Path.GetFileName(imagePart.Uri.ToString()))
                                 {
-                                    Bitmap bmp = new Bitmap(imagePart.GetStream());
-                                    return bmp;
+                                    return new Bitmap(imagePart.GetStream());
                                 }
                             }
                             break;

@@ -1583,8 +1583,7 @@ namespace JukeDoX2.Functions
                 }
                 dbcs[dbcs.Length - 2] = 0;
                 dbcs[dbcs.Length - 1] = 0;
-                string tmp = System.Text.Encoding.Unicode.GetString(dbcs);
-                return tmp;
+                return System.Text.Encoding.Unicode.GetString(dbcs);
             }
             else
             {

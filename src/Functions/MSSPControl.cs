@@ -542,8 +542,7 @@ namespace JukeDoX2.Functions
 			for(Int32 i = 0; i < readingPosition; i++)
 			{
 				Encoding enc = Encoding.GetEncoding("Shift_JIS");
-				int byteCount = enc.GetByteCount(split_str[i]);
-				readTextCountA += byteCount;
+				readTextCountA += enc.GetByteCount(split_str[i]);
 				readTextCountW += split_str[i].Length;
 			}
 			nowReadingText = "";

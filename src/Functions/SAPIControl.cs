@@ -555,8 +555,7 @@ namespace JukeDoX2.Functions
 			for (int i = 0; i < readingPosition; i++)
 			{
 				Encoding enc = Encoding.GetEncoding("Shift_JIS");
-				int retInt = enc.GetByteCount(split_str[i]);
-				readTextCountA += retInt;
+				readTextCountA += enc.GetByteCount(split_str[i]);
 				readTextCountW += split_str[i].Length;
 			}
 

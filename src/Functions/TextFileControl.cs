@@ -27,9 +27,7 @@ namespace JukeDoX2.Functions
 		/// </summary>
 		public static string GetText(string strFileName)
 		{
-			string strText = "";
-
-			return strText;
+			return "";
 		}
 	}
 
