@@ -887,7 +887,7 @@ namespace JukeDoX2.DocumentReader
         /// are appended in the schema's sequence: name, basedOn, next, link, uiPriority, qFormat,
         /// rsid, pPr. Changing that order can make the part invalid.
         /// </summary>
-        private void CreateAndAddCharacterStyle(StyleDefinitionsPart styleDefinitionsPart, string styleid, string stylename, int level)
+        private void CreateAndAddParagraphStyle(StyleDefinitionsPart styleDefinitionsPart, string styleid, string stylename, int level)
         {
             // Access the root element of the styles part.
             Styles styles = styleDefinitionsPart.Styles;
@@ -965,7 +965,7 @@ namespace JukeDoX2.DocumentReader
                     if (styleId == null)
                     {
                         styleId = (i+1).ToString();
-                        CreateAndAddCharacterStyle(sdPart, styleId, "heading " + (i+1), i);
+                        CreateAndAddParagraphStyle(sdPart, styleId, "heading " + (i+1), i);
                     }
                 }
             }

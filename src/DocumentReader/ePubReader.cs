@@ -407,7 +407,7 @@ namespace JukeDoX2.DocumentReader
 
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
-                // #Wch01-7 0のとき段落内の改行も検出
+                // 0のとき段落内の改行も検出
                 if (iMode == 0)
                     doc.PreserveWhitespace = true;
                 else
@@ -903,7 +903,7 @@ namespace JukeDoX2.DocumentReader
             return true;
         }
 
-        private bool GetParagraphTreeEPUB3(XmlNamespaceManager nsmgr, XmlNode node, ref TreeNode treeView)
+        private bool GetParagraphTreeEPUB3(XmlNamespaceManager nsmgr, XmlNode node, ref TreeNode parentNode)
         {
             TreeNode newTreeNode = null;
             XmlNode nodeText = node.SelectSingleNode("./n:navLabel", nsmgr);
@@ -911,7 +911,7 @@ namespace JukeDoX2.DocumentReader
             {
                 newTreeNode = new TreeNode(nodeText.InnerText);
                 newTreeNode.Tag = iNodeCount;
-                treeView.Nodes.Add(newTreeNode);
+                parentNode.Nodes.Add(newTreeNode);
                 this.iNodeCount++;
             }
             XmlNodeList nodes = node.SelectNodes("./n:navPoint", nsmgr);

@@ -143,7 +143,7 @@ namespace JukeDoX2.Forms
         public void ListView_DoubleClick(object sender, EventArgs e)
         {
             int startX = 0;
-            int startY = Columns[0].Width;
+            int rightX = Columns[0].Width;
 
             // Only sub item 1, the second column, can be edited.
             this.subItemSelected = 1;
@@ -167,11 +167,11 @@ namespace JukeDoX2.Forms
 
             // The right edge stops 50 px short of the control. For a 600 px list and a 120 px
             // column 0, the box is 430 wide, 250 high and 30 px from the top.
-            startY = this.Width - 50;
+            rightX = this.Width - 50;
 
             int endX = Columns[subItemSelected].Text.Length;
 
-            this.editBox.Size = new System.Drawing.Size(startY - startX, 250);
+            this.editBox.Size = new System.Drawing.Size(rightX - startX, 250);
             // Mono's ListView draws its rows in an inner control that covers its other children, so
             // the box is laid over the list from the list's parent.
             this.Parent.Controls.Add(this.editBox);

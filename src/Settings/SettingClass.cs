@@ -147,7 +147,7 @@ namespace JukeDoX2.Settings
     public enum TagName { PARA }
 
     /// <summary>タグの種類: 読み上げエンジン(SAPI)用, 独自, 見出しの数値</summary>
-    public enum TagType { Original, SAPI, 面前数値輝条弾終わり }
+    public enum TagType { Original, SAPI, HeadingNumber }
 
     /// <summary>
     /// タグ処理部基底クラス
@@ -217,7 +217,7 @@ namespace JukeDoX2.Settings
         TagParagraph = (
                 new VoiceTag(
                     TagName.PARA,                                                                           //タグ名称 enumでヘッダで宣言。
-                    TagType.面前数値輝条弾終わり,                                                        //アイテム的な事
+                    TagType.HeadingNumber,                                                        //アイテム的な事
                     "見出し",//タグ文字列
                     "見出し",          //段落閾値リスト用アイテム文字列
                     "見出しを設定するタグです。",                                       //タグの説明                        
