@@ -753,8 +753,8 @@ namespace JukeDoX2.Forms
 					// 説明を再設定
 					subForm.labelDescription.Text = "ファイル生成中...\r\n\r\n" + Path.GetFileName(saveFileDialog1.FileName);
 					// 保存
-					ProcessResult pSs = RecText(text, saveFileDialog1.FileName, saveFileDialog1.FilterIndex - 1, subForm);
-					switch (pSs)
+					ProcessResult result = RecText(text, saveFileDialog1.FileName, saveFileDialog1.FilterIndex - 1, subForm);
+					switch (result)
 					{
 						case ProcessResult.OK:
 							//完了

@@ -666,7 +666,7 @@ namespace JukeDoX2.Forms
     public void ProgressWindowThread()
     {
       processingForm.parentPoint = new Point(this.Left, this.Top);
-      processingForm.mode = 3;		// ファイル保存
+      processingForm.mode = 3;		// 読み込み
       // すでに開いていたら、多重に開かないようにする
       if (processingForm.Visible == false && processingForm.IsHandleCreated == true)
       {
@@ -766,19 +766,19 @@ namespace JukeDoX2.Forms
         // costing 2 and others 1. The character that uses up the budget is dropped. For 35
         // full-width characters (70 bytes), the budget reaches 0 at i = 29, so 29 characters (58
         // bytes) plus "..." are shown.
-        int nIKB = 60;
+        int remainingBytes = 60;
         int i = 0;
         for (; i < tmp.Length; i++)
         {
           if (Func.IsZenkaku(tmp[i].ToString()))
           {
-            nIKB -= 2;
+            remainingBytes -= 2;
           }
           else
           {
-            nIKB--;
+            remainingBytes--;
           }
-          if (nIKB <= 0) break;
+          if (remainingBytes <= 0) break;
         }
 
         fileName = fileName.Substring(0, i) + "...";

@@ -758,7 +758,7 @@ namespace JukeDoX2.Forms
 				checkBoxSignMode.Checked = false;
 
 			this.comboBoxVoice.BeginUpdate ();
-			List<System.Collections.DictionaryEntry> eRate = new List<System.Collections.DictionaryEntry> ();
+			List<System.Collections.DictionaryEntry> voiceEntries = new List<System.Collections.DictionaryEntry> ();
 
 			//SAPIのインストールをしているかどうか チェック
 			this.comboBoxSAPIVoice.BeginUpdate();
@@ -778,14 +778,14 @@ namespace JukeDoX2.Forms
 				    	lang.Key = v.VoiceInfo.Name;
 				    	lang.Value = v.VoiceInfo.Name;
 				    	bool exist = false;
-				    	foreach (System.Collections.DictionaryEntry ll in eRate) {
+				    	foreach (System.Collections.DictionaryEntry ll in voiceEntries) {
 						    if (object.Equals (ll.Value, lang.Value)) {
 						    	exist = true;
 						    	break;
 						    }
 				    	}
 				    	if (!exist) {
-				    		eRate.Add (lang);
+				    		voiceEntries.Add (lang);
 				    		this.SAPIEnglishVoiceCount += 1;
 				        	// 音声優先順位設定
 				        	ListViewItem li = new ListViewItem ();
@@ -799,7 +799,7 @@ namespace JukeDoX2.Forms
 					}
 
 					int i = 0;
-					foreach (System.Collections.DictionaryEntry ll in eRate) {
+					foreach (System.Collections.DictionaryEntry ll in voiceEntries) {
 						if (ll.Value as string == voice_setting.so_englishvoice) {
 							index = i;
 							break;
@@ -826,7 +826,7 @@ namespace JukeDoX2.Forms
 				    	lang.Key = v.VoiceInfo.Culture.DisplayName;
 				    	lang.Value = v.VoiceInfo.Name;
 				    	bool exist = false;
-				    	foreach (System.Collections.DictionaryEntry ll in eRate) {
+				    	foreach (System.Collections.DictionaryEntry ll in voiceEntries) {
 						    if (object.Equals (ll.Value, lang.Value)) {
 						    	exist = true;
 						    	break;
@@ -834,7 +834,7 @@ namespace JukeDoX2.Forms
 				    	}
 				    	if (!exist && MSSPControl.IsVoiceMSSP(lang.Value as string)) {
 				    		// MSSP対応音声のみを追加する
-				    		eRate.Add (lang);
+				    		voiceEntries.Add (lang);
 				    		this.SAPIEnglishVoiceCount += 1;
 				        	// 音声優先順位設定
 				        	ListViewItem li = new ListViewItem ();
@@ -848,7 +848,7 @@ namespace JukeDoX2.Forms
 					// This loop scans the combined list again, so a match here replaces the one
 					// found above. If nothing matches, index stays 0.
 					int i = 0;
-					foreach (System.Collections.DictionaryEntry ll in eRate) {
+					foreach (System.Collections.DictionaryEntry ll in voiceEntries) {
 						if (ll.Value as string == voice_setting.so_englishvoice) {
 							index = i;
 							break;
@@ -862,8 +862,8 @@ namespace JukeDoX2.Forms
 			}
 			// The list is bound only after both engines have been added, and the saved voice is
 			// selected afterwards.
-			comboBoxSAPIVoice.DataSource = eRate;
-			if (eRate.Count > 0)
+			comboBoxSAPIVoice.DataSource = voiceEntries;
+			if (voiceEntries.Count > 0)
 				comboBoxSAPIVoice.SelectedIndex = index;
 			comboBoxSAPIVoice.EndUpdate();
 
