@@ -112,7 +112,7 @@ namespace JukeDoX2.Forms
 			if(fileName.Length == 1 && Path.GetExtension(fileName[0]) == ".jpl")
 			{
 				// プレイリスト読み込み
-				app_setting.app_playlist_name = Func.OpenPlayList(listBoxFile, 2, fileName[0], -1);
+				app_setting.app_playlist_name = Func.OpenPlayList(listBoxFile, OpenPlayListType.Additional, fileName[0], -1);
 			}
 			else
 			{

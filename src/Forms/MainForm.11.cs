@@ -359,7 +359,7 @@ namespace JukeDoX2.Forms
 			// sized earlier: 1 and 2 depend on 0, 3 on 1, and 4 on 2. For a 400x100 panel, box 0
 			// is 100x100 at x=150, box 1 is 50x50 at (255,25), box 2 is at (95,25), box 3 is 25x25
 			// at (310,38), and box 4 is at (65,38).
-			for (int i = 0; i < 5; i++)
+			for (int i = 0; i < IMAGE_COUNT; i++)
 			{
 				int size;
 				switch (i)

@@ -227,7 +227,7 @@ namespace JukeDoX2.Forms
             // the list contents.
             string fileName = playing.FileNameWithPath;
             // 直近と同じファイルがある場合
-            app_setting.app_playlist_name = Func.OpenPlayList(listBoxFile, 0, "", -1);
+            app_setting.app_playlist_name = Func.OpenPlayList(listBoxFile, OpenPlayListType.Default, "", -1);
             // A result of 0 or more is the index of the temporary-text entry that matches this
             // file.
             int m = Func.SearchTemporaryText(new DictionaryEntry(fileName, Func.MakeTemporaryDispNameIE()), listBoxFile);

@@ -13,6 +13,7 @@ using System.Configuration;
 using WMPLib;
 using JukeDoX2.Functions;
 using JukeDoX2.Settings;
+using static JukeDoX2.Settings.Defines.Enums;
 using JukeDoX2.DocumentReader;
 using Application = JukeDoX2.Settings.Defines.Application;
 using PlayMode = JukeDoX2.Settings.Defines.PlayMode;
@@ -238,11 +239,11 @@ namespace JukeDoX2.Forms
             toolStripModifyText.Items.Add(b);
 
             // SplitBoxの上にあるpictureBoxを作る
-            pictureBoxImage = new PictureBox[5];
+            pictureBoxImage = new PictureBox[IMAGE_COUNT];
             // Each box is brought to the front as it is added, so box 0 ends on top of the
             // z-order. The Name set to the index is what pictureBox_Click and pictureBox_MouseMove
             // switch on.
-            for (int i = 4; i >= 0; i--)
+            for (int i = IMAGE_COUNT - 1; i >= 0; i--)
             {
               pictureBoxImage[i] = new PictureBox();
               pictureBoxImage[i].SizeMode = PictureBoxSizeMode.Zoom;
@@ -563,7 +564,7 @@ namespace JukeDoX2.Forms
       }
 
       // プレイリストの読み込み
-      if (this.iWindowMode == 0)
+      if (this.iWindowMode == (int)FormMode.Setting)
       {
         app_setting.app_playlist_name = Func.OpenPlayList(listBoxFile, OpenPlayListType.Default, "", app_setting.app_playlist_index);
         if (app_setting.app_shuffle == ApplicationSetting.Shuffle.ON)
@@ -734,7 +735,7 @@ namespace JukeDoX2.Forms
 
         // The first new file is auto-selected only when nothing is playing and at least one file
         // was added, so current playback is not interrupted.
-        if (playing.nPlayingFlag == 0 && nCount > 0)
+        if (playing.nPlayingFlag == (int)VoiceMode.NotPlaying && nCount > 0)
         {
           list.SelectedItems.Clear();
           list.SelectedIndex = iTopIndex;
@@ -800,7 +801,7 @@ namespace JukeDoX2.Forms
         playing.Creator = "";
         playing.Description = "";
         playing.playMode = PlayMode.Normal;
-        playing.nPlayingFlag = 0;
+        playing.nPlayingFlag = (int)VoiceMode.NotPlaying;
         playing.ParagraphCount = 0;		// パラグラフの個数
         playing.ParagraphIndex = 0;		// 使ってない
         playing.ParagraphName = "";		// 使ってない
@@ -839,7 +840,7 @@ namespace JukeDoX2.Forms
         playing.Creator = openxml.GetCoreFilePropaties(ReaderFactory.infoArray[(int)openxml.GetFileType()].propeties.sCreator);
         playing.Description = openxml.GetCoreFilePropaties(ReaderFactory.infoArray[(int)openxml.GetFileType()].propeties.sDescription);
         playing.playMode = PlayMode.Normal;
-        playing.nPlayingFlag = 0;
+        playing.nPlayingFlag = (int)VoiceMode.NotPlaying;
         playing.nOldPosition = -1;
         System.Text.Encoding enc = System.Text.Encoding.GetEncoding("Shift_JIS");
         int nCount = enc.GetByteCount(playing.Body);
@@ -895,7 +896,7 @@ namespace JukeDoX2.Forms
       DeleteTemporaryFiles();
 
       //デフォルトプレイリストを保存する。
-      if (this.iWindowMode == 0)
+      if (this.iWindowMode == (int)FormMode.Setting)
       {
         // Only the default playlist also stores the selected index. A named playlist is written
         // back to its own path.

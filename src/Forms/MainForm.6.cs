@@ -8,6 +8,7 @@ using System.Linq;
 using System.Drawing;
 
 using JukeDoX2.Settings;
+using static JukeDoX2.Settings.Defines.Enums;
 using JukeDoX2.Functions;
 using JukeDoX2.DocumentReader;
 
@@ -102,7 +103,7 @@ namespace JukeDoX2.Forms
 
 			vc.Start (0, localeVoice);
 
-			playing.nPlayingFlag = 1;
+			playing.nPlayingFlag = (int)VoiceMode.NowPlaying;
 			playing.nPause		 = false;
 			
 			ControlEnabledWhilePlaying ();
@@ -199,7 +200,7 @@ namespace JukeDoX2.Forms
 			} else {
 				vc.Stop ();
 			}
-			playing.nPlayingFlag = 0;
+			playing.nPlayingFlag = (int)VoiceMode.NotPlaying;
 			
 			progressBarTime.Value = 0;
 			TextViewControlWhilePlaying (false);
@@ -246,7 +247,7 @@ namespace JukeDoX2.Forms
 			
 			// nPlayingFlag is 0 when stopped, 1 when playing and 2 when paused. WndProc checks for
 			// 2 when speaking ends.
-			playing.nPlayingFlag = 2;
+			playing.nPlayingFlag = (int)VoiceMode.NowPause;
 			playing.nPause		 = false;
 			
 			ChangeControlsWhilePlaying (false);
@@ -267,7 +268,7 @@ namespace JukeDoX2.Forms
 			
 			sw.Start ();
 			
-			playing.nPlayingFlag = 1;
+			playing.nPlayingFlag = (int)VoiceMode.NowPlaying;
 			
 			ChangeControlsWhilePlaying (true);
 		}
@@ -280,9 +281,9 @@ namespace JukeDoX2.Forms
 		/// </summary>
 		public void CursorChange(int type)
 		{
-			if (type == 0) {
+			if (type == (int)CursorMode.Default) {
 				Cursor = Cursors.Default;
-			} else if (type == 1) {
+			} else if (type == (int)CursorMode.Scan) {
 				this.Cursor = Cursors.AppStarting;
 			}
 			cursorType = type;
@@ -639,7 +640,7 @@ namespace JukeDoX2.Forms
 			if (bgmAudio != null) {
 				bgmAudio.Stop ();
 			}
-			playing.nBGMPlayingFlag = 0;
+			playing.nBGMPlayingFlag = (int)VoiceMode.NotPlaying;
 
 			VoiceStop();
 		}
@@ -654,14 +655,14 @@ namespace JukeDoX2.Forms
 			switch (m.Msg) {
 			// 読み始めた・・・
 			case Defines.Message.WM_SPEECH_START:
-				if (cursorType == 1) {
-					CursorChange(0);
+				if (cursorType == (int)CursorMode.Scan) {
+					CursorChange((int)CursorMode.Default);
 				}
 				break;
 				
 			// 読み終わった
 			case Defines.Message.WM_SPEECH_DONE:
-				if (playing.nPlayingFlag == 2) {
+				if (playing.nPlayingFlag == (int)VoiceMode.NowPause) {
 					playing.nPause = false;
 					ChangeControlsWhilePlaying(false);
 				}

@@ -533,7 +533,7 @@ namespace JukeDoX2.Forms
                 // Word files other than .jdx are edited block by block on a temp copy of the
                 // .docx. The original stays untouched until the save step copies the temp file
                 // over the target.
-                if (openxml != null && openxml.GetFileType() == FileType.Word && !Func.CompareExtension(openxml.GetFileName(1), ".jdx"))
+                if (openxml != null && openxml.GetFileType() == FileType.Word && !Func.CompareExtension(openxml.GetFileName(GetModePath.FILE_NAME), ".jdx"))
                 {
                     richTextBoxMain.Text = openxml.dataInfo.dataArray[0].sBody;
 
@@ -541,7 +541,7 @@ namespace JukeDoX2.Forms
                     panelDocx.Visible = true;
 
                     docxTemporaryFileName = Path.GetTempFileName();
-                    File.Copy(openxml.GetFileName(0), docxTemporaryFileName, true);
+                    File.Copy(openxml.GetFileName(GetModePath.FILEPATH_NAME), docxTemporaryFileName, true);
                     // The copy may keep a read-only attribute from the source, so attributes are
                     // reset before WordReader opens it for writing.
                     File.SetAttributes(docxTemporaryFileName, FileAttributes.Normal);
@@ -617,15 +617,15 @@ namespace JukeDoX2.Forms
                         // source folder, and its OK/Cancel replaces result.
                         case DialogResult.Retry:
                             SaveFileDialog d = new SaveFileDialog();
-                            d.InitialDirectory = Path.GetDirectoryName(openxml.GetFileName(0));
-                            d.FileName = Path.GetFileNameWithoutExtension(openxml.GetFileName(1)) + ".docx";
+                            d.InitialDirectory = Path.GetDirectoryName(openxml.GetFileName(GetModePath.FILEPATH_NAME));
+                            d.FileName = Path.GetFileNameWithoutExtension(openxml.GetFileName(GetModePath.FILE_NAME)) + ".docx";
                             d.Filter = Defines.Filter.WordSave + "|" + Defines.Filter.EPUB + "|" + Defines.Filter.Text + "|" + Defines.Filter.JDX + "|" + Defines.Filter.All;
                             result = d.ShowDialog();
 
                             savefilename = d.FileName;
                             break;
                         case DialogResult.Yes:
-                            savefilename = openxml.GetFileName(0);
+                            savefilename = openxml.GetFileName(GetModePath.FILEPATH_NAME);
                             // Overwriting is mapped to OK so both save paths share the code below.
                             result = DialogResult.OK;
                             break;
@@ -658,9 +658,9 @@ namespace JukeDoX2.Forms
                                 // Saving a Word file under a new name first copies the original
                                 // there and switches the reader to it. Then the edited temp file
                                 // is written over that target.
-                                if (!Func.Compare(openxml.GetFileName(0), savefilename))
+                                if (!Func.Compare(openxml.GetFileName(GetModePath.FILEPATH_NAME), savefilename))
                                 {
-                                    File.Copy(openxml.GetFileName(0), savefilename, true);
+                                    File.Copy(openxml.GetFileName(GetModePath.FILEPATH_NAME), savefilename, true);
                                     if (!File.Exists(savefilename))
                                     {
                                         SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE);
@@ -711,9 +711,9 @@ namespace JukeDoX2.Forms
                             {
                                 // Under a new name the section is written into a copy of the book,
                                 // read as any book is.
-                                if (!Func.Compare(openxml.GetFileName(0), savefilename))
+                                if (!Func.Compare(openxml.GetFileName(GetModePath.FILEPATH_NAME), savefilename))
                                 {
-                                    File.Copy(openxml.GetFileName(0), savefilename, true);
+                                    File.Copy(openxml.GetFileName(GetModePath.FILEPATH_NAME), savefilename, true);
                                     openxml = _rf.Create(savefilename);
                                     openxml.ReadAll(0);
                                 }

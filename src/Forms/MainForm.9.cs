@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using JukeDoX2.Functions;
 using JukeDoX2.Properties;
 using JukeDoX2.Settings;
+using static JukeDoX2.Settings.Defines.Enums;
 
 namespace JukeDoX2.Forms
 {
@@ -267,10 +268,10 @@ namespace JukeDoX2.Forms
 
 			// These values must lie within each track bar's Minimum and Maximum, or the setter
 			// throws ArgumentOutOfRangeException.
-			trackBarSpeed.Value = 6;
-			trackBarPitch.Value = 3;
-			trackBarIntonation.Value = 3;
-			trackBarVolume.Value = 8;
+			trackBarSpeed.Value = SettingDefaultSpeed;
+			trackBarPitch.Value = SettingDefaultPitch;
+			trackBarIntonation.Value = SettingDefaultIntonation;
+			trackBarVolume.Value = SettingDefaultVolume;
 			comboBoxVoice.SelectedIndex = 0;
 			comboBoxRate.SelectedIndex = 0;
 			checkBoxSignMode.Checked = false;
@@ -467,7 +468,7 @@ namespace JukeDoX2.Forms
 					case Keys.Up:
 						// split_str must hold readingPosition. Pause is set only at play state 2
 						// on a non-blank line; the timer and stopwatch restart in every case.
-						if (playing.nPlayingFlag == 2 && vc.split_str[vc.readingPosition].Trim().Length > 0)
+						if (playing.nPlayingFlag == (int)VoiceMode.NowPause && vc.split_str[vc.readingPosition].Trim().Length > 0)
 						{
 							// 再生中停止
 							playing.nPause = true;
@@ -483,7 +484,7 @@ namespace JukeDoX2.Forms
 						keyInput = false;
 						break;
 					case Keys.Down:
-						if (playing.nPlayingFlag == 2 && vc.split_str[vc.readingPosition].Trim().Length > 0)
+						if (playing.nPlayingFlag == (int)VoiceMode.NowPause && vc.split_str[vc.readingPosition].Trim().Length > 0)
 						{
 							// 再生中停止
 							playing.nPause = true;
