@@ -172,13 +172,13 @@ namespace JukeDoX2.Forms
 			Point downPoint = progressBarTime.PointToClient(Cursor.Position);
 
 			// 位置と文字数の割合を計算
-			int percentByteX = (int)((downPoint.X * 100) / (progressBarTime.Width)) * (progressBarTime.Maximum) / 100;
+			int percentByteX = ((downPoint.X * 100) / (progressBarTime.Width)) * (progressBarTime.Maximum) / 100;
 
 			if(playing.fileType == DocumentReader.FileType.BGM)
 			{
 				// For BGM the same whole percent is applied to the media length in seconds, so 25%
 				// of a 240-second track seeks to 60.
-				double pos = (double)((int)((downPoint.X * 100) / (progressBarTime.Width)) * mediaPlayer.currentMedia.duration/100);
+				double pos = ((downPoint.X * 100) / (progressBarTime.Width)) * mediaPlayer.currentMedia.duration/100;
 
 				mediaPlayer.controls.currentPosition = pos;
 			}
@@ -187,7 +187,7 @@ namespace JukeDoX2.Forms
 				// The character position uses the same percent over Body, so 25% of a
 				// 1200-character body is 300. The byte value and the character value are passed
 				// together.
-				int percentByteTextX = (int)((downPoint.X * 100) / (progressBarTime.Width)) * (playing.Body.Length) / 100;
+				int percentByteTextX = ((downPoint.X * 100) / (progressBarTime.Width)) * (playing.Body.Length) / 100;
 				string text = "";
 				text = playing.Body;
 				// Reading is stopped before it restarts at the clicked position.
@@ -700,10 +700,7 @@ namespace JukeDoX2.Forms
 			ReadingFunctionEnabled(true);
 
 			// 再生を開始する
-			int pos = richTextBoxMain.SelectionStart;
-
-			// 再生
-			movePlay(pos);
+			movePlay(richTextBoxMain.SelectionStart);
 		}
 
 		private void ToolStripMenuItem_RecFromHere_Click(object sender, EventArgs e)
@@ -1336,10 +1333,9 @@ namespace JukeDoX2.Forms
 			{
 				return;
 			}
-			string str = richTextBoxMain.SelectedText;
 			// The selected text is passed on its own, so its byte position is 0, and
 			// SelectionStart gives where it lies in the full text.
-			VoiceOutput(str, 0, richTextBoxMain.SelectionStart, PlayMode.Selection);
+			VoiceOutput(richTextBoxMain.SelectedText, 0, richTextBoxMain.SelectionStart, PlayMode.Selection);
 		}
 
 		private void ToolStripMenuItemText_PlaySelectedLoop_Click(object sender, EventArgs e)
@@ -1348,8 +1344,7 @@ namespace JukeDoX2.Forms
 			{
 				return;
 			}
-			string str = richTextBoxMain.SelectedText;
-			VoiceOutput(str, 0, richTextBoxMain.SelectionStart, PlayMode.SelectionLoop);
+			VoiceOutput(richTextBoxMain.SelectedText, 0, richTextBoxMain.SelectionStart, PlayMode.SelectionLoop);
 		}
 		// 切り取り
 		private void ToolStripMenuItemFile_Cut_Click(object sender, EventArgs e)

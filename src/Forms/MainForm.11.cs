@@ -1177,7 +1177,7 @@ namespace JukeDoX2.Forms
 			bgmAudio.Ending += new EventHandler(bgmAudio_Ending); //再生終了になったらBGMも終了
 			// This is the same value*50-5000 mapping as the BGM volume slider, applied to the
 			// saved setting. The result must stay between -10000 and 0 for DirectX to accept it.
-			bgmAudio.Volume = (int)(app_setting.app_bgm_volume * 50 - 5000); //音量をセットする
+			bgmAudio.Volume = app_setting.app_bgm_volume * 50 - 5000; //音量をセットする
 			bgmAudio.Play(); //ぶちかまし
 		}
 		

@@ -532,8 +532,7 @@ namespace JukeDoX2.Forms
             {
                 return;
             }
-            string textString = richTextBoxMain.SelectedText;
-            VoiceOutput(textString, 0, richTextBoxMain.SelectionStart, Defines.PlayMode.Selection);
+            VoiceOutput(richTextBoxMain.SelectedText, 0, richTextBoxMain.SelectionStart, Defines.PlayMode.Selection);
         }
 
         private void ToolStripMenuItem_DocxPlayHere_Click(object sender, EventArgs e)
@@ -582,9 +581,8 @@ namespace JukeDoX2.Forms
 
         private void treeViewParagraph_KeyPress(object sender, KeyPressEventArgs e)
         {
-            char keyChar = e.KeyChar;
             // 0xd is Enter. Any other key keeps its normal handling.
-            if (keyChar != 0xd)
+            if (e.KeyChar != 0xd)
             {
                 return;
             }

@@ -99,13 +99,12 @@ namespace JukeDoX2.Forms
             ToolStripParagraphMenuItem_RecPerCell.Enabled = false;
             セル録音CToolStripMenuItem.Enabled = false;
             ListBox listFile = this.listBoxFile;
-            TreeView _treeViewParagraph = this.treeViewParagraph;
             #region No selection
             // Recording works on a single file, so a multi-selection clears the heading tree and
             // disables the recording menus.
             if (listFile.SelectedIndices.Count > 1)
             {
-                _treeViewParagraph.Nodes.Clear();
+                this.treeViewParagraph.Nodes.Clear();
                 見出し録音PToolStripMenuItem.Enabled = false;
                 セル録音CToolStripMenuItem.Enabled = false;
                 区切り録音SToolStripMenuItem.Enabled = false;
@@ -612,7 +611,7 @@ namespace JukeDoX2.Forms
 
             System.Drawing.Point p = new System.Drawing.Point(0, 0);
             // Scrolls the text box back to the top for the new document.
-            Win32API.User32.SendEmSetScrollPosMessage(this.richTextBoxMain.Handle, (int)Win32API.User32.EM_SETSCROLLPOS, 0, out p);
+            Win32API.User32.SendEmSetScrollPosMessage(this.richTextBoxMain.Handle, Win32API.User32.EM_SETSCROLLPOS, 0, out p);
             this.SetMainInformation();
             // Playback resumes through timerWaitPlay after loading. bDenyDoubleClick blocks a
             // second start until the timer fires.
@@ -985,7 +984,7 @@ namespace JukeDoX2.Forms
                     return;
                 }
                 Point p = new Point(0, 0);
-                Win32API.User32.SendEmSetScrollPosMessage(richTextBoxMain.Handle, (int)Win32API.User32.EM_SETSCROLLPOS, 0, out p);
+                Win32API.User32.SendEmSetScrollPosMessage(richTextBoxMain.Handle, Win32API.User32.EM_SETSCROLLPOS, 0, out p);
                 #region Shuffle playback
                 // Index number registration
                 if (app_setting.app_shuffle == ApplicationSetting.Shuffle.ON)
@@ -1047,10 +1046,9 @@ namespace JukeDoX2.Forms
                         SetFormEnabled(true, this);
 
                         //It clenches and occurs and causes listFileSelectedIndexChanged
-                        int currentNo = listFile.SelectedIndex;
                         // Extraction results belong to xdoc2txtIndex. If the user moved to another
                         // file while waiting, that file is loaded before reading starts.
-                        if (currentNo != this.xdoc2txtIndex)
+                        if (listFile.SelectedIndex != this.xdoc2txtIndex)
                         {
                             FileListSelectedIndexChange();
                         }

@@ -810,7 +810,7 @@ namespace JukeDoX2.Forms
 			// Text zoom is a whole multiplier of the base size: base 10.5 at zoom 2 gives 21
 			// points. Family and style come from the current selection.
 			richTextBoxMain.Font = new Font(richTextBoxMain.SelectionFont.FontFamily,
-				(float)fBaseFontSize * (float)iTextZoom, richTextBoxMain.SelectionFont.Style);
+				fBaseFontSize * (float)iTextZoom, richTextBoxMain.SelectionFont.Style);
 			app_setting.app_textzoom = iTextZoom;
 			// 設定情報保存
 			app_setting.SettingSave();
@@ -828,8 +828,8 @@ namespace JukeDoX2.Forms
 
 			// Picture zoom is a percentage of the current image's size, truncated: 800 by 600 at
 			// 150 gives 1200 by 900.
-			pictureBoxImage[0].Height = (int)(bitmapList[nImageIndex].Height * (double)(iPictureZoom / 100.0d));
-			pictureBoxImage[0].Width = (int)(bitmapList[nImageIndex].Width * (double)(iPictureZoom / 100.0d));
+			pictureBoxImage[0].Height = (int)(bitmapList[nImageIndex].Height * (iPictureZoom / 100.0d));
+			pictureBoxImage[0].Width = (int)(bitmapList[nImageIndex].Width * (iPictureZoom / 100.0d));
 
 			app_setting.app_picturezoom = iPictureZoom;
 			// 設定情報保存
