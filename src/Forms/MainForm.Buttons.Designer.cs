@@ -18,7 +18,7 @@ namespace JukeDoX2.Forms
         /// Most controls route DragDrop and DragEnter to the form's own handlers, so files can be
         /// dropped anywhere.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeButtons()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.buttonRecFile.AllowDrop = true;

@@ -1079,10 +1079,10 @@ namespace JukeDoX2.Forms
             // buttonRecFile
             //
             this.buttonRecFile.AccessibleName = "録音";
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeButtons();
+            InitializeMenuBarAndLeftPane();
+            InitializeSettingsTabsAndTextArea();
+            InitializePicturePaneAndForm();
         }
     }
 }

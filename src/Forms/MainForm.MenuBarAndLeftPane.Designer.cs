@@ -13,7 +13,7 @@ namespace JukeDoX2.Forms
 		/// <summary>
 		/// Only sets properties and handlers, so every control field must already exist.
 		/// </summary>
-		private void InitializeComponentPart3()
+		private void InitializeMenuBarAndLeftPane()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 			//

@@ -4,7 +4,7 @@ namespace JukeDoX2.Forms
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart5()
+        private void InitializePicturePaneAndForm()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -9,7 +9,7 @@ namespace JukeDoX2.Forms
 {
     partial class MainForm
     {
-		private void InitializeComponentPart4()
+		private void InitializeSettingsTabsAndTextArea()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 			this.groupBox1.Controls.Add(this.label7);
