@@ -21,10 +21,6 @@ namespace JukeDoX2.Functions
 	public class SAPIControl
 	{
 		/// <summary>
-		/// メインフォームへ送る読み上げ完了メッセージ
-		/// </summary>
-		private const int WM_MAINFORM_SAPICOMPLETE = 0x8FF0;
-		/// <summary>
 		/// ファイル出力（WMA）のモード番号
 		/// </summary>
 		private const int RecModeWma = 2;
@@ -134,7 +130,7 @@ namespace JukeDoX2.Functions
 		private void speak_SpeakCompleted(object sender, SpeakCompletedEventArgs e)
 		{
 			// SendMessage blocks until the main form has handled the message.
-			Win32API.User32.SendMessage(mainFormHandle, WM_MAINFORM_SAPICOMPLETE, IntPtr.Zero, IntPtr.Zero);
+			Win32API.User32.SendMessage(mainFormHandle, Defines.Message.WM_SPEECH_DONE, IntPtr.Zero, IntPtr.Zero);
 		}
 
 		/// <summary>
@@ -1037,7 +1033,7 @@ namespace JukeDoX2.Functions
 		/// </summary>
 		static private void speak_SpeakCompleted2(object sender, SpeakCompletedEventArgs e)
 		{
-			Win32API.User32.SendMessage(mainFormHandle, WM_MAINFORM_SAPICOMPLETE, IntPtr.Zero, IntPtr.Zero);
+			Win32API.User32.SendMessage(mainFormHandle, Defines.Message.WM_SPEECH_DONE, IntPtr.Zero, IntPtr.Zero);
 		}
 
 		/// <summary>
