@@ -404,7 +404,7 @@ namespace JukeDoX2.DocumentReader
 
                 foreach (XmlNode node in nodeListAnchor)
                 {
-                    // A text element without an id throws here, and EditDocPart returns "".
+                    // A text element without an id throws here, and EditDocPart returns null.
                     if (node.Attributes["id"].Value == data.sAnchor)
                     {
                         string sSrc = node.Attributes["src"].Value;
@@ -508,7 +508,7 @@ namespace JukeDoX2.DocumentReader
             {
                 // On failure data.sUrl may already have been split while sBody/sXml stay
                 // unchanged.
-                return "";
+                return null;
             }
 
             return sValue;
@@ -871,8 +871,11 @@ namespace JukeDoX2.DocumentReader
                 doc.Load(sNowFileFullPath);            
 
                 // Mode 2 writes sText into the heading matching this paragraph's anchor and saves
-                // the content file.
-                EditDocPart(iParagraphNo, 2, sText);
+                // the content file; null tells that it failed.
+                if (EditDocPart(iParagraphNo, 2, sText) == null)
+                {
+                    return false;
+                }
 
                 SaveImageDAISY(iParagraphNo);
             }

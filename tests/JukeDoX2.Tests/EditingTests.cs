@@ -122,6 +122,19 @@ namespace JukeDoX2.Tests
             Open(Path.Combine(book, "ncc.html"));
             Assert.Equal(new[] { "本文一です。", "本文二を直しました。", "本文三です。" },
                 window.Run(f => f.openxml.dataInfo.dataArray.Select(d => d.sBody).ToArray()));
+
+            // a save that fails (the smil is gone) is reported, and the editor stays open
+            SelectChapter("第二章");
+            window.Call("buttonModify_Click", buttonModify(), EventArgs.Empty);
+            Type(t => t.Replace("本文三です。", "本文三を直しました。"));
+            File.Delete(Path.Combine(book, "s.smil"));
+            window.Form.BeginInvoke(new Action(() => window.Call("buttonModify_Click", buttonModify(), EventArgs.Empty)));
+            Press(WaitForm(f => f is SaveConfirmForm), "上書き保存(&S)");
+            Form message = WaitForm(f => f.GetType().Name == "MessageBoxForm");
+            Assert.Equal("エラー", message.Text);
+            Press(message, "OK");
+            MakeDaisy(book);
+            LeaveWithoutSaving();
         }
 
         [Fact]
