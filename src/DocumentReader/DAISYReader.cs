@@ -993,8 +993,10 @@ namespace JukeDoX2.DocumentReader
 
                 // Whitespace is kept so that readings and base text keep their spacing.
                 tempdoc.PreserveWhitespace = true;
-                // Load errors are not caught here and reach the caller.
-                tempdoc.Load(GetPathInRoot(sDAISYRootFullPath + "\\" + data.sUrl));
+                // The ruby is in the content file that the smil entry names; EditDocPart sets
+                // sNowFileFullPath to it. Load errors are not caught here and reach the caller.
+                GetDocPartDAISY(iParagraph, 1);
+                tempdoc.Load(sNowFileFullPath);
 
                 XmlNamespaceManager tempnsmgr = new XmlNamespaceManager(tempdoc.NameTable);
                 tempnsmgr.AddNamespace("n", sNameSpace);

@@ -611,11 +611,14 @@ namespace JukeDoX2.Tests
                 window.Call("ルビを取り除くRToolStripMenuItem_Click", null, EventArgs.Empty);
             }
 
-            // ルビを辞書に登録する (on by default): the readings of a Word document's ruby
+            // ルビを辞書に登録する (on by default): the readings of a Word document's ruby, and of a DAISY
+            // book's, which are in the content file that its smil names
             Assert.True(window.Form.app_setting.app_add_dictionary_ruby);
+            foreach (string document in new[] { Documents.Docx("ruby.docx", "ルビ文書", Documents.Heading(1, "章") + Documents.Ruby("鬱金", "うこん")),
+                Documents.Daisy("rubydaisy", "ルビ文書", "章", "<ruby><rb>鬱金</rb><rt>うこん</rt></ruby>") })
             try
             {
-                Open(Documents.Docx("ruby.docx", "ルビ文書", Documents.Heading(1, "章") + Documents.Ruby("鬱金", "うこん")), "ルビ文書", "鬱金");
+                Open(document, "ルビ文書", "鬱金");
                 Assert.Contains("鬱金=ウコン", Enumerable.Range(0, (int)Voice.GetUserWordDicCount()).Select(i =>
                 {
                     StringBuilder word = new StringBuilder(256), reading = new StringBuilder(256);
