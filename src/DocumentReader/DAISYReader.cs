@@ -1125,11 +1125,11 @@ namespace JukeDoX2.DocumentReader
                     {
                         XmlElement xe = doc.CreateElement("img");
                         string sImgPath = "";
-                        // A non-empty Tag is used as the file name. Otherwise names count up per
-                        // section: "img0001.png", "img0002.png".
+                        // A non-empty Tag (the image's path in its book) gives the file name.
+                        // Otherwise names count up per section: "img0001.png", "img0002.png".
                         if (bitmap.Tag != null && (bitmap.Tag as string).Length > 0)
                         {
-                            sImgPath = bitmap.Tag as string;
+                            sImgPath = Path.GetFileName(bitmap.Tag as string);
                         }
                         else
                         {
@@ -1146,7 +1146,6 @@ namespace JukeDoX2.DocumentReader
 
                     // Saveする
                     doc.Save(strAppPath);
-                    doc.Save(strAppPath_smil);
 
                     // 処理終了
                     iCount++;

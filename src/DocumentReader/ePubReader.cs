@@ -977,7 +977,8 @@ namespace JukeDoX2.DocumentReader
                         //NULLまたは空の場合はエラー
                         if (bitmap.Tag != null && (bitmap.Tag as string).Length > 0)
                         {
-                            imageFileName = bitmap.Tag as string;
+                            // The Tag is the image's path in its book; its file name is kept.
+                            imageFileName = Path.GetFileName(bitmap.Tag as string);
                         }
                         else
                         {
@@ -1048,8 +1049,8 @@ namespace JukeDoX2.DocumentReader
                     foreach (Bitmap bitmap in data.bitmapList)
                     {
                         var item = doc.CreateElement("item");
-                        item.SetAttribute("id", bitmap.Tag as string);
-                        item.SetAttribute("href", bitmap.Tag as string);
+                        item.SetAttribute("id", Path.GetFileName(bitmap.Tag as string));
+                        item.SetAttribute("href", Path.GetFileName(bitmap.Tag as string));
                         item.SetAttribute("media-type", "image/png");
                         nodes2[0].AppendChild(item);
                     }

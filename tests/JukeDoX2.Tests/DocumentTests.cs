@@ -683,6 +683,21 @@ namespace JukeDoX2.Tests
         {
             string jdx = Documents.NewFile("levels.jdx");
             Open(Documents.Epub("levels.epub", "電子書籍", "第一章", "最初の章です。", "第二章", "次の章です。"), "電子書籍", "最初の章です。");
+            SaveAs(jdx);
+            Open(jdx, "levels.jdx", "次の章です。");
+            Assert.Equal("第一章 第二章", window.Run(f => Tree(f.treeViewParagraph.Nodes)));
+
+            // a DAISY book saved as an ePub takes its image along
+            string epub = Documents.NewFile("daisy.epub");
+            Open(Documents.Daisy("daisyepub", "デイジー図書", "見出し一", "一つ目の本文。"), "デイジー図書", "一つ目の本文。");
+            SaveAs(epub);
+            Open(epub, "デイジー図書", "一つ目の本文。");
+            Assert.Equal(Color.Blue.ToArgb(), Picture(0));
+        }
+
+        /// <summary>Leaves edit mode with 名前を付けて保存 under the name.</summary>
+        private void SaveAs(string path)
+        {
             window.Call("buttonModify_Click", null, EventArgs.Empty);
             window.Call("richTextBoxMain_KeyDown", null, new KeyEventArgs(Keys.A));
             // 名前を付けて保存 in the save dialog, the name in the file dialog, then 保存しました
@@ -691,14 +706,11 @@ namespace JukeDoX2.Tests
             Form dialog = ModalDialogs.Find(window, x => x.GetType().DeclaringType == typeof(CommonDialog));
             dialog.BeginInvoke(new Action(() =>
             {
-                dialog.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".docx")).Text = jdx;
+                dialog.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".docx")).Text = path;
                 dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
             }));
             ModalDialogs.Answer(window, ModalDialogs.IsMessageBox, DialogResult.OK);
             Assert.True(save.Wait(10000));
-
-            Open(jdx, "levels.jdx", "次の章です。");
-            Assert.Equal("第一章 第二章", window.Run(f => Tree(f.treeViewParagraph.Nodes)));
         }
     }
 }
