@@ -1047,10 +1047,11 @@ namespace JukeDoX2.Forms
 			}
 
 			// The reply is a version number, a comma, then the download URL; a reply starting
-			// "12," gives version 12. A non-numeric version or an empty URL ends with the same
-			// message as being up to date.
-			string strVerion = strTmp.Substring(0, strTmp.IndexOf(','));
-			string strURL = strTmp.Substring(strTmp.IndexOf(',') + 1);
+			// "12," gives version 12. A non-numeric version or an empty URL (a reply without a
+			// comma has none) ends with the same message as being up to date.
+			string[] reply = strTmp.Split(new char[] { ',' }, 2);
+			string strVerion = reply[0];
+			string strURL = reply.Length > 1 ? reply[1] : "";
 			if (!Func.IsNumeric(strVerion.Trim()) || strURL.Trim().Length == 0)
 			{
 				if (mode == 1)

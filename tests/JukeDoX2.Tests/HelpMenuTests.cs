@@ -34,8 +34,10 @@ namespace JukeDoX2.Tests
                 check.Wait(10000);
                 Assert.Equal("http://127.0.0.1/jukedox/download", url);
             }
-            // the same version: "this is the latest"; no server: the program's error message
+            // the same version, or a reply without a comma (an error page): "this is the latest"; no server: the program's error message
             using (new MakerServer(Defines.Application.Version + ",http://127.0.0.1/jukedox/download"))
+                Assert.Equal("確認", CheckForMessage());
+            using (new MakerServer("Service Unavailable"))
                 Assert.Equal("確認", CheckForMessage());
             using (new MakerServer(null))
                 Assert.Equal("エラー", CheckForMessage());
