@@ -592,11 +592,10 @@ namespace JukeDoX2.Forms
 
         private void ヘルプHToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            // A relative path is resolved against the current working directory, which may differ
-            // from the program folder.
+            // The manual is beside the program, wherever the working directory has moved to.
             try
             {
-                Process.Start(@".\JukeDoX2オンラインマニュアル.docx");
+                Process.Start(Application.StartupPath + @"\JukeDoX2オンラインマニュアル.docx");
             }
             catch (Exception)
             {

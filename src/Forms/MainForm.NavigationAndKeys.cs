@@ -354,13 +354,12 @@ namespace JukeDoX2.Forms
 			// own switch.
 			switch (e.KeyCode)
 			{
-				// The manual path is relative, so it resolves against the process's current
-				// directory.
+				// The manual is beside the program, wherever the working directory has moved to.
 				case Keys.F1:
 					// ヘルプ表示
 					try
 					{
-						Process.Start(".\\JukeDoX2オンラインマニュアル.docx");
+						Process.Start(Application.StartupPath + "\\JukeDoX2オンラインマニュアル.docx");
 					}
 					catch (Exception)
 					{
