@@ -861,6 +861,10 @@ namespace JukeDoX2.Functions
 
 			// "byte[]"型に変換する  
 			pcmDataBuffer = memStream.ToArray();
+			// Reading goes on into the player's stream. The preview is played from memory after
+			// PlaySound returns, so the buffer stays pinned until it is purged.
+			speak.SetOutputToWaveStream(player.Stream);
+			GCHandle pinned = GCHandle.Alloc(pcmDataBuffer, GCHandleType.Pinned);
 
 			bool bRet = PlaySound(pcmDataBuffer, IntPtr.Zero,
 									PlaySoundFlags.SND_ASYNC | PlaySoundFlags.SND_MEMORY);
@@ -877,6 +881,7 @@ namespace JukeDoX2.Functions
 									   PlaySoundFlags.SND_ASYNC | PlaySoundFlags.SND_MEMORY | PlaySoundFlags.SND_NOSTOP);
 						} while(bRet == false);
 						bRet = PlaySound(null, IntPtr.Zero, PlaySoundFlags.SND_MEMORY | PlaySoundFlags.SND_PURGE);
+						pinned.Free();
 
 						Win32API.User32.SendMessage(mainFormHandle, Settings.Defines.Message.WM_SPEECH_DONE, IntPtr.Zero, IntPtr.Zero);
 					}
