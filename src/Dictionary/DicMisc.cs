@@ -212,8 +212,8 @@ namespace JukeDoX2.Dictionary
         {
             try
             {
-                // Copy does not overwrite, so this returns false while the user file still exists.
-                System.IO.File.Copy(sUsrDicBakPath, sUsrDicPath); 
+                // A user file left by the failed write is overwritten.
+                System.IO.File.Copy(sUsrDicBakPath, sUsrDicPath, true); 
             }
             catch (System.Exception e)
             {
