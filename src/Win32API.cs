@@ -416,7 +416,7 @@ internal class Win32API
       /// <summary>
       /// The dw data.
       /// </summary>
-      public int dwData;
+      public IntPtr dwData;
 
       /// <summary>
       /// The cb data.
