@@ -1060,10 +1060,11 @@ namespace JukeDoX2.Forms
 							// dataArray, so every node that can be selected must carry that index.
 							openxml.dataInfo.dataArray[(int)treeViewParagraph.SelectedNode.Tag].bitmapList.Add(new Bitmap(s));
 						}
-						else
+						else if (openxml != null)
 						{
-							// With no node selected, the image goes to the first entry, and the
-							// list, the entry and its bitmap list are created as needed.
+							// With no node selected, the image goes to the first entry of an open
+							// document, and the list, the entry and its bitmap list are created as
+							// needed.
 							if (openxml.dataInfo.dataArray == null)
 							{
 								openxml.dataInfo.dataArray = new List<JukeDoXData>();
