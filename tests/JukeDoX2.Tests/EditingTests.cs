@@ -135,6 +135,7 @@ namespace JukeDoX2.Tests
             Press(message, "OK");
             MakeDaisy(book);
             LeaveWithoutSaving();
+            Open(Path.Combine(book, "ncc.html"));
         }
 
         [Fact]
